@@ -1,0 +1,101 @@
+using System.Collections.Generic;
+using global::Android.Content;
+using global::Android.Views.InputMethods;
+using global::Android.Widget;
+using global::Jalvenex.Shared.Global_UI;
+
+namespace Jalvenex.LegacyUI.Droid.CustomViews.GlobalUI
+{
+    /// <summary>
+    /// Shows one blocking loading overlay per activity over the activity's root view and hides the
+    /// keyboard while it is shown.
+    /// </summary>
+    public class AndroidUIManager : ActivityIndicatorBase
+    {
+        private Android.App.Activity _currentActivity;
+
+        public Android.App.Activity CurrentActivity
+        {
+            get => _currentActivity;
+            set => _currentActivity = value;
+        }
+
+        /// <summary>
+        /// Null when there is no current activity, which is the case between OnPause and the next
+        /// OnResume.
+        /// </summary>
+        private Android.Views.ViewGroup _rootView => CurrentActivity?.Window.DecorView.RootView as Android.Views.ViewGroup;
+
+        private Dictionary<Android.App.Activity, AndroidActivityIndicator> blockingLoadingIndicators = new Dictionary<Android.App.Activity, AndroidActivityIndicator>();
+
+        /// <summary>
+        /// Drops the overlay for a destroyed activity so the dictionary does not keep the activity
+        /// alive.
+        /// </summary>
+        public void OnActivityDestroy(Android.App.Activity stopedActivity)
+        {
+            blockingLoadingIndicators.Remove(stopedActivity);
+        }
+
+        /// <summary>
+        /// Does nothing when no activity is current, so a request made while paused is lost rather
+        /// than queued.
+        /// </summary>
+        public override void SetBlockingActivityIndicatorEnabled(bool shouldShowIndicator, bool animated)
+        {
+            if (CurrentActivity != null)
+            {
+                _currentActivity.RunOnUiThread(() =>
+                {
+                    var theCurrentIndicator = blockingLoadingIndicators.TryGetValue(_currentActivity, out var indicator) ?
+                        indicator :
+                        null;
+
+                    if (shouldShowIndicator)
+                    {
+                        var inputManager = (InputMethodManager)_currentActivity.GetSystemService(Context.InputMethodService);
+                        // Check if no view has focus
+                        if (_currentActivity.CurrentFocus != null)
+                            inputManager.HideSoftInputFromWindow(_currentActivity.CurrentFocus.WindowToken, 0);
+
+                        // Overlays are created only when showing; hiding with no overlay for this
+                        // activity is a no-op.
+                        if (theCurrentIndicator == null)
+                        {
+                            theCurrentIndicator = new AndroidActivityIndicator(_currentActivity.BaseContext);
+                            blockingLoadingIndicators.Add(_currentActivity, theCurrentIndicator);
+                        }
+                        if (theCurrentIndicator.Parent == null)
+                        {
+                            _rootView.AddView(theCurrentIndicator);
+                        }
+                    }
+
+                    theCurrentIndicator?.SetLoading(shouldShowIndicator, animated);
+
+                });
+            }
+        }
+
+        /// <summary>
+        /// Throws if no activity is current, because _currentActivity is dereferenced directly.
+        /// </summary>
+        public override PlatformSDK.Core.Interfaces.IActivityIndicator CreateActivityIndicator()
+        {
+            return new AndroidActivityIndicator(_currentActivity.BaseContext);
+        }
+
+        public override PlatformSDK.Core.Interfaces.IActivityIndicator CreateActivityIndicatorAndStartLoading<TNativeView>(TNativeView hostView)
+        {
+            var indicator = (AndroidActivityIndicator)CreateActivityIndicator();
+            (hostView as Android.Views.ViewGroup)?.AddView(indicator);
+            indicator.SetLoading(true);
+            return indicator;
+        }
+
+        public override PlatformSDK.Core.Interfaces.IActivityIndicator CreateLoadingRefreshControlViewAndStartLoading<TNativeView>(TNativeView hostView)
+        {
+            return null;
+        }
+    }
+}

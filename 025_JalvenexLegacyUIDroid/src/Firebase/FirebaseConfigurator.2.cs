@@ -1,0 +1,11 @@
+using System.Threading.Tasks;
+
+namespace Jalvenex.LegacyUI.Droid.Firebase
+{
+    public interface FirebaseConfigurator
+    {
+        Task ConfigureAsync();
+
+        string GetInstanceId();
+    }
+}

@@ -1,0 +1,105 @@
+using System;
+using Android.Content;
+using Android.Media;
+using Android.Net;
+using Jalvenex.Core.Droid.Logging;
+using Jalvenex.LegacyUI.Droid.UserResponse;
+using Jalvenex.LegacyUI.Droid.Util;
+using Jalvenex.Shared.Helpers;
+using Jalvenex.Shared.Notifications.Firebase;
+using PlatformSDK.Core.Messaging;
+using PlatformSDK.Core.Notifications;
+using PlatformSDK.Droid.Extensions;
+using Jalvenex.Shared.Notifications;
+using Feature.Cases.Domain.Entities;
+using Android.App;
+using AndroidX.Core.App;
+using AndroidX.Core.Content;
+using Android.OS;
+using Feature.CommentsStream.Domain.Entities;
+using PlatformSDK.Core.Extensions;
+using ForeSee.Mobile.DomainModels.CommentsStream.Notifications;
+using Feature.CommentsStream.Droid;
+using Feature.Cases.Droid.Events;
+
+namespace Jalvenex.LegacyUI.Droid.Firebase
+{
+    public class FirebaseNotificationsRequestMessageHandler : MessageHandlerBase<FirebaseNotificationRequestMessage>
+    {
+        private readonly WeakReferenceEx<Context> weakContext;
+
+        private Context Context => weakContext.Value;
+
+        public FirebaseNotificationsRequestMessageHandler(Context context)
+        {
+            weakContext = WeakReferenceEx.Create(context);
+        }
+
+        protected override void HandleImp(FirebaseNotificationRequestMessage message)
+        {
+            // Only notifications for the Cases channel are handled. Payloads that fail to parse
+            // and other channels are dropped without any action.
+            if (NotificationParser.TryParse(message.Payload, out var notification)
+                && Enum.TryParse(notification.Channel, out Jalvenex.Shared.Notifications.NotificationChannel channel)
+                && channel == Jalvenex.Shared.Notifications.NotificationChannel.Cases)
+            {
+                SendCasesNotification(message, notification);
+            }
+        }
+
+        private int CaseChannelIdRes => Resource.String.default_notification_channel_id;
+        private int CaseChannelNameRes => Resource.String.default_notification_channel_name;
+        private int CaseChannelDescRes => Resource.String.default_channel_description;
+
+        private void SendCasesNotification(FirebaseNotificationRequestMessage message, PlatformSDK.Core.Notifications.Notification notification)
+        {
+        }
+
+        private void SendAndroidNotification(int channelIdRes, int notificationId, string title, string body, PendingIntent intent)
+        {
+            int androidRedColorId = Resource.Color.foresee_red;
+
+            var channelId = Context.GetString(channelIdRes);
+            var androidRedColor = ContextCompat.GetColor(Context, androidRedColorId);
+
+            var notificationBuilder = new NotificationCompat.Builder(Context, channelId)
+                .SetAutoCancel(true)
+                .SetContentIntent(intent)
+                .SetContentTitle(title)
+                .SetContentText(body)
+                .SetSmallIcon(Resource.Drawable.ic_stat_foresee_24px)
+                .SetColor(androidRedColor);
+
+            var notificationManager = (NotificationManager)Context.GetSystemService(Context.NotificationService);
+            // The same notificationId replaces any earlier notification with that id.
+            notificationManager.Notify(notificationId, notificationBuilder.Build());
+        }
+
+        private void SetupAndroidNotificationChannel(int idRes, int nameRes, int descRes)
+        {
+            // Notification channels exist only from API 26.
+            if ((int)Build.VERSION.SdkInt >= 26)
+            {
+                var manager = (NotificationManager)Context.GetSystemService(Context.NotificationService);
+                // The channel is created only if the app has no channel yet. After that, changes
+                // to the name or sound are not applied.
+                if (manager.NotificationChannels.Count == 0)
+                {
+                    var id = Context.GetString(idRes);
+                    var name = Context.GetString(nameRes);
+                    var description = Context.GetString(descRes);
+                    var channel = new Android.App.NotificationChannel(id, name, NotificationImportance.Default);
+                    var alarmSound = RingtoneManager.GetDefaultUri(RingtoneType.Notification);
+
+                    channel.Description = description;
+                    // A null AudioAttributes argument means the platform default attributes are
+                    // used.
+                    channel.SetSound(alarmSound, null);
+                    channel.SetShowBadge(true);
+                    channel.EnableLights(true);
+                    manager.CreateNotificationChannel(channel);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using PlatformSDK.Core.Notifications;
+using System.Collections.Generic;
+
+namespace Jalvenex.Shared.Cases.Notifications
+{
+    public class CaseNotification : Notification
+    {
+        public int CaseId { get; private set; }
+        public string PartitionId { get; private set; }
+        public int TenantId { get; private set; }
+
+        /// <summary>
+        /// Absent keys leave the matching property at 0 or null. A present id that is not a valid
+        /// int makes int.Parse throw, failing construction.
+        /// </summary>
+        public CaseNotification(Dictionary<string, string> extras)
+            : base(Feature.Cases.Integration.CasesIntegrator.Instance.GetCasesNotificationChannel(), extras)
+        {
+            if (extras.TryGetValue("caseId", out string value))
+                CaseId = int.Parse(value);
+            if (extras.TryGetValue("partitionId", out string value1))
+                PartitionId = value1;
+            if (extras.TryGetValue("tenantId", out string value2))
+                TenantId = int.Parse(value2);
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Reactive.Linq;
+using PlatformSDK.Core.Network;
+using PlatformSDK.Core.Network.Auth;
+using Jalvenex.Shared.Models.Common;
+using Jalvenex.Shared.Models.Shared;
+
+namespace Jalvenex.Shared.Notifications
+{
+    /// <summary>
+    /// Reuses one service while the device id, instance id and client id are unchanged, and builds
+    /// a new one when any of them differs.
+    /// </summary>
+    public class NotificationRegistrationServiceFactoryImp : NotificationRegistrationServiceFactory
+    {
+        private readonly Func<RestApiClient> apiClientFunc;
+        private readonly Func<AppState> appStateFunc;
+        private readonly Device.OS os;
+
+        private string deviceId;
+        private string fbInstanceId;
+        private long clientId;
+        private IObservable<NotificationRegistrationService> cache;
+
+        public NotificationRegistrationServiceFactoryImp(Func<AppState> appStateFunc, Device.OS os)
+        {
+            this.apiClientFunc = apiClientFunc;
+            this.appStateFunc = appStateFunc;
+            this.os = os;
+        }
+
+        public IObservable<NotificationRegistrationService> GetRegistrationService(string deviceId, string fbInstanceId)
+        {
+            // The client id is read from app state on every call, so switching clients invalidates
+            // the cached service.
+            var clientId = appStateFunc().ClientId;
+            if (cache != null && this.deviceId == deviceId && this.fbInstanceId == fbInstanceId && this.clientId == clientId)
+            {
+                return cache;
+            }
+
+            // These fields are updated before the service is built, so they always describe the
+            // cached service.
+            this.deviceId = deviceId;
+            this.fbInstanceId = fbInstanceId;
+            this.clientId = clientId;
+
+            var device = new Device(deviceId, fbInstanceId, os);
+
+            //retain cache
+            cache = Observable.Return<NotificationRegistrationService>(new NotificationRegistrationServiceImp(0L, this.clientId, device, apiClientFunc()));
+            return cache;
+        }
+    }
+}

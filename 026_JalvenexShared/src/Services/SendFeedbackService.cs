@@ -1,0 +1,15 @@
+using System.Threading.Tasks;
+using PlatformSDK.Core.Dependency;
+
+namespace Jalvenex.Shared.Services
+{
+    public interface SendFeedbackService
+    {
+        /// <summary>
+        /// Label text also declared in MenuViewModel.
+        /// </summary>
+        public const string SubmitFeedback = "Submit Feedback";
+
+        Task OpenFeedbackPageAsync();
+    }
+}

@@ -1,0 +1,31 @@
+using System.Threading.Tasks;
+using PlatformSDK.Core.Analytics;
+
+namespace Jalvenex.Shared.Services;
+
+public class SendFeedbackServiceImp : SendFeedbackService
+{
+    private readonly Analytics analytics;
+    private readonly WebBrowserService webBrowserService;
+    private const string SUBMIT_FEEDBACK_URL = "https://feedback.example/se/FEEDBACK_SURVEY_ID";
+
+    private const string SideMenu = "SideMenu";
+
+    public SendFeedbackServiceImp(WebBrowserService webBrowserService, Analytics analytics)
+    {
+        this.webBrowserService = webBrowserService;
+        this.analytics = analytics;
+    }
+
+    /// <summary>
+    /// The analytics event is logged before the browser opens, so it is recorded even if opening
+    /// fails.
+    /// </summary>
+    public Task OpenFeedbackPageAsync()
+    {
+        var url = SUBMIT_FEEDBACK_URL;
+        // Category "Services", source "SideMenu", action "Submit Feedback", with no extra data.
+        analytics.Start("Services", SideMenu, "Submit Feedback", null);
+        return webBrowserService.OpenAsync(url);
+    }
+}

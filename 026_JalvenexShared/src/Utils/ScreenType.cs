@@ -1,0 +1,12 @@
+namespace Jalvenex.Shared.Utils
+{
+    /// <summary>
+    /// None means no tracked screen.
+    /// </summary>
+    public enum ScreenType
+    {
+        Cases,
+        CaseDetails,
+        None,
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Syravex.Dakshaandroid.Tabs.Info
+{
+    /// <summary>
+    /// Managed view of a concrete Java class; sealed and not given a Java wrapper, so it cannot be
+    /// subclassed from .NET.
+    /// </summary>
+    [Register("com/syravex/dakshaandroid/tabs/info/DashboardTabInfo", DoNotGenerateAcw = true)]
+    public sealed class DashboardTabInfo : Java.Lang.Object, ITabInfo
+    {
+        static readonly JniPeerMembers _members = new XAPeerMembers("com/syravex/dakshaandroid/tabs/info/DashboardTabInfo", typeof(DashboardTabInfo));
+
+        internal static IntPtr class_ref => _members.JniPeerType.PeerReference.Handle;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public override JniPeerMembers JniPeerMembers => _members;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override Type ThresholdType => _members.ManagedPeerType;
+
+        internal DashboardTabInfo(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        /// <summary>
+        /// Binds the Java no-argument constructor.
+        /// </summary>
+        [Register(".ctor", "()V", "")]
+        public unsafe DashboardTabInfo() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            // A handle already set means a subclass or activation path created the Java object, so
+            // none is made here.
+            if (Handle != IntPtr.Zero)
+                return;
+
+            const string signature = "()V";
+            // Creation is split into start and finish so the managed peer is registered against
+            // the new handle before construction completes.
+            var instance = _members.InstanceMethods.StartCreateInstance(signature, GetType(), null);
+            SetHandle(instance.Handle, JniHandleOwnership.TransferLocalRef);
+            _members.InstanceMethods.FinishCreateInstance(signature, this, null);
+        }
+
+        public unsafe string ContentDescription
+        {
+            [Register("getContentDescription", "()Ljava/lang/String;", "")]
+            get
+            {
+                // The string comes back as a local reference that GetString takes over and frees.
+                var result = _members.InstanceMethods.InvokeAbstractObjectMethod("getContentDescription.()Ljava/lang/String;", this, null);
+                return JNIEnv.GetString(result.Handle, JniHandleOwnership.TransferLocalRef);
+            }
+        }
+
+        public unsafe int IconSelected
+        {
+            [Register("getIconSelected", "()I", "")]
+            get => _members.InstanceMethods.InvokeAbstractInt32Method("getIconSelected.()I", this, null);
+        }
+
+        public unsafe int IconUnselected
+        {
+            [Register("getIconUnselected", "()I", "")]
+            get => _members.InstanceMethods.InvokeAbstractInt32Method("getIconUnselected.()I", this, null);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Feature.Cases.Comments.ViewModels
+{
+    /// <summary>
+    /// Has no members; only the type is defined.
+    /// </summary>
+    public class NewEmailMessage
+    {
+        public NewEmailMessage()
+        {
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Collections.Generic;
+
+using PlatformSDK.Core.Paging;
+using Feature.Cases.Events.ViewModels;
+using Feature.Cases.Integration;
+
+namespace Feature.Cases.Events.Services
+{
+    public class CaseEventsDataSourceImp : CaseEventsDataSource
+    {
+        private readonly CaseEventsService service;
+
+        public CaseEventsDataSourceImp(CaseEventsService service)
+        {
+            this.service = service;
+        }
+
+        /// <summary>
+        /// Returns at least one item or throws; an empty page becomes the no-data exception.
+        /// </summary>
+        public async Task<List<EventViewModel>> GetCaseEventsAsync(long caseId, PageParams pageParams)
+        {
+            if (CasesIntegrator.Instance.SimulateFetchDataException()) 
+            {
+                throw CasesIntegrator.Instance.GetDebugPresetException();
+            }
+
+            List<EventViewModel> result = new List<EventViewModel>();
+
+            var orderList = await this.service.GetCaseEventsAsync(caseId, pageParams);
+
+            // A null response, null data or zero items all end in the no-data exception below.
+            if (orderList != null && orderList.Data != null && orderList.Data.Count > 0)
+            {
+                var elements = orderList.Data.Select(t =>
+                {
+                    // One malformed event throws InvalidCastException and fails the whole page.
+                    var viewModel = new EventViewModel(t);
+                    return viewModel;
+                });
+
+                result = new List<EventViewModel>(elements);
+            }
+
+            if (!result.Any()) 
+            {
+                throw CasesIntegrator.Instance.GetNoDataException();
+            }
+
+            return result;
+        }
+    }
+}

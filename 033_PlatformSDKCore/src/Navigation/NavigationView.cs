@@ -1,0 +1,12 @@
+namespace PlatformSDK.Core.Navigation
+{
+    /// <summary>
+    /// Views that navigation preferences and triggers refer to.
+    /// </summary>
+    public enum NavigationView
+    {
+        Module,
+        CustomTabBar,
+        CustomerFeedbackDetails
+    }
+}

@@ -1,0 +1,11 @@
+namespace PlatformSDK.Core.Notifications
+{
+    /// <summary>
+    /// Action a notification asks for: Refresh or Reset.
+    /// </summary>
+    public enum NotificationAction
+    {
+        Refresh,
+        Reset
+    }
+}

@@ -1,0 +1,14 @@
+namespace PlatformSDK.Core.Refactor
+{
+    /// <summary>
+    /// Connection levels, from Unknown and None up to full Internet.
+    /// </summary>
+    public enum ConnectionState
+    {
+        Unknown,
+        None,
+        Local,
+        ConstrainedInternet,
+        Internet
+    }
+}

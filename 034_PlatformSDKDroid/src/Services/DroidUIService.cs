@@ -1,0 +1,22 @@
+using PlatformSDK.Core.Services;
+using Android.Content.Res;
+using Android.App;
+
+namespace PlatformSDK.Droid.Services
+{
+    public class DroidUIService : PlatformUIService
+    {
+        public bool IsDarkModeEnabled()
+        {
+#pragma warning disable GUAD16
+            // Reads the application configuration, not an activity's, so it reflects the app-wide
+            // night mode.
+            var uiMode = Application.Context.Resources.Configuration.UiMode;
+            var darkModeObj = uiMode & UiMode.NightMask;
+            var isEnabled = darkModeObj == UiMode.NightYes;
+
+            return isEnabled;
+#pragma warning restore GUAD16
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Android.Views;
+using System;
+
+namespace PlatformSDK.Droid.ViewManagers
+{
+	public interface ViewErrorManager
+	{
+		/// <summary>
+		/// The override function maps an int to an ErrorViewOverride for the bound error view.
+		/// </summary>
+		void BindToView(View errorView, Func<int, ErrorViewOverride> overrideFunc);
+
+		void SubscribeRefresh(Action refreshAction);
+
+		void UnsubscribeRefresh();
+
+		void ShowError(Exception ex, bool tryOverride);
+	}
+}

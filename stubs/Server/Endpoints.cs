@@ -157,9 +157,10 @@ public sealed partial class StubServer
             {
                 var c = Store.Case(g, id);
                 if (c == null) return Error(404, "Case not found");
-                var events = c.Events.Where(e => types.Count == 0 || types.Contains(e.Type));
-                events = ascending ? events.OrderBy(e => e.Created) : events.OrderByDescending(e => e.Created);
-                return Results.Json(PageJson(events.Select(e => EventJson(c, e)).ToList(), page, size));
+                // Events of one PATCH share their time; their order in the list breaks the tie.
+                var events = c.Events.Select((e, i) => (e, i)).Where(x => types.Count == 0 || types.Contains(x.e.Type));
+                events = ascending ? events.OrderBy(x => x.e.Created).ThenBy(x => x.i) : events.OrderByDescending(x => x.e.Created).ThenByDescending(x => x.i);
+                return Results.Json(PageJson(events.Select(x => EventJson(c, x.e)).ToList(), page, size));
             }
         });
 
@@ -360,14 +361,15 @@ public sealed partial class StubServer
         long.TryParse(newValue, out var number);
         return e.Type switch
         {
-            "Open" => "Case opened",
-            "Closed" or "OnHold" or "Resume" => $"Status changed to {Store.OptionLabel(group.Statuses, number)}",
+            "Open" when newValue == null => "Case opened",
+            "Open" or "Closed" or "OnHold" or "Resume" => $"Status changed to {Store.OptionLabel(group.Statuses, number)}",
             "Assign" => newValue == null ? "Case unassigned" : $"Assigned to {Store.User(number)?.DisplayName}",
             "ChangePriority" => $"Priority changed to {Store.OptionLabel(group.Priorities, number)}",
             "Comment" => "Comment added",
             "EmailSent" => $"Email sent to {e.Details.FirstOrDefault(d => d.FieldName == "mailToAddresses")?.NewValue}",
             "ChangeDescription" => "Description changed",
-            "CustomPropertyChanged" => $"{e.Details.FirstOrDefault()?.FieldName} changed to {newValue}",
+            "CustomPropertyChanged" => string.IsNullOrEmpty(newValue) ? $"{e.Details.FirstOrDefault()?.FieldName} cleared"
+                : $"{e.Details.FirstOrDefault()?.FieldName} changed to {newValue}",
             _ => e.Type,
         };
     }

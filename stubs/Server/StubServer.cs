@@ -78,10 +78,8 @@ public sealed partial class StubServer : IAsyncDisposable
         var seed = args.SkipWhile(a => a != "--seed").Skip(1).FirstOrDefault();
         await using var server = await StartAsync(PortSetting(args), seed);
         Console.WriteLine($"Listening on {server.BaseUrl}");
-        var stop = new TaskCompletionSource();
-        Console.CancelKeyPress += (_, e) => { e.Cancel = true; stop.TrySetResult(); };
-        AppDomain.CurrentDomain.ProcessExit += (_, _) => stop.TrySetResult();
-        await stop.Task;
+        // Ctrl+C and SIGTERM stop the host.
+        await server.app.WaitForShutdownAsync();
     }
 
     static X509Certificate2 CreateCertificate()

@@ -10,5 +10,6 @@ namespace Jalvenex.Shared.Notifications
     {
         [EnumMember(Value = "CASE")]
         Cases,
+        CaseUpdate = Cases,
     }
 }

@@ -22,7 +22,7 @@ namespace Jalvenex.Shared.Notifications
         private long clientId;
         private IObservable<NotificationRegistrationService> cache;
 
-        public NotificationRegistrationServiceFactoryImp(Func<AppState> appStateFunc, Device.OS os)
+        public NotificationRegistrationServiceFactoryImp(Func<RestApiClient> apiClientFunc, Func<AppState> appStateFunc, Device.OS os)
         {
             this.apiClientFunc = apiClientFunc;
             this.appStateFunc = appStateFunc;

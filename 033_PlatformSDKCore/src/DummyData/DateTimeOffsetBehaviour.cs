@@ -10,7 +10,7 @@ public class DateTimeOffsetBehaviour
 {
 	public enum Type
 	{
-		Random, Ordered, Constant
+		Random, Ordered, Constant, Past
 	}
 
 	public DateTimeOffset MinOffset = DateTimeOffset.MinValue;
@@ -68,6 +68,12 @@ public class DateTimeOffsetBehaviour
 				// Seconds are never produced, and the upper bound itself is excluded.
 				var span = new TimeSpan(0, random.Next(0, (int)range.TotalMinutes), 0);
 				return MinOffset + span;
+			}
+			case (Type.Past):
+			{
+				// A whole minute within the last year, not before MinOffset.
+				var past = DateTimeOffset.Now - new TimeSpan(0, random.Next(0, 525600), 0);
+				return past < MinOffset ? MinOffset : past;
 			}
 			default:
 			{

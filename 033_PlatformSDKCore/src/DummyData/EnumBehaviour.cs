@@ -12,6 +12,8 @@ namespace PlatformSDK.Core.DummyData
             Random,
             Ordered,
             Constant,
+            RoundRobin = Ordered,
+            Sequence = Ordered,
         }
 
         public OrderType Order = OrderType.Ordered;

@@ -12,7 +12,9 @@ namespace PlatformSDK.Core.DummyData
             Random,
             Increment,
             Decrement,
-            Constant
+            Constant,
+            Ascending = Increment,
+            Sequential = Increment
         }
 
         public double MinValue = 0;

@@ -11,6 +11,9 @@ namespace PlatformSDK.Core.DummyData
         {
             Ordered,
             Random,
+            Ascending = Ordered,
+            Alphabetical = Ordered,
+            RoundRobin = Ordered,
         }
 
         public enum Type
@@ -23,6 +26,12 @@ namespace PlatformSDK.Core.DummyData
             FieldName,
             FieldNameNumbered,
             Constant,
+            Sentence = Long,
+            Names = Short,
+            name = FieldName,
+            raw = FieldNameNumbered,
+            FirstAlphabetical = Initials,
+            CyclesAndGrows = VeryLong,
         }
 
         private const int defaultNumInitials = 2;

@@ -11,7 +11,7 @@ namespace PlatformSDK.Core.Network
     /// </summary>
     public interface RestApiService
     {
-        Task<T> GetAsync<T>(IFlurlRequest request, bool isAuthorized = false);
+        Task<T> GetAsync<T>(IFlurlRequest request, bool isAuthorized = false, bool forceNewDataFromServer = false);
 
         Task<T> GetAsync<T>(IFlurlRequest request, TimeSpan timeout, bool isAuthorized = false);
 

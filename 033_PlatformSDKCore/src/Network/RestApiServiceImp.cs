@@ -25,8 +25,8 @@ namespace PlatformSDK.Core.Network
             this.analytics = analytics;
         }
 
-        public Task<T> GetAsync<T>(IFlurlRequest request, bool isAuthorized = false) =>
-            GetAsync<T>(request, RequestTimeout, isAuthorized);
+        public Task<T> GetAsync<T>(IFlurlRequest request, bool isAuthorized = false, bool forceNewDataFromServer = false) =>
+            GetAsync<T>(forceNewDataFromServer ? request.WithHeader("Cache-Control", "no-cache") : request, RequestTimeout, isAuthorized);
 
         public Task<T> GetAsync<T>(IFlurlRequest request, TimeSpan timeout, bool isAuthorized = false)
         {

@@ -6,6 +6,7 @@ namespace PlatformSDK.Core.Notifications
     public enum NotificationAction
     {
         Refresh,
-        Reset
+        Reset,
+        Fetch = Refresh
     }
 }

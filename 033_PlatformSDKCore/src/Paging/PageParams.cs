@@ -26,6 +26,11 @@ namespace PlatformSDK.Core.Paging
             OrderAscending = orderAscending;
         }
 
+        public PageParams(int pageNumber, int pageSize, string paginationType, string orderBy, string? referenceNumber, int lastIndex)
+            : this(pageNumber, pageSize, paginationType, orderBy, referenceNumber, lastIndex, false)
+        {
+        }
+
         /// <summary>
         /// Leaves the pagination type and ordering empty, with no filter and no take limit.
         /// </summary>

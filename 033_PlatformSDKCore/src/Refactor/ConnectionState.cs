@@ -9,6 +9,11 @@ namespace PlatformSDK.Core.Refactor
         None,
         Local,
         ConstrainedInternet,
-        Internet
+        Internet,
+        Connected = Internet,
+        Online = Internet,
+        Offline = None,
+        Connecting = Local,
+        Suspended = None
     }
 }

@@ -9,7 +9,14 @@ namespace PlatformSDK.Core.Refactor
             NoData,
             Generic,
             Unauthorized,
-            AccessDenied
+            AccessDenied,
+            Retry = NoInternet,
+            NoConnection = NoInternet,
+            Network = NoData,
+            Fatal = Generic,
+            Unexpected = Generic,
+            AccessDeniedError = AccessDenied,
+            Forbidden = AccessDenied
         }
 
         public Type ErrorType { get; }

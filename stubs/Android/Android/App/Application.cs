@@ -1,0 +1,22 @@
+// Stand-in for Mono.Android's Android.App.Application / Activity.
+using Android.Content;
+using Android.Runtime;
+
+namespace Android.App
+{
+    [Register("android/app/Application", DoNotGenerateAcw = true)]
+    public class Application : ContextWrapper
+    {
+        public Application() : base((Context?)null) { }
+        protected Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public virtual void OnCreate() { }
+    }
+
+    [Register("android/app/Activity", DoNotGenerateAcw = true)]
+    public class Activity : ContextWrapper
+    {
+        public Activity() : base((Context?)null) { }
+        protected Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+}

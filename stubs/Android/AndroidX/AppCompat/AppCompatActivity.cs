@@ -1,0 +1,22 @@
+// Stand-in for AndroidX.AppCompat's AppCompatActivity and AndroidX.Fragment's FragmentActivity.
+using Android.Runtime;
+
+namespace AndroidX.Fragment.App
+{
+    [Register("androidx/fragment/app/FragmentActivity", DoNotGenerateAcw = true)]
+    public class FragmentActivity : Android.App.Activity
+    {
+        public FragmentActivity() { }
+        protected FragmentActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+}
+
+namespace AndroidX.AppCompat.App
+{
+    [Register("androidx/appcompat/app/AppCompatActivity", DoNotGenerateAcw = true)]
+    public class AppCompatActivity : AndroidX.Fragment.App.FragmentActivity
+    {
+        public AppCompatActivity() { }
+        protected AppCompatActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for AndroidX.Fragment: Fragment and FragmentManager.FragmentLifecycleCallbacks.
+using Android.Content;
+using Android.Runtime;
+
+namespace AndroidX.Fragment.App
+{
+    [Register("androidx/fragment/app/Fragment", DoNotGenerateAcw = true)]
+    public class Fragment : Java.Lang.Object
+    {
+        public Fragment() { }
+        protected Fragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    [Register("androidx/fragment/app/FragmentManager", DoNotGenerateAcw = true)]
+    public abstract class FragmentManager : Java.Lang.Object
+    {
+        protected FragmentManager() { }
+        protected FragmentManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        /// <summary>Told of every lifecycle step of the fragments of a manager it is registered with.</summary>
+        [Register("androidx/fragment/app/FragmentManager$FragmentLifecycleCallbacks", DoNotGenerateAcw = true)]
+        public abstract class FragmentLifecycleCallbacks : Java.Lang.Object
+        {
+            protected FragmentLifecycleCallbacks() { }
+            protected FragmentLifecycleCallbacks(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        }
+    }
+}

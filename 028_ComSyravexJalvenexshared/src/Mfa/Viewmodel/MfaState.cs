@@ -84,7 +84,7 @@ namespace Com.Syravex.Jalvenex_shared.Mfa.Viewmodel
         /// Read-only: only getters are bound, so changed state comes from a new instance, such as
         /// one built by Copy.
         /// </summary>
-        public bool Authorized {
+        public unsafe bool Authorized {
             // Metadata.xml XPath method reference: path="/api/package[@name='com.syravex.jalvenex_shared.mfa.viewmodel']/class[@name='MfaState']/method[@name='getAuthorized' and count(parameter)=0]"
             [global::Android.Runtime.Register ("getAuthorized", "()Z", "")]
             get {
@@ -102,7 +102,7 @@ namespace Com.Syravex.Jalvenex_shared.Mfa.Viewmodel
         /// <summary>
         /// Read from Java on each access; nothing is cached here.
         /// </summary>
-        public bool CanConfirm {
+        public unsafe bool CanConfirm {
             // Metadata.xml XPath method reference: path="/api/package[@name='com.syravex.jalvenex_shared.mfa.viewmodel']/class[@name='MfaState']/method[@name='getCanConfirm' and count(parameter)=0]"
             [global::Android.Runtime.Register ("getCanConfirm", "()Z", "")]
             get {
@@ -138,7 +138,7 @@ namespace Com.Syravex.Jalvenex_shared.Mfa.Viewmodel
         /// The Java getter is named isLoading, not getIsLoading, so the JNI name here must stay as
         /// written.
         /// </summary>
-        public bool IsLoading {
+        public unsafe bool IsLoading {
             // Metadata.xml XPath method reference: path="/api/package[@name='com.syravex.jalvenex_shared.mfa.viewmodel']/class[@name='MfaState']/method[@name='isLoading' and count(parameter)=0]"
             [global::Android.Runtime.Register ("isLoading", "()Z", "")]
             get {
@@ -172,7 +172,7 @@ namespace Com.Syravex.Jalvenex_shared.Mfa.Viewmodel
         /// <summary>
         /// Read-only flag read from Java on every access.
         /// </summary>
-        public bool ShowCodeResentInfo {
+        public unsafe bool ShowCodeResentInfo {
             // Metadata.xml XPath method reference: path="/api/package[@name='com.syravex.jalvenex_shared.mfa.viewmodel']/class[@name='MfaState']/method[@name='getShowCodeResentInfo' and count(parameter)=0]"
             [global::Android.Runtime.Register ("getShowCodeResentInfo", "()Z", "")]
             get {

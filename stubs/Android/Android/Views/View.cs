@@ -19,6 +19,23 @@ namespace Android.Views
         /// <summary>The group this view is a child of.</summary>
         public IViewParent? Parent { get; internal set; }
 
+        public int ScrollY { get; set; }
+        public int Height { get; set; }
+
+        /// <summary>Whether the view can scroll up (negative direction) or down (positive): a plain
+        /// view's content is its own height, so it scrolls only when a subclass reports a larger range.</summary>
+        public virtual bool CanScrollVertically(int direction)
+        {
+            int offset = ComputeVerticalScrollOffset();
+            int range = ComputeVerticalScrollRange() - ComputeVerticalScrollExtent();
+            if (range == 0) return false;
+            return direction < 0 ? offset > 0 : offset < range - 1;
+        }
+
+        protected virtual int ComputeVerticalScrollOffset() => ScrollY;
+        protected virtual int ComputeVerticalScrollRange() => Height;
+        protected virtual int ComputeVerticalScrollExtent() => Height;
+
         protected virtual void OnLayout(bool changed, int left, int top, int right, int bottom) { }
     }
 

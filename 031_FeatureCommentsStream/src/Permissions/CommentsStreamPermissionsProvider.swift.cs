@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 using System.Threading.Tasks;
 using System.Reactive.Threading.Tasks;
-using PlatformSDK.Core.Permissions;
 
 namespace Feature.CommentsStream.Permissions
 {

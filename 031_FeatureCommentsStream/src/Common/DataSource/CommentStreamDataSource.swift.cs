@@ -12,6 +12,7 @@ using Feature.CommentsStream.Filter.Serializable;
 using Feature.CommentsStream.Filter.Services;
 using Feature.CommentsStream.List.Services;
 using PlatformSDK.Core.Persistence;
+using Project = Feature.CommentsStream.Filter.Serializable.Project;
 
 namespace Feature.CommentsStream.Common.DataSource
 {

@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Realms;
 using Feature.CommentsStream.Filter.Serializable;
-using PlatformSDK.Core.Serializable;
 
 namespace Feature.CommentsStream.Filter.Serializable
 {

@@ -7,7 +7,6 @@ using Flurl;
 using Flurl.Http;
 using Flurl.Http.Content;
 using Newtonsoft.Json;
-using PlatformSDK.Core.Exception;
 
 namespace Feature.CommentsStream.Filter.Services
 {

@@ -6,7 +6,6 @@ using PlatformSDK.Core.Config;
 using PlatformSDK.Core;
 using PlatformSDK.Core.Network;
 using Feature.CommentsStream.Filter.Serializable;
-using PlatformSDK.Core.Exception;
 
 namespace Feature.CommentsStream.Filter.Services
 {

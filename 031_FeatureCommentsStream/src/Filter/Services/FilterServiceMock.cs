@@ -7,7 +7,6 @@ using Feature.CommentsStream.Filter.Serializable;
 using System.Linq;
 using PlatformSDK.Core.DummyData;
 using PlatformSDK.Core.Extensions;
-using PlatformSDK.Core.Exception;
 
 namespace Feature.CommentsStream.Filter.Services
 {

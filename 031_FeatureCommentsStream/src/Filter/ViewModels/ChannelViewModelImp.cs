@@ -1,7 +1,5 @@
 using Feature.CommentsStream.Filter.Serializable;
 using Feature.CommentsStream.Common.DataSource;
-using Feature.CommentsStream.Common.Analytics;
-using Feature.CommentsStream.Core.Analytics;
 using Feature.CommentsStream.Filter.ViewModels;
 using PlatformSDK.Core;
 

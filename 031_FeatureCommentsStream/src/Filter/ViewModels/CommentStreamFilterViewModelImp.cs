@@ -7,8 +7,6 @@ using System.Reactive.Linq;
 using Feature.CommentsStream.Common.DataSource;
 using Feature.CommentsStream.Filter.Serializable;
 using Feature.CommentsStream.Resources;
-using Feature.CommentsStream.Common.Analytics;
-using Feature.CommentsStream.Core.Analytics;
 using PlatformSDK.Core.Analytics;
 using PlatformSDK.Core.Interfaces;
 

@@ -62,7 +62,7 @@ namespace Feature.CommentsStream.List.ViewModels
         /// <summary>
         /// Publisher to publish events when state change
         /// </summary>
-        IObservable<(bool, Exception)> State { get; }
+        IObservable<(bool LoadingState, Exception Error)> State { get; }
 
         /// <summary>
         /// Publisher to publish events when refresh is requested

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Feature.CommentsStream.List.Serializable;
 using Feature.CommentsStream.Filter.Serializable;
 using PlatformSDK.Core;
+using Measure = Feature.CommentsStream.Filter.Serializable.Measure;
 
 namespace Feature.CommentsStream.Filter.ViewModels.Projects
 {

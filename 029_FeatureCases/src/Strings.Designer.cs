@@ -304,5 +304,11 @@ namespace Feature.Cases {
                 return ResourceManager.GetString("DiscardCase", resourceCulture);
             }
         }
+        
+        public static string PlatformNoData {
+            get {
+                return ResourceManager.GetString("PlatformNoData", resourceCulture);
+            }
+        }
     }
 }

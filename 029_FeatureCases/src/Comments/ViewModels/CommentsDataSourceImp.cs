@@ -10,6 +10,7 @@ using Feature.Cases.Integration;
 
 namespace Feature.Cases.Comments.ViewModels
 {
+    using User = Feature.Cases.Comments.Serializable.User;
     /// <summary>
     /// Joins a comments page with the current user to mark which comments are the user's own.
     /// </summary>

@@ -39,7 +39,7 @@ namespace Feature.Cases.Comments.ViewModels
         public string TrackingName => "CaseComments";
 
         public IObservable<bool> CanSendEmail => canSendEmail.AsObservable();
-        public IObservable<(bool state, Exception exception)> State => state.AsObservable();
+        public IObservable<(bool loading, Exception error)> State => state.AsObservable();
         public IObservable<List<CommentViewModel>> DidLoadMore => didLoadMoreObservable.AsObservable();
         public IObservable<List<CommentViewModel>> DidPostNewComments => didPostCommentsObservable.AsObservable();
 

@@ -1,5 +1,4 @@
 using Feature.Cases.Common.Serializable;
-using Feature.Cases.Data.Services;
 using Feature.Cases.Details.Serializable;
 using PlatformSDK.Core;
 using System.Threading.Tasks;

@@ -1,5 +1,4 @@
 using PlatformSDK.Core.Interfaces;
-using PlatformSDK.Core.Variables;
 
 namespace Feature.Cases.Details.ViewModels
 {

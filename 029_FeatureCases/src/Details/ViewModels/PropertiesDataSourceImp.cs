@@ -306,7 +306,7 @@ namespace Feature.Cases.Details.ViewModels
             });
         }
         
-        public List<(long id, string formatted)> GetOptions(long caseId, Property property)
+        public List<(long number, string value)> GetOptions(long caseId, Property property)
         {
             // Only select-type properties have options. Any other command aspect throws before the
             // config is touched.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PlatformSDK.Core.Deserialization;
 using PlatformSDK.Core.Serialization;
 using Newtonsoft.Json;
 using Realms;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PlatformSDK.Core.Deserialization;
 using PlatformSDK.Core.Serialization;
 using Newtonsoft.Json;
 

@@ -18,14 +18,4 @@ namespace Feature.Cases.List.ViewModels
         bool CreateCaseEnabled { get; }
         Variable<Exception> StatusesFetchError { get; }
     }
-    /// <summary>
-    /// One status tab; ServerValue is the value sent to the server and Index is the tab position.
-    /// </summary>
-    public interface CaseStatusViewModel
-    {
-        string DisplayName { get; }
-        string ServerValue { get; }
-        int Index { get; }
-        int NumCases { get; }
-    }
 }

@@ -1,7 +1,6 @@
 using PlatformSDK.Core.Extensions;
 using System;
 using System.Collections.Generic;
-using Feature.Cases.List.Filters;
 using PlatformSDK.Core.Paging;
 using PlatformSDK.Core.Utils;
 using PlatformSDK.Core.DummyData;

@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Content;
-using Android.Opengl;
 using Android.Runtime;
 using Glue.Droid.ViewModels;
 using Glue.Setup;

@@ -1,6 +1,5 @@
 using System.Reflection;
 using Glue.GluedMembers;
-using Glue.ViewModels.Exceptions;
 
 namespace Glue.Helpers;
 

@@ -1,6 +1,6 @@
 namespace Glue.Registrar;
 
-using Glue.Converters;
+using global::Glue.Converters;
 using System;
 using System.Collections.Generic;
 

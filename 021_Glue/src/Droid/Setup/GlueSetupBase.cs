@@ -7,7 +7,6 @@ using Glue.Droid.ObservingStrategies.Factories;
 using Glue.Droid.Converters;
 using Java.Lang;
 using Java.Util;
-using Glue.Enums;
 using Glue.Setup;
 using GlueToolsBinding;
 using Glue.Registrar;

@@ -73,7 +73,7 @@ namespace Feature.Cases.Droid.Comments
             var fromCurrentUser = Comments[position].FromCurrentUser;
 
             // Only IncomingEmail uses the email layouts. Every other type is shown as a comment.
-            return Comments[position].Type == CommentType.IncomingEmail
+            return Comments[position].Type == CommentType.Email
                 ? fromCurrentUser ? RightSidedEmailType : LeftSidedEmailType
                 : fromCurrentUser ? RightSidedCommentType : LeftSidedCommentType;
         }

@@ -16,7 +16,6 @@ using PlatformSDK.Droid.ViewManagers;
 using static _Microsoft.Android.Resource.Designer.Resource;
 using Android.Widget;
 using Feature.Cases.Droid.Integration;
-using Feature.Cases.Droid.Utils;
 using PlatformSDK.Droid.Interfaces;
 using Android.Text.Method;
 using Android.Content;
@@ -31,6 +30,8 @@ namespace Feature.Cases.Droid.CreateCase
     /// </summary>
     public class CreateCaseFragment : AndroidX.Fragment.App.Fragment, BackPressedHandler
     {
+        public const string TAG = "CreateCaseFragment";
+
         private enum ViewMode
         {
             Loading,
@@ -72,8 +73,8 @@ namespace Feature.Cases.Droid.CreateCase
                 new NamedParameter("editorFactory", (CommandAspect aspect) => aspect switch
                 {
                     CommandAspect.SingleSelect => new SingleSelectEditor(this),
-                    CommandAspect.Assignee => new AssigneeEditor(Activity, -1),
-                    CommandAspect.Text => new TextEditor(Activity),
+                    CommandAspect.Assign => new AssigneeEditor(Activity, -1),
+                    CommandAspect.TextEdit => new TextEditor(Activity),
                     _ => (PropertyEditor)null
                 })
             });

@@ -13,7 +13,6 @@ using Feature.Cases.List.ViewModels;
 using PlatformSDK.Core.Analytics;
 using PlatformSDK.Droid.Errors;
 using PlatformSDK.Droid.Extensions;
-using PlatformSDK.Droid.Facades;
 using PlatformSDK.Droid.GlobalUI;
 using PlatformSDK.Droid.ViewManagers;
 

@@ -59,16 +59,16 @@ namespace Feature.Cases.Droid.Details
 
             switch ((ViewAspect)viewType)
             {
-                case ViewAspect.Textarea:
+                case ViewAspect.MultilineTextWithTitle:
                     var textarea = inflater.Inflate(Resource.Layout.case_details_multiline_view, parent, false);
                     return new MultilineTextViewHolder(textarea, onClick);
-                case ViewAspect.ShortText:
+                case ViewAspect.SingleLineTextWithTextValue:
                     var shortText = inflater.Inflate(Resource.Layout.case_details_single_line_view, parent, false);
                     return new SingleLineTextViewHolder(shortText, onClick);
-                case ViewAspect.Datetime:
+                case ViewAspect.SingleLineTextWithDateValue:
                     var date = inflater.Inflate(Resource.Layout.case_details_date_view, parent, false);
                     return new DateViewHolder(date, onClick);
-                case ViewAspect.NavigatableLabel:
+                case ViewAspect.Assignee:
                     var assignee = inflater.Inflate(Resource.Layout.case_details_assignee_view, parent, false);
                     return new AssigneeViewHolder(assignee, onClick);
                 case ViewAspect.Link:

@@ -19,6 +19,7 @@ using Feature.Cases.Integration;
 using Feature.Cases.List.ViewModels;
 using PlatformSDK.Core.Interfaces;
 using PlatformSDK.Droid.Errors;
+using PlatformSDK.Droid.Extensions;
 using PlatformSDK.Droid.ViewManagers;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
@@ -93,10 +94,10 @@ namespace Feature.Cases.Droid.Details
 						// them.
 						return aspect switch
 						{
-							CommandAspect.TextEditor => new TextEditor(Activity),
-							CommandAspect.SingleSelectEditor => new SingleSelectEditor(this),
-							CommandAspect.DateEditor => new DateEditor(Activity),
-							CommandAspect.AssigneeEditor => new AssigneeEditor(Activity, caseSummary.CaseId),
+							CommandAspect.TextEdit => new TextEditor(Activity),
+							CommandAspect.SingleSelect => new SingleSelectEditor(this),
+							CommandAspect.DatePick => new DateEditor(Activity),
+							CommandAspect.Assign => new AssigneeEditor(Activity, caseSummary.CaseId),
 							_ => (PropertyEditor)null
 						};
 					})
@@ -116,10 +117,21 @@ namespace Feature.Cases.Droid.Details
 			InitContextNotificationView(view);
 		}
 
-		/// <summary>
-		/// Bindings are cleared here, and nothing shown in this file subscribes them again through
-		/// CreateDataBindings.
-		/// </summary>
+		public override void OnResume()
+		{
+			base.OnResume();
+			this.TrackScreen(viewModel);
+			// Bindings, the retry and the close click are attached on resume and taken off again in
+			// OnPause, so updates arrive only while the screen is resumed.
+			CreateDataBindings();
+			errorViewManager.SubscribeRefresh(() =>
+			{
+				viewModel.Reload();
+			});
+
+			ctxNotificationClose.Click += CtxNotificationCloseOnClick;
+		}
+
 		public override void OnPause()
 		{
 			base.OnPause();
@@ -193,7 +205,7 @@ namespace Feature.Cases.Droid.Details
 			var info = property.Info;
 
 			// Text editors stay editable even when the property is otherwise view-only.
-			var isCommentEditor = info.CommandAspect == CommandAspect.TextEditor;
+			var isCommentEditor = info.CommandAspect == CommandAspect.TextEdit;
 			var canEdit = !info.UpdateAspect.IsViewOnly() || isCommentEditor;
 			if (canEdit)
 			{
@@ -217,7 +229,7 @@ namespace Feature.Cases.Droid.Details
 			{
 				// Phone and e-mail data arrive as a three-item tuple whose third item is the
 				// number or address; any other shape fails the cast.
-				case CommandAspect.PhoneCall:
+				case CommandAspect.Call:
 					(_, _, number) = (Tuple<string, long, string>)data;
 					var phoneUri = global::Android.Net.Uri.Parse("tel:" + number);
 					// ActionDial only opens the dialer with the number filled in, so no call
@@ -237,7 +249,7 @@ namespace Feature.Cases.Droid.Details
 						.Commit();
 					break;
 
-				case CommandAspect.ReplyToOneButton:
+				case CommandAspect.ViewUserResponse:
 					ShowUserResponse(caseSummary.CaseId);
 					break;
 			}

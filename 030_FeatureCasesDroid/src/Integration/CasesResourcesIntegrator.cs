@@ -10,7 +10,6 @@ using Android.Media;
 using Feature.Cases.Assignees.ViewModels;
 using PlatformSDK.Core;
 using PlatformSDK.Core.Interfaces;
-using PlatformSDK.Core.ViewModels;
 using PlatformSDK.Droid.CustomViews;
 using PlatformSDK.Droid.CustomViews.NotificationView;
 using Android.Views.InputMethods;

@@ -11,7 +11,6 @@ using Feature.Cases.Droid.Integration;
 using Feature.Cases.Integration;
 using Feature.Cases.List.ViewModels;
 using PlatformSDK.Droid.CustomViews;
-using PlatformSDK.Droid.ViewModels;
 using System;
 using System.Collections.Generic;
 

@@ -5,7 +5,6 @@ using AndroidX.RecyclerView.Widget;
 using Android.Views;
 using Feature.Cases.Droid.Integration;
 using Feature.Cases.List.ViewModels;
-using PlatformSDK.Core.AbstractData;
 using PlatformSDK.Droid;
 
 namespace Feature.Cases.Droid.List

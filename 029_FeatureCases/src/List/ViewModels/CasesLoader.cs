@@ -7,6 +7,6 @@ namespace Feature.Cases.List.ViewModels
         /// <summary>
         /// silently suppresses the loading indicator.
         /// </summary>
-        void LoadCasesData(bool silently);
+        void LoadCasesData(bool silently = false);
     }
 }

@@ -94,8 +94,8 @@ namespace Feature.Cases.Droid.Comments.ViewHolders
 			// cast throws if it has anything else.
 			var colorDrawable = (GradientDrawable)background;
 			var availableColor = CasesResourcesIntegrator.Instance.GetColorResourceId(
-				isCompleted: false,
-				displayName: displayName
+				unassigned: false,
+				name: displayName
 			);
 			var resolvedColor = ItemView.Context.GetColor(availableColor);
 

@@ -47,7 +47,7 @@ namespace Feature.Cases.Droid.Details.Editors
         {
             // Properties with any other command aspect are ignored. No screen opens and onSuccess
             // is never called.
-            if (property.Info.CommandAspect != CommandAspect.AssigneesListScreen)
+            if (property.Info.CommandAspect != CommandAspect.Assign)
                 return;
 
             var user = property.Data as UserDto;

@@ -38,13 +38,13 @@ namespace Feature.Cases.Droid.Details.Editors
         {
             // Only AlertViewWithTextFields properties are edited. Any other aspect returns without
             // calling onSuccess.
-            if (property.Info.CommandAspect != CommandAspect.AlertViewWithTextFields)
+            if (property.Info.CommandAspect != CommandAspect.TextEdit)
                 return;
 
             var (title, body, hideTitle) = (Tuple<string, string, bool>) property.Data;
             // Only custom properties may be saved empty. Built-in fields such as Description may
             // not.
-            var allowEmpty = property.Info.UpdateAspect == CaseUpdateType.CustomProperty;
+            var allowEmpty = property.Info.UpdateAspect == CaseUpdateType.SetPropertyChoice;
             var fragment = CasesResourcesIntegrator.Instance.BuildTextEditFragment(title, body, false, allowEmpty, (newTitle, newBody) =>
             {
                 // hideTitle comes from when editing began, so the display rule in

@@ -75,7 +75,7 @@ public class AssigneeViewHolder : RecyclerView.ViewHolder, IDetailViewHolder
 	{
 		if (caseDetail.Property is not null)
 		{
-			if (caseDetail.Property.Info.UpdateAspect == CaseUpdateType.CaseAssigneeSingleSelector)
+			if (caseDetail.Property.Info.UpdateAspect == CaseUpdateType.Assign)
 			{
 				nameTextView.ContentDescription = "text_assignee_name";
 				emailTextView.ContentDescription = "text_assignee_email";

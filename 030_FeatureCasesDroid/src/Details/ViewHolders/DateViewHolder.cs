@@ -92,8 +92,8 @@ namespace Feature.Cases.Droid.Details.ViewHolders
 
             switch (caseDetail.Property.Info.UpdateAspect)
             {
-                case CaseUpdateType.CustomProperty:
-                    if (caseDetail.Property.Info.CommandAspect == CommandAspect.ViewModal)
+                case CaseUpdateType.SetPropertyChoice:
+                    if (caseDetail.Property.Info.CommandAspect == CommandAspect.DatePick)
                     {
                         // These labels stay on the views after a rebind to any other aspect.
                         // Nothing resets them here.

@@ -57,7 +57,7 @@ namespace Feature.Cases.Droid.Details.ViewHolders
 
             // Accessibility labels are set only for OpenLink rows. Other command aspects keep
             // whatever the recycled views last had.
-            if (detail.Property.Info.CommandAspect == CommandAspect.OpenLink)
+            if (detail.Property.Info.CommandAspect == CommandAspect.ViewUserResponse)
             {
                 titleTextView.ContentDescription = "button_view_response";
                 chevronView.ContentDescription = "button_chevron";

@@ -86,11 +86,11 @@ namespace Feature.Cases.Droid.Details.ViewHolders
 
             switch (model.Property.Info.UpdateAspect)
             {
-                case CaseUpdateType.CustomProperty:
-                    if (model.Property.Info.CommandAspect == CommandAspect.AlertViewWithTextFields)
+                case CaseUpdateType.SetPropertyChoice:
+                    if (model.Property.Info.CommandAspect == CommandAspect.TextEdit)
                         titleTextView.ContentDescription = "text_custom_property_name";
                     break;
-                case CaseUpdateType.Description:
+                case CaseUpdateType.SetCaseDescription:
                     titleTextView.ContentDescription = "text_description_label";
                     bodyTextView.ContentDescription = "text_description_field";
                     break;

@@ -73,39 +73,39 @@ namespace Feature.Cases.Droid.Details.ViewHolders
             // views are not cleared.
             switch (model.Property.Info.UpdateAspect)
             {
-                case CaseUpdateType.CustomProperty:
-                    if (model.Property.Info.CommandAspect == CommandAspect.ViewSingleSelect)
+                case CaseUpdateType.SetPropertyChoice:
+                    if (model.Property.Info.CommandAspect == CommandAspect.SingleSelect)
                     {
                         textView.ContentDescription = "text_custom_property_name";
                         detailTextView.ContentDescription = "text_custom_property_value";
                     }
 
                     break;
-                case CaseUpdateType.CaseStatus:
+                case CaseUpdateType.SetCaseStatus:
                     textView.ContentDescription = "text_status_label";
                     detailTextView.ContentDescription = "text_status_field";
                     break;
-                case CaseUpdateType.Priority:
+                case CaseUpdateType.ChangePriority:
                     textView.ContentDescription = "text_priority_label";
                     detailTextView.ContentDescription = "text_priority_field";
                     break;
-                case CaseUpdateType.IdNumber:
+                case CaseUpdateType.ViewCaseId:
                     textView.ContentDescription = "text_case_id_label";
                     detailTextView.ContentDescription = "text_case_id_field";
                     break;
-                case CaseUpdateType.FirstName:
+                case CaseUpdateType.ViewFirstName:
                     detailTextView.ContentDescription = "text_contact_first_name";
                     break;
-                case CaseUpdateType.LastName:
+                case CaseUpdateType.ViewLastName:
                     detailTextView.ContentDescription = "text_contact_last_name";
                     break;
-                case CaseUpdateType.EmailAddress:
+                case CaseUpdateType.ViewEmail:
                     detailTextView.ContentDescription = "text_contact_email";
                     break;
-                case CaseUpdateType.PhoneNumber:
+                case CaseUpdateType.ViewPhone:
                     detailTextView.ContentDescription = "text_contact_phone";
                     break;
-                case CaseUpdateType.CompanyName:
+                case CaseUpdateType.ViewBusiness:
                     detailTextView.ContentDescription = "text_contact_business";
                     break;
             }

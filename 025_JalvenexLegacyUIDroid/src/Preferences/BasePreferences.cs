@@ -62,12 +62,12 @@ namespace Jalvenex.LegacyUI.Droid.Preferences
             editor.Commit();
         }
 
-        protected bool GetBoolean(string key, bool defaultFlag)
+        protected bool GetBoolean(string key, bool defaultFlag = false)
         {
             return GetPreferences().GetBoolean(key, defaultFlag);
         }
 
-        protected int GetInt(string key, int defaultValue)
+        protected int GetInt(string key, int defaultValue = 0)
         {
             return GetPreferences().GetInt(key, defaultValue);
         }

@@ -155,17 +155,17 @@ namespace Jalvenex.LegacyUI.Droid.UserResponse
         #endregion
         private void ShowContentView()
         {
-            viewGroupManager.Show(ContentViewGroupId, () => loadingIndicator.SetLoading(false, async: true));
+            viewGroupManager.Show(ContentViewGroupId, () => loadingIndicator.SetLoading(false, animated: true));
         }
         private void ShowLoading()
         {
-            viewGroupManager.Show(LoadingViewGroupId, () => loadingIndicator.SetLoading(true, async: true));
+            viewGroupManager.Show(LoadingViewGroupId, () => loadingIndicator.SetLoading(true, animated: true));
         }
         private void ShowErrorView(Exception ex)
         {
             viewGroupManager.Show(ErrorViewGroupId, () =>
             {
-                loadingIndicator.SetLoading(false, async: true);
+                loadingIndicator.SetLoading(false, animated: true);
                 errorViewManager.ShowError(ex, true);
             },
             animated: true

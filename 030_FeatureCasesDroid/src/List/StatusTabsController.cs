@@ -25,7 +25,7 @@ namespace Feature.Cases.Droid.List
             adapter.NotifyDataSetChanged();
         }
 
-        public bool SetSelectedTab(CaseStatusViewModel targetTab, CasesStatusAdapter adapter, bool manually)
+        public bool SetSelectedTab(CaseStatusViewModel targetTab, CasesStatusAdapter adapter, bool manually = true)
         {
             // Reference equality: selecting the current tab again does nothing and returns false.
             if (targetTab == SelectedTab)

@@ -66,7 +66,7 @@ namespace PlatformSDK.Droid.Base
 		/// Only overwrites the baseline when it equals the passed height, so a baseline already
 		/// taken with the keyboard shown is not replaced.
 		/// </summary>
-		public void TryUpdateHeightWithoutKeyboard(int hiddenViewHeight)
+		public void TryUpdateHeightWithoutKeyboard(int hiddenViewHeight = yTranslationWhenKeyboardIsHidden)
 		{
 			if (viewHeightWithoutKeyboard == hiddenViewHeight)
 			{

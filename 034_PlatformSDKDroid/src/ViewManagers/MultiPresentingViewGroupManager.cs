@@ -35,5 +35,7 @@ namespace PlatformSDK.Droid.ViewManagers
 
             onShow?.Invoke();
         }
+
+        public void Show(int[] contentViewGroupIds) => Show(null, contentViewGroupIds);
     }
 }

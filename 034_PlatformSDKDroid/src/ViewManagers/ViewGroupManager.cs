@@ -41,9 +41,10 @@ namespace PlatformSDK.Droid.ViewManagers
 
         /// <summary>
         /// Showing the active group again does nothing, and onShow is not called, unless force is
-        /// true. The initial -1 lets the first call always run.
+        /// true. The initial -1 lets the first call always run. Groups switch at once, so animated
+        /// and beDragable change nothing.
         /// </summary>
-        public void Show(int groupId, Action onShow, bool force = false)
+        public void Show(int groupId, Action onShow, bool force = false, bool animated = false, bool beDragable = false)
         {
             if (!force && activeGroup == groupId)
                 return;

@@ -9,6 +9,6 @@ namespace PlatformSDK.Droid.CustomViews.NotificationView
 	public interface NotificationViewConnector : IDisposable
 	{
 		void Setup(ConnectorArgs args);
-		void SetVisible(bool visible, bool animated);
+		void SetVisible(bool visible, bool animated = true);
 	}
 }

@@ -5,16 +5,16 @@ using Android.Runtime;
 namespace Android.App
 {
     [Register("android/app/Application", DoNotGenerateAcw = true)]
-    public class Application : ContextWrapper
+    public partial class Application : ContextWrapper
     {
-        public Application() : base((Context?)null) { }
+        public Application() : base((Context?)null) { context ??= this; }
         protected Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public virtual void OnCreate() { }
     }
 
     [Register("android/app/Activity", DoNotGenerateAcw = true)]
-    public class Activity : ContextWrapper
+    public partial class Activity : ContextWrapper
     {
         public Activity() : base((Context?)null) { }
         protected Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }

@@ -7,11 +7,11 @@ using Android.Util;
 namespace Android.Views
 {
     [Register("android/view/View", DoNotGenerateAcw = true)]
-    public class View : Java.Lang.Object
+    public partial class View : Java.Lang.Object
     {
         public View(Context? context) { Context = context; }
-        public View(Context? context, IAttributeSet? attrs) : this(context) { }
-        public View(Context? context, IAttributeSet? attrs, int defStyleAttr) : this(context) { }
+        public View(Context? context, IAttributeSet? attrs) : this(context) { ApplyAttributes(attrs); }
+        public View(Context? context, IAttributeSet? attrs, int defStyleAttr) : this(context, attrs) { }
         protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public Context? Context { get; }
@@ -43,7 +43,7 @@ namespace Android.Views
     public interface IViewParent : IJavaObject { }
 
     [Register("android/view/ViewGroup", DoNotGenerateAcw = true)]
-    public abstract class ViewGroup : View, IViewParent
+    public abstract partial class ViewGroup : View, IViewParent
     {
         readonly List<View> children = new();
 

@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace AndroidX.Fragment.App
 {
     [Register("androidx/fragment/app/FragmentActivity", DoNotGenerateAcw = true)]
-    public class FragmentActivity : Android.App.Activity
+    public partial class FragmentActivity : Android.App.Activity
     {
         public FragmentActivity() { }
         protected FragmentActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }

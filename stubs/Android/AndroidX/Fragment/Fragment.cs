@@ -5,14 +5,14 @@ using Android.Runtime;
 namespace AndroidX.Fragment.App
 {
     [Register("androidx/fragment/app/Fragment", DoNotGenerateAcw = true)]
-    public class Fragment : Java.Lang.Object
+    public partial class Fragment : Java.Lang.Object
     {
         public Fragment() { }
         protected Fragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     [Register("androidx/fragment/app/FragmentManager", DoNotGenerateAcw = true)]
-    public abstract class FragmentManager : Java.Lang.Object
+    public abstract partial class FragmentManager : Java.Lang.Object
     {
         protected FragmentManager() { }
         protected FragmentManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }

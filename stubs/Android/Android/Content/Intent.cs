@@ -1,0 +1,22 @@
+// Stand-in for Mono.Android's Android.Content.Intent: the activity to start and its extras.
+using Android.Runtime;
+
+namespace Android.Content
+{
+    [Register("android/content/Intent", DoNotGenerateAcw = true)]
+    public class Intent : Java.Lang.Object
+    {
+        readonly Dictionary<string, object?> extras = new();
+
+        public Intent() { }
+        public Intent(Context packageContext, Type type) { PackageContext = packageContext; ComponentType = type; }
+
+        public Context? PackageContext { get; }
+        /// <summary>The activity class the intent names.</summary>
+        public Type? ComponentType { get; }
+
+        public Intent PutExtra(string name, string? value) { extras[name] = value; return this; }
+        public string? GetStringExtra(string name) => extras.TryGetValue(name, out var v) ? v as string : null;
+        public bool HasExtra(string name) => extras.ContainsKey(name);
+    }
+}

@@ -1,5 +1,5 @@
-// Stand-in additions for 021_Glue: Java boxed values and classes (java.lang.Integer, Boolean,
-// String, Class; java.util.UUID), AndroidX lifecycle's ViewModel, LiveData / MutableLiveData /
+// Stand-in additions for 021_Glue: java.lang.Class and java.util.UUID (the boxes are in
+// Java.Lang/Boxes.cs), AndroidX lifecycle's ViewModel, LiveData / MutableLiveData /
 // Observer (with LiveData's versioned delivery: a new observer gets the current value at once, a
 // set value reaches every observer that has not seen it, a posted value is set later on the main
 // thread) and SavedStateHandle, and AndroidX's ArchTaskExecutor (the main-thread queue LiveData
@@ -8,32 +8,6 @@ using Android.Runtime;
 
 namespace Java.Lang
 {
-    [Register("java/lang/Integer", DoNotGenerateAcw = true)]
-    public sealed class Integer : Object
-    {
-        readonly int value;
-        public Integer(int value) { this.value = value; }
-        public int IntValue() => value;
-        public override string ToString() => value.ToString(System.Globalization.CultureInfo.InvariantCulture);
-    }
-
-    [Register("java/lang/Boolean", DoNotGenerateAcw = true)]
-    public sealed class Boolean : Object
-    {
-        readonly bool value;
-        public Boolean(bool value) { this.value = value; }
-        public bool BooleanValue() => value;
-        public override string ToString() => value ? "true" : "false";
-    }
-
-    [Register("java/lang/String", DoNotGenerateAcw = true)]
-    public sealed class String : Object
-    {
-        readonly string value;
-        public String(string value) { this.value = value; }
-        public override string ToString() => value;
-    }
-
     /// <summary>A Java class object, named by its binary name ("com.x.Outer$Inner").</summary>
     [Register("java/lang/Class", DoNotGenerateAcw = true)]
     public sealed class Class : Object

@@ -1,6 +1,5 @@
 using Jalvenex.Shared.Auth.Exceptions;
 using Jalvenex.Shared.Extensions;
-using Jalvenex.Shared.Http;
 using Jalvenex.Shared.User.Session;
 using Easy.MessageHub;
 using NodaTime;

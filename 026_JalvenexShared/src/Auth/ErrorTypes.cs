@@ -6,16 +6,16 @@ using PlatformSDK.Core;
 namespace Jalvenex.Shared.Auth
 {
     /// <summary>
-    /// NoError is the default value 0, so an unset error field reads as success.
+    /// None is the default value 0, so an unset error field reads as success.
     /// </summary>
-    public enum ErrorTypes
+    public enum ExceptionType
     {
-        NoError,
+        None,
 
         AccessTokenNotFound,
         AccessTokenNotValid,
         AlreadySet,
-        KeyNotFound,
+        KeyNotFoundInSecureStorage,
         NetworkReachability,
         RefreshTokenExpired,
         SecureStorageNotSupported,

@@ -14,7 +14,6 @@ using PlatformSDK.Core.Network;
 using System.Diagnostics;
 using Jalvenex.Shared.Auth;
 using Jalvenex.Shared.Constants;
-using Jalvenex.Shared.Navigation;
 
 namespace Jalvenex.Shared.Auth
 {

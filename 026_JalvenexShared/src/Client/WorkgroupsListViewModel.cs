@@ -9,7 +9,6 @@ using Jalvenex.Shared.ViewModels;
 using PlatformSDK.Core;
 using PlatformSDK.Core.Extensions;
 using PlatformSDK.Core.Interfaces;
-using PlatformSDK.Core.ViewModels;
 
 namespace Jalvenex.Shared.Client
 {

@@ -22,7 +22,7 @@ namespace Jalvenex.Shared.Client;
 public class WorkgroupsListViewModelImp : WorkgroupsListViewModel, ScreenTrackable, IDisposable
 {
     readonly ClientsDataSource clientsDataSource;
-    readonly Analytics analytics;
+    readonly PlatformSDK.Core.Analytics.Analytics analytics;
     readonly IMessageHub messageHub;
     readonly SetUserProperty setUserProperty;
     readonly UserSession userSession;
@@ -37,7 +37,7 @@ public class WorkgroupsListViewModelImp : WorkgroupsListViewModel, ScreenTrackab
     public string TrackingName => "WorkgroupList";
     Subject<(string searchCriteria, bool resetCache)> Filter { get; } = new Subject<(string searchCriteria, bool resetCache)>();
 
-    public WorkgroupsListViewModelImp(ClientsDataSource clientsDataSource, IMessageHub messageHub, Analytics analytics, SetUserProperty setUserProperty, UserSession userSession)
+    public WorkgroupsListViewModelImp(ClientsDataSource clientsDataSource, IMessageHub messageHub, PlatformSDK.Core.Analytics.Analytics analytics, SetUserProperty setUserProperty, UserSession userSession)
     {
         this.clientsDataSource = clientsDataSource;
         this.analytics = analytics;

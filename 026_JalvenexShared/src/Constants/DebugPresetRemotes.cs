@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using PlatformSDK.Core;
+using Environment = PlatformSDK.Core.Environment;
 
 namespace Jalvenex.Shared.Constants;
 

@@ -1,4 +1,3 @@
-using Jalvenex.Shared.Debug.Settings;
 
 namespace Jalvenex.Shared.Constants;
 

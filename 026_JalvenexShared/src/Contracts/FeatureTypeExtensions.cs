@@ -1,5 +1,5 @@
 using System;
-using DebugConfigurationAdapter;
+using static Jalvenex.Shared.Contracts.DebugConfigurationAdapter;
 using Jalvenex.Shared.Models.Shared;
 using Jalvenex.Shared.Utils;
 

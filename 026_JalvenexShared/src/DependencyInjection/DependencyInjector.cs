@@ -48,8 +48,6 @@ using Autofac.Core.Registration;
 using Feature.CommentsStream;
 using CommentStreamPermissionsProvider = Feature.CommentsStream.Permissions.CommentsStreamPermissionsProvider;
 using CasesPermissionsProvider = Feature.Cases.Permissions.CasesPermissionsProvider;
-using CommentsStreamPermissionsImplementation = Feature.CommentsStream.Permissions.CommentsStreamPermissionsImplementation;
-using CasesPermissionsImplementation = Feature.Cases.Permissions.CasesPermissionsImplementation;
 using CommentsStreamPermissionsProvider = Feature.CommentsStream.Permissions.CommentsStreamPermissionsProvider;
 using Feature.CommentsStream.Permissions;
 using Feature.CommentsStream.Integration;

@@ -1,4 +1,4 @@
-using Jalvenex.Shared.Constants.Realm;
+using Defaults = Jalvenex.Shared.Constants.Realm.Defaults;
 using Jalvenex.Shared.Models.Shared;
 using Realms;
 

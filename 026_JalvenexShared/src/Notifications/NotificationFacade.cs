@@ -7,7 +7,6 @@ using Jalvenex.Shared.Analytics;
 using Jalvenex.Shared.Auth;
 using Jalvenex.Shared.Client;
 using Jalvenex.Shared.Models.Common;
-using Jalvenex.Shared.Notifications.Error;
 using Jalvenex.Shared.Services;
 using Jalvenex.Shared.User.Session;
 

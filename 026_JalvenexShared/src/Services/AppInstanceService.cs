@@ -2,9 +2,7 @@ using System;
 using System.Reactive;
 using System.Reactive.Linq;
 
-using Jalvenex.Shared.Net;
 
-using PlatformSDK.Core.Dependency;
 
 namespace Jalvenex.Shared.Services
 {

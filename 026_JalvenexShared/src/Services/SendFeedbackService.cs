@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using PlatformSDK.Core.Dependency;
 
 namespace Jalvenex.Shared.Services
 {

@@ -5,13 +5,13 @@ namespace Jalvenex.Shared.Services;
 
 public class SendFeedbackServiceImp : SendFeedbackService
 {
-    private readonly Analytics analytics;
+    private readonly PlatformSDK.Core.Analytics.Analytics analytics;
     private readonly WebBrowserService webBrowserService;
     private const string SUBMIT_FEEDBACK_URL = "https://feedback.example/se/FEEDBACK_SURVEY_ID";
 
     private const string SideMenu = "SideMenu";
 
-    public SendFeedbackServiceImp(WebBrowserService webBrowserService, Analytics analytics)
+    public SendFeedbackServiceImp(WebBrowserService webBrowserService, PlatformSDK.Core.Analytics.Analytics analytics)
     {
         this.webBrowserService = webBrowserService;
         this.analytics = analytics;

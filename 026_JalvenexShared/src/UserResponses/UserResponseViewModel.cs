@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Reactive.Disposables;
 
 using PlatformSDK.Core;
-using PlatformSDK.Core.Environment;
 using PlatformSDK.Core.Extensions;
 using PlatformSDK.Core.Interfaces;
-using PlatformSDK.Core.UI.Led;
 
 namespace Jalvenex.Shared.UserResponses
 {

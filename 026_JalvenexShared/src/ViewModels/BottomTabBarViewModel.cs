@@ -7,7 +7,6 @@ using Jalvenex.Shared.Models.Shared;
 using Jalvenex.Shared.Services;
 using Jalvenex.Shared.User.Session;
 
-using PlatformSDK.Core.Dependency;
 
 namespace Jalvenex.Shared.ViewModels
 {

@@ -9,9 +9,7 @@ using Jalvenex.Shared.Services;
 using Jalvenex.Shared.User.Session;
 
 using PlatformSDK.Core;
-using PlatformSDK.Core.Dependency;
 using PlatformSDK.Core.Extensions;
-using PlatformSDK.Core.Localization;
 
 namespace Jalvenex.Shared.ViewModels
 {

@@ -6,7 +6,6 @@ using Jalvenex.Shared.Models.Common;
 
 using Newtonsoft.Json.Linq;
 
-using PlatformSDK.Core.Serializers;
 
 namespace Jalvenex.Shared.User.Session
 {

@@ -1,0 +1,14 @@
+using Realms;
+
+namespace Jalvenex.Shared.User
+{
+    /// <summary>
+    /// Configuration of one workgroup (api/workgroups/{id}/appconfig), kept in Realm once loaded.
+    /// </summary>
+    public class AppConfig : RealmObject
+    {
+        [PrimaryKey]
+        public long WorkgroupId { get; set; }
+        public string DatabaseName { get; set; }
+    }
+}

@@ -1,7 +1,6 @@
 using System;
 using System.Reactive.Linq;
 using PlatformSDK.Core.Network;
-using PlatformSDK.Core.Network.Auth;
 using Jalvenex.Shared.Models.Common;
 using Jalvenex.Shared.Models.Shared;
 

@@ -1,12 +1,10 @@
 using System;
-using System.Linq;
 using System.Threading.Tasks;
 using Flurl.Http;
 using Jalvenex.Shared.User.Session;
 using PlatformSDK.Core.Config;
 using PlatformSDK.Core.Network;
 using PlatformSDK.Core.Persistence;
-using Realms;
 
 namespace Jalvenex.Shared.User
 {

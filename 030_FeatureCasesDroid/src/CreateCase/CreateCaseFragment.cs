@@ -17,7 +17,6 @@ using static _Microsoft.Android.Resource.Designer.Resource;
 using Android.Widget;
 using Feature.Cases.Droid.Integration;
 using PlatformSDK.Droid.Interfaces;
-using Android.Text.Method;
 using Android.Content;
 using AndroidX.Transitions;
 using AndroidX.AppCompat.App;
@@ -80,7 +79,7 @@ namespace Feature.Cases.Droid.CreateCase
             });
 
             adapter = new CaseDetailsAdapter(OnClick);
-            recyclerView = view.FindViewById<AndroidX.RecyclerView.Widget.RecyclerView>(Id.create_case_recycler_view);
+            recyclerView = view.FindViewById<AndroidX.RecyclerView.Widget.RecyclerView>(Resource.Id.create_case_recycler_view);
 
             recyclerView.SetLayoutManager(new AndroidX.RecyclerView.Widget.LinearLayoutManager(Activity));
             recyclerView.SetAdapter(adapter);
@@ -95,12 +94,12 @@ namespace Feature.Cases.Droid.CreateCase
         {
             base.OnCreateOptionsMenu(menu, menuInflater);
             menuInflater.Inflate(Menu.create_case_menu, menu);
-            saveMenuItem = menu.FindItem(Id.case_details_save_new_case_item);
+            saveMenuItem = menu.FindItem(Resource.Id.case_details_save_new_case_item);
         }
 
         public override bool OnOptionsItemSelected(IMenuItem item)
         {
-            if (item.ItemId == Id.case_details_save_new_case_item)
+            if (item.ItemId == Resource.Id.case_details_save_new_case_item)
             {
                 // Creating the case runs on the background scheduler, and the result is handled on
                 // the main scheduler. Success pops every entry down to and including the
@@ -347,9 +346,9 @@ namespace Feature.Cases.Droid.CreateCase
 
         private void InitContextNotificationView(View parent)
         {
-            ctxNotificationPanel = parent.FindViewById(Id.sdk_notification_panel);
-            ctxNotificationLabel = parent.FindViewById<TextView>(Id.sdk_notification_title);
-            ctxNotificationClose = parent.FindViewById<ImageView>(Id.sdk_ctx_notification_clear_icon);
+            ctxNotificationPanel = parent.FindViewById(Resource.Id.sdk_notification_panel);
+            ctxNotificationLabel = parent.FindViewById<TextView>(Resource.Id.sdk_notification_title);
+            ctxNotificationClose = parent.FindViewById<ImageView>(Resource.Id.sdk_ctx_notification_clear_icon);
         }
         
         private void CtxNotificationCloseOnClick(object sender, EventArgs e) 

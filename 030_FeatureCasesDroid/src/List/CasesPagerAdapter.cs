@@ -49,7 +49,7 @@ namespace Feature.Cases.Droid.List
         /// <summary>
         /// Treats each existing page as gone, so new data is never shown in an old fragment.
         /// </summary>
-        public override int GetItemPosition(Object @object)
+        public override int GetItemPosition(Java.Lang.Object @object)
         {
             return PositionNone;
         }

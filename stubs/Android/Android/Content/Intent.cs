@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Android.Content
 {
     [Register("android/content/Intent", DoNotGenerateAcw = true)]
-    public class Intent : Java.Lang.Object
+    public partial class Intent : Java.Lang.Object
     {
         readonly Dictionary<string, object?> extras = new();
 

@@ -42,7 +42,7 @@ namespace Android.Views
                 root.AddView(view, lp);
                 return root;
             }
-            view.LayoutParameters = lp;
+            view.LayoutParameters = root?.GenerateLayoutParams(lp) ?? lp;
             return view;
         }
 
@@ -65,7 +65,7 @@ namespace Android.Views
                 }
                 var child = CreateView(e);
                 InflateChildren(e, child as ViewGroup);
-                parent.AddView(child, LayoutParamsOf(e));
+                parent.AddView(child, parent.GenerateLayoutParams(LayoutParamsOf(e)));
             }
         }
 

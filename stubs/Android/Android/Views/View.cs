@@ -82,7 +82,7 @@ namespace Android.Views
         }
 
         [Register("android/view/ViewGroup$MarginLayoutParams", DoNotGenerateAcw = true)]
-        public class MarginLayoutParams : LayoutParams
+        public partial class MarginLayoutParams : LayoutParams
         {
             public MarginLayoutParams(int width, int height) : base(width, height) { }
             public MarginLayoutParams(Context? c, IAttributeSet? attrs) : base(c, attrs) { }

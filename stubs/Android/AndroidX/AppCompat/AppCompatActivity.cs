@@ -14,7 +14,7 @@ namespace AndroidX.Fragment.App
 namespace AndroidX.AppCompat.App
 {
     [Register("androidx/appcompat/app/AppCompatActivity", DoNotGenerateAcw = true)]
-    public class AppCompatActivity : AndroidX.Fragment.App.FragmentActivity
+    public partial class AppCompatActivity : AndroidX.Fragment.App.FragmentActivity
     {
         public AppCompatActivity() { }
         protected AppCompatActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }

@@ -160,7 +160,7 @@ namespace AndroidX.Fragment.App
     }
 
     [Android.Runtime.Register("androidx/fragment/app/FragmentTransaction", DoNotGenerateAcw = true)]
-    public class FragmentTransaction : Java.Lang.Object
+    public partial class FragmentTransaction : Java.Lang.Object
     {
         internal enum Op { Add, Remove, Hide, Show }
 

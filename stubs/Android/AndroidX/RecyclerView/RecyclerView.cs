@@ -12,7 +12,7 @@ using Android.Views;
 namespace AndroidX.RecyclerView.Widget
 {
     [Register("androidx/recyclerview/widget/RecyclerView", DoNotGenerateAcw = true)]
-    public class RecyclerView : ViewGroup
+    public partial class RecyclerView : ViewGroup
     {
         public const int NoPosition = -1;
 
@@ -73,6 +73,7 @@ namespace AndroidX.RecyclerView.Widget
                     AddView(holder.ItemView);
                 }
                 var state = new State(count);
+                layoutManager?.OnLayoutChildren(new Recycler(this), state);
                 foreach (var decor in decorations)
                     foreach (var holder in holders)
                         decor.GetItemOffsets(holder.Offsets, holder.ItemView, this, state);
@@ -147,7 +148,7 @@ namespace AndroidX.RecyclerView.Widget
         }
 
         [Register("androidx/recyclerview/widget/RecyclerView$LayoutManager", DoNotGenerateAcw = true)]
-        public abstract class LayoutManager : Java.Lang.Object
+        public abstract partial class LayoutManager : Java.Lang.Object
         {
             protected LayoutManager() { }
             protected LayoutManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
@@ -189,7 +190,7 @@ namespace AndroidX.RecyclerView.Widget
     }
 
     [Register("androidx/recyclerview/widget/LinearLayoutManager", DoNotGenerateAcw = true)]
-    public class LinearLayoutManager : RecyclerView.LayoutManager
+    public partial class LinearLayoutManager : RecyclerView.LayoutManager
     {
         public const int Horizontal = 0;
         public const int Vertical = 1;

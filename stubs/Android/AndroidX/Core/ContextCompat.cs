@@ -1,0 +1,22 @@
+// Stand-in for AndroidX.Core's ContextCompat and ResourcesCompat: a colour resource's value, and a
+// font resource as a typeface named after the resource.
+using Android.Content;
+using Android.Content.Res;
+using Android.Graphics;
+
+namespace AndroidX.Core.Content
+{
+    public static class ContextCompat
+    {
+        public static int GetColor(Context context, int id) => context.GetColor(id);
+    }
+}
+
+namespace AndroidX.Core.Content.Resources
+{
+    public static class ResourcesCompat
+    {
+        public static Typeface? GetFont(Context context, int id) =>
+            ResourceTable.NameOf("Font", id) is { } name ? Typeface.Create(name, TypefaceStyle.Normal) : null;
+    }
+}

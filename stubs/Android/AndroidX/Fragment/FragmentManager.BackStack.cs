@@ -1,0 +1,41 @@
+// Stand-in for AndroidX.Fragment's FragmentManager (continued), Android.App.PopBackStackFlags,
+// FragmentTransaction.SetTransition and the Fragment's resources: popping the back stack down to a
+// named entry (with Inclusive, that entry too; a name not on the stack pops nothing).
+namespace AndroidX.Fragment.App
+{
+    public abstract partial class FragmentManager
+    {
+        public const int PopBackStackInclusive = 1;
+
+        public void PopBackStack(string? name, int flags)
+        {
+            int index = name == null ? backStack.Count - 1 : backStack.FindLastIndex(t => t.Name == name);
+            if (index < 0) return;
+            int keep = (flags & PopBackStackInclusive) != 0 ? index : index + 1;
+            while (backStack.Count > keep) PopBackStackImmediate();
+        }
+    }
+
+    public partial class FragmentTransaction
+    {
+        public const int TransitNone = 0;
+        public const int TransitFragmentOpen = 4097;
+        public const int TransitFragmentClose = 8194;
+
+        /// <summary>Animations end at once, so the transition is only kept.</summary>
+        public int Transition { get; private set; }
+
+        public FragmentTransaction SetTransition(int transit) { Transition = transit; return this; }
+    }
+
+    public partial class Fragment
+    {
+        public Android.Content.Res.Resources Resources => RequireContext().Resources;
+    }
+}
+
+namespace Android.App
+{
+    [Flags]
+    public enum PopBackStackFlags { None = 0, Inclusive = 1 }
+}

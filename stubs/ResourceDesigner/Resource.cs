@@ -99,6 +99,7 @@ namespace _Microsoft.Android.Resource.Designer
             public const int user_response_record_mark_not_answered_bgd = 0x7f08002d;
             public const int user_response_record_mark_not_asked_bgd = 0x7f08002e;
             public const int user_response_record_mark_partial_bgd = 0x7f08002f;
+            public const int case_initials_background = 0x7f080030;
         }
         public class Font
         {

@@ -216,9 +216,10 @@ public sealed partial class StubServer
         });
 
         // ---- push registration (under the environment's server root) ----
+        // Sent through RestApiClient, which always adds the bearer token.
         app.MapPost("/platform-communication-service/communication/push/register", async (HttpContext http) =>
         {
-            var denied = Caller(http, false, out _);
+            var denied = Caller(http, true, out _);
             if (denied != null) return denied;
             var body = await Body(http.Request);
             var instance = (string)body?["appInstanceId"] ?? (string)body?["deviceToken"];
@@ -230,7 +231,7 @@ public sealed partial class StubServer
 
         app.MapPost("/platform-communication-service/communication/push/deregister", async (HttpContext http) =>
         {
-            var denied = Caller(http, false, out _);
+            var denied = Caller(http, true, out _);
             if (denied != null) return denied;
             var body = await Body(http.Request);
             var instance = (string)body?["appInstanceId"] ?? (string)body?["deviceToken"];

@@ -1,6 +1,7 @@
 // Stand-in for the Kotlin module's MainActivity (com/syravex/dakshaandroid/MainActivity), the shell
 // that the app's launcher activity derives from. When the activity is created it sets a content
-// view of a fragment container above a tab bar (one button per tab: cases, comment stream), sets
+// view of a toolbar (made the support action bar where the host has one), a fragment container
+// and a tab bar (one button per tab: cases, comment stream), sets
 // itself as the MainTabsInteractor of the LegacyViewProvider that SetupKt holds, registers the
 // provider's FragmentLifecycleCallbacks with the activity's fragment manager, and selects the first
 // tab. Selecting a tab reports OnModuleSelected(tab) and shows in the container the fragment the
@@ -83,6 +84,7 @@ namespace KotlinModule
             internal void Create()
             {
                 var root = new LinearLayout(activity) { Orientation = Orientation.Vertical };
+                AddActionBar(root);
                 root.AddView(new FrameLayout(activity) { Id = ContainerId });
                 tabBar = new LinearLayout(activity) { Orientation = Orientation.Horizontal };
                 for (int i = 0; i < TabTitles.Count; i++) {
@@ -120,6 +122,18 @@ namespace KotlinModule
             }
 
             public void ToggleSideDrawer() => IsSideDrawerOpen = !IsSideDrawerOpen;
+
+            /// <summary>The shell's top app bar: a toolbar made the activity's support action bar, where
+            /// the host has them (AppCompat's Toolbar and SetSupportActionBar).</summary>
+            void AddActionBar(ViewGroup root)
+            {
+                var toolbarType = typeof(View).Assembly.GetType("AndroidX.AppCompat.Widget.Toolbar");
+                var set = toolbarType == null ? null : activity.GetType().GetMethod("SetSupportActionBar", new[] { toolbarType });
+                if (set == null) return;
+                var toolbar = (View)Activator.CreateInstance(toolbarType!, activity)!;
+                root.AddView(toolbar);
+                set.Invoke(activity, new object[] { toolbar });
+            }
 
             /// <summary>FragmentManager.registerFragmentLifecycleCallbacks(callbacks, recursive = true).</summary>
             static void RegisterCallbacks(FragmentManager manager, FragmentManager.FragmentLifecycleCallbacks callbacks)

@@ -1,6 +1,6 @@
 // Stand-in for Mono.Android's Android.Views.View (continued): clickable and content description,
 // focus (FocusChange fires when RequestFocus / ClearFocus change it; one focused view per window),
-// the window token, Post (the stand-in's main thread runs the action at once), the background
+// the window token, the background
 // drawable (from the background resource unless set), measuring (MeasureSpec; an UNSPECIFIED or
 // AT_MOST spec measures the view's layout size, 0 for wrap_content) and RequestLayout.
 using Android.Graphics.Drawables;
@@ -42,12 +42,6 @@ namespace Android.Views
         /// <summary>The window's token: the topmost view's handle object.</summary>
         public IBinder WindowToken => RootView.windowToken ??= new Binder();
         Binder? windowToken;
-
-        public bool Post(Action action)
-        {
-            action();
-            return true;
-        }
 
         public Drawable? Background
         {

@@ -85,6 +85,7 @@ namespace _Microsoft.Android.Resource.Designer
             public const int ic_system_error = 0x7f08001f;
             public const int imports = 0x7f080020;
             public const int interactive = 0x7f080021;
+            public const int measure_abbreviation_border = 0x7f080030;
             public const int negative_sentiment = 0x7f080022;
             public const int neutral_sentiment = 0x7f080023;
             public const int positive_sentiment = 0x7f080024;

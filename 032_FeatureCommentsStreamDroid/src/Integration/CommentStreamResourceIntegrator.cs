@@ -2,7 +2,6 @@ using Android.Content;
 using Android.Graphics;
 using Android.Views;
 using AndroidX.Fragment.App;
-using Feature.CommentsStream.Droid.MVx.Main;
 using Calrofen.UltraPullToRefresh;
 using PlatformSDK.Droid.CustomViews;
 using PlatformSDK.Droid.CustomViews.NotificationView;

@@ -65,7 +65,7 @@ namespace Feature.CommentsStream.Droid.List
             switch (viewType)
             {
                 case LoadingItemType:
-                    return new PagingLoadingHolder(CommentStreamResourceIntegrator.Instance.CreateLoadingIndicator(parent.Context, loaderSize: 60, loaderColor: new Color(ContextCompat.GetColor(parent.Context, Resource.Color.white))));
+                    return new PagingLoadingHolder(CommentStreamResourceIntegrator.Instance.CreateLoadingIndicator(parent.Context, height: 60, backgroundColor: new Color(ContextCompat.GetColor(parent.Context, Resource.Color.white))));
                 case RegularItemType:
                     var view = Android.Views.LayoutInflater.From(parent.Context).Inflate(Resource.Layout.customer_feedback_view, parent, false);
                     return new CustomerFeedbackViewHolder(view, parent.Context, itemSelected);

@@ -10,7 +10,6 @@ using Jalvenex.Core.Droid.Utils;
 using Feature.CommentsStream.Droid.Utils;
 using Feature.CommentsStream.Droid.Integration;
 using Feature.CommentsStream.List.ViewModels;
-using Microsoft.Android.Resource.Designer;
 using Feature.CommentsStream.List.Serializable;
 using Feature.CommentsStream.Utils;
 

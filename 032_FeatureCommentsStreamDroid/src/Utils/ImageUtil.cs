@@ -16,7 +16,7 @@ namespace Feature.CommentsStream.Droid.Utils
             dataType switch
             {
                 DataType.Enterprise => Resource.Drawable.type_enterprise,
-                DataType.SocialMedia => Resource.Drawable.type_digital,
+                DataType.Digital => Resource.Drawable.type_digital,
                 DataType.Imports => Resource.Drawable.type_imports,
                 DataType.Interactive => Resource.Drawable.type_interactive,
                 DataType.Predictive => Resource.Drawable.type_predictive,
@@ -30,7 +30,7 @@ namespace Feature.CommentsStream.Droid.Utils
             dataType switch
             {
                 DataType.Enterprise => Resource.Drawable.enterprise,
-                DataType.SocialMedia => Resource.Drawable.digital,
+                DataType.Digital => Resource.Drawable.digital,
                 DataType.Imports => Resource.Drawable.imports,
                 DataType.Interactive => Resource.Drawable.interactive,
                 DataType.Predictive => Resource.Drawable.predictive,

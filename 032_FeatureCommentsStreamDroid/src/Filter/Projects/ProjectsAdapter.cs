@@ -8,7 +8,6 @@ using AndroidX.Core.Content;
 using AndroidX.RecyclerView.Widget;
 using Feature.CommentsStream.Filter.Serializable;
 using Feature.CommentsStream.Filter.ViewModels.Projects;
-using PlatformSDK.Droid.CustomViews.Bootstrap;
 using static AndroidX.RecyclerView.Widget.RecyclerView;
 
 namespace Feature.CommentsStream.Droid.Filter.Projects

@@ -12,6 +12,8 @@ namespace Android.Graphics
         public byte B { get; set; }
         public byte A { get; set; }
 
+        public static Color White => new(255, 255, 255, 255);
+
         public int ToArgb() => (A << 24) | (R << 16) | (G << 8) | B;
 
         public static implicit operator int(Color c) => c.ToArgb();

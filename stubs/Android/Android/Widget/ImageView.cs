@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's Android.Widget.ImageView: keeps the drawable resource it shows
-// (android:src from the layout or SetImageResource).
+// (android:src from the layout, SetImageResource or SetImageDrawable) and its colour filter.
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
@@ -22,5 +22,21 @@ namespace Android.Widget
         public int ImageResourceId { get; private set; }
 
         public void SetImageResource(int resId) => ImageResourceId = resId;
+
+        /// <summary>The drawable shown when set in code (its resource id becomes ImageResourceId).</summary>
+        public Android.Graphics.Drawables.Drawable? Drawable { get; private set; }
+
+        public void SetImageDrawable(Android.Graphics.Drawables.Drawable? drawable)
+        {
+            Drawable = drawable;
+            ImageResourceId = drawable?.ResourceId ?? 0;
+        }
+
+        /// <summary>The tint colour filter set (null for none).</summary>
+        public (Android.Graphics.Color color, Android.Graphics.PorterDuff.Mode mode)? ColorFilter { get; private set; }
+
+        public void SetColorFilter(Android.Graphics.Color color, Android.Graphics.PorterDuff.Mode mode) => ColorFilter = (color, mode);
+
+        public void ClearColorFilter() => ColorFilter = null;
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for Mono.Android's Android.Widget.LinearLayout and Orientation: a group laying its
-// children out in a row or a column (android:orientation read from the layout).
+// Stand-in for Mono.Android's Android.Widget.LinearLayout (with its LayoutParams) and Orientation:
+// a group laying its children out in a row or a column (android:orientation read from the layout).
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
@@ -20,5 +20,11 @@ namespace Android.Widget
         protected LinearLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public Orientation Orientation { get; set; }
+
+        [Register("android/widget/LinearLayout$LayoutParams", DoNotGenerateAcw = true)]
+        public new class LayoutParams : MarginLayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height) { }
+        }
     }
 }

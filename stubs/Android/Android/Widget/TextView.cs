@@ -8,7 +8,7 @@ using Android.Util;
 namespace Android.Widget
 {
     [Register("android/widget/TextView", DoNotGenerateAcw = true)]
-    public class TextView : Android.Views.View
+    public partial class TextView : Android.Views.View
     {
         string text = string.Empty;
 

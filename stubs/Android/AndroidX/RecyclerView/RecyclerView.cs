@@ -12,7 +12,7 @@ using Android.Views;
 namespace AndroidX.RecyclerView.Widget
 {
     [Register("androidx/recyclerview/widget/RecyclerView", DoNotGenerateAcw = true)]
-    public class RecyclerView : ViewGroup
+    public partial class RecyclerView : ViewGroup
     {
         public const int NoPosition = -1;
 

@@ -19,7 +19,7 @@ namespace Android.Content.Res
     }
 
     [Register("android/content/res/Resources", DoNotGenerateAcw = true)]
-    public class Resources : Java.Lang.Object
+    public partial class Resources : Java.Lang.Object
     {
         internal static readonly Resources App = new();
 

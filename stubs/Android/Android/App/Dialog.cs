@@ -1,0 +1,97 @@
+// Stand-in for AndroidX.AppCompat's AlertDialog and its Builder, with Mono.Android's
+// DialogClickEventArgs and DialogButtonType: a dialog records its title, message and buttons;
+// Show() puts it on the host's list of shown dialogs (AlertDialog.Showing), and pressing a
+// button (GetButton(...).PerformClick()) runs the button's handler and dismisses the dialog.
+using Android.Content;
+using Android.Runtime;
+using Android.Widget;
+
+namespace Android.Content
+{
+    public enum DialogButtonType { Positive = -1, Negative = -2, Neutral = -3 }
+
+    public class DialogClickEventArgs : EventArgs
+    {
+        public DialogClickEventArgs(int which) { Which = which; }
+        public int Which { get; }
+    }
+}
+
+namespace AndroidX.AppCompat.App
+{
+    [Register("androidx/appcompat/app/AlertDialog", DoNotGenerateAcw = true)]
+    public class AlertDialog : Java.Lang.Object
+    {
+        static readonly List<AlertDialog> showing = new();
+        readonly Dictionary<int, Button> buttons = new();
+
+        AlertDialog(Context context) { Context = context; }
+
+        /// <summary>The dialogs shown and not yet dismissed, oldest first (the host's view of the screen).</summary>
+        public static IReadOnlyList<AlertDialog> Showing { get { lock (showing) return showing.ToList(); } }
+
+        public Context Context { get; }
+        public string? Title { get; private set; }
+        public string? Message { get; private set; }
+        public bool IsShowing { get; private set; }
+
+        /// <summary>The button of a DialogButtonType (Positive -1, Negative -2, Neutral -3), or null.</summary>
+        public Button? GetButton(int whichButton) => buttons.GetValueOrDefault(whichButton);
+
+        public void Show()
+        {
+            IsShowing = true;
+            lock (showing) showing.Add(this);
+        }
+
+        public void Dismiss()
+        {
+            IsShowing = false;
+            lock (showing) showing.Remove(this);
+        }
+
+        [Register("androidx/appcompat/app/AlertDialog$Builder", DoNotGenerateAcw = true)]
+        public class Builder : Java.Lang.Object
+        {
+            readonly Context context;
+            string? title, message;
+            readonly List<(int which, string text, EventHandler<DialogClickEventArgs>? handler)> buttons = new();
+
+            public Builder(Context context) { this.context = context; }
+
+            public Builder SetTitle(string? title) { this.title = title; return this; }
+            public Builder SetMessage(string? message) { this.message = message; return this; }
+
+            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs>? handler) => Button(Android.Content.DialogButtonType.Positive, text, handler);
+            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs>? handler) => Button(Android.Content.DialogButtonType.Negative, text, handler);
+            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs>? handler) => Button(Android.Content.DialogButtonType.Neutral, text, handler);
+
+            Builder Button(Android.Content.DialogButtonType which, string text, EventHandler<DialogClickEventArgs>? handler)
+            {
+                buttons.Add(((int)which, text, handler));
+                return this;
+            }
+
+            public AlertDialog Create()
+            {
+                var dialog = new AlertDialog(context) { Title = title, Message = message };
+                foreach (var (which, text, handler) in buttons) {
+                    var button = new Button(context) { Text = text };
+                    button.Click += (_, _) => {
+                        handler?.Invoke(dialog, new DialogClickEventArgs(which));
+                        dialog.Dismiss();
+                    };
+                    dialog.buttons[which] = button;
+                }
+                return dialog;
+            }
+
+            public AlertDialog Show()
+            {
+                var dialog = Create();
+                dialog.Show();
+                return dialog;
+            }
+        }
+    }
+}

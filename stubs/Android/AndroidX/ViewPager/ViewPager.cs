@@ -1,0 +1,146 @@
+// Stand-in for AndroidX.ViewPager's ViewPager and PagerAdapter: the pager keeps its current page
+// and has its adapter instantiate every page within OffscreenPageLimit of it (and destroy those
+// further away) when the adapter, the limit or the current page is set; a new current page is
+// reported through PageSelected. AndroidX.Fragment's FragmentStatePagerAdapter: each page is the
+// fragment GetItem makes, added to the given fragment manager in the pager (its container) and
+// removed when the pager lets the page go; the adds and removes of one update run as one transaction.
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+using AndroidX.ViewPager.Widget;
+
+namespace AndroidX.ViewPager.Widget
+{
+    [Register("androidx/viewpager/widget/ViewPager", DoNotGenerateAcw = true)]
+    public class ViewPager : ViewGroup
+    {
+        readonly Dictionary<int, Java.Lang.Object> pages = new();
+        PagerAdapter? adapter;
+        int offscreenPageLimit = 1;
+
+        public ViewPager(Context context) : base(context) { }
+        public ViewPager(Context context, IAttributeSet? attrs) : base(context, attrs) { }
+
+        public event EventHandler<PageSelectedEventArgs>? PageSelected;
+
+        public int CurrentItem { get; private set; }
+
+        public PagerAdapter? Adapter
+        {
+            get => adapter;
+            set
+            {
+                if (adapter != null) {
+                    adapter.StartUpdate(this);
+                    foreach (var (position, page) in pages) adapter.DestroyItem(this, position, page);
+                    adapter.FinishUpdate(this);
+                    pages.Clear();
+                }
+                adapter = value;
+                CurrentItem = 0;
+                Populate();
+            }
+        }
+
+        public int OffscreenPageLimit
+        {
+            get => offscreenPageLimit;
+            set
+            {
+                offscreenPageLimit = Math.Max(1, value);
+                Populate();
+            }
+        }
+
+        public void SetCurrentItem(int item, bool smoothScroll)
+        {
+            if (adapter == null || adapter.Count <= 0) return;
+            item = Math.Clamp(item, 0, adapter.Count - 1);
+            if (item == CurrentItem && pages.ContainsKey(item)) return;
+            CurrentItem = item;
+            Populate();
+            PageSelected?.Invoke(this, new PageSelectedEventArgs(item));
+        }
+
+        /// <summary>The page object the adapter made for a position, or null when it is not instantiated.</summary>
+        public Java.Lang.Object? PageAt(int position) => pages.GetValueOrDefault(position);
+
+        void Populate()
+        {
+            if (adapter == null) return;
+            int count = adapter.Count;
+            int first = Math.Max(0, CurrentItem - offscreenPageLimit), last = Math.Min(count - 1, CurrentItem + offscreenPageLimit);
+            adapter.StartUpdate(this);
+            foreach (var position in pages.Keys.Where(p => p < first || p > last).ToList()) {
+                adapter.DestroyItem(this, position, pages[position]);
+                pages.Remove(position);
+            }
+            for (int position = first; position <= last; position++)
+                if (!pages.ContainsKey(position)) pages[position] = adapter.InstantiateItem(this, position);
+            if (pages.TryGetValue(CurrentItem, out var primary)) adapter.SetPrimaryItem(this, CurrentItem, primary);
+            adapter.FinishUpdate(this);
+        }
+
+        public class PageSelectedEventArgs : EventArgs
+        {
+            public PageSelectedEventArgs(int position) { Position = position; }
+            public int Position { get; }
+        }
+    }
+
+    [Register("androidx/viewpager/widget/PagerAdapter", DoNotGenerateAcw = true)]
+    public abstract class PagerAdapter : Java.Lang.Object
+    {
+        public const int POSITION_UNCHANGED = -1;
+        public const int POSITION_NONE = -2;
+
+        public abstract int Count { get; }
+        public abstract bool IsViewFromObject(View view, Java.Lang.Object @object);
+        public virtual int GetItemPosition(Java.Lang.Object @object) => POSITION_UNCHANGED;
+        public virtual void StartUpdate(ViewGroup container) { }
+        public abstract Java.Lang.Object InstantiateItem(ViewGroup container, int position);
+        public abstract void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object);
+        public virtual void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object) { }
+        public virtual void FinishUpdate(ViewGroup container) { }
+    }
+}
+
+namespace AndroidX.Fragment.App
+{
+    [Register("androidx/fragment/app/FragmentStatePagerAdapter", DoNotGenerateAcw = true)]
+    public abstract class FragmentStatePagerAdapter : PagerAdapter
+    {
+        public const int BehaviorSetUserVisibleHint = 0;
+        public const int BehaviorResumeOnlyCurrentFragment = 1;
+
+        readonly FragmentManager fragmentManager;
+        FragmentTransaction? transaction;
+
+        protected FragmentStatePagerAdapter(FragmentManager fm, int behavior) { fragmentManager = fm; }
+
+        public abstract Fragment GetItem(int position);
+
+        public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
+        {
+            if (container.Id == -1) throw new InvalidOperationException($"ViewPager with adapter {this} requires a view id");
+            var fragment = GetItem(position);
+            (transaction ??= fragmentManager.BeginTransaction()).Add(container.Id, fragment);
+            return fragment;
+        }
+
+        public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
+        {
+            (transaction ??= fragmentManager.BeginTransaction()).Remove((Fragment)@object);
+        }
+
+        public override void FinishUpdate(ViewGroup container)
+        {
+            var t = transaction;
+            transaction = null;
+            t?.CommitNowAllowingStateLoss();
+        }
+
+        public override bool IsViewFromObject(View view, Java.Lang.Object @object) => ((Fragment)@object).View == view;
+    }
+}

@@ -1,81 +1,90 @@
-// Stand-in for Mono.Android's Android.Views.IMenu, IMenuItem and MenuInflater, and the options menu
-// of Activity and AndroidX Fragment: menus are built from Resources/menu XML (<item> id, title,
-// visible, enabled); InvalidateOptionsMenu builds the activity's menu again through
-// OnCreateOptionsMenu (a fragment activity adds the menus of its fragments that have one), and
-// OnOptionsItemSelected hands a chosen item to the activity and then to those fragments.
-using System.Xml.Linq;
-using Android.Content;
+// Stand-in for Mono.Android's Android.Views.IMenu, IMenuItem and MenuInflater, and the options
+// menu of Activity and Fragment: MenuInflater reads Resources/menu XML (id, title, icon, enabled,
+// visible); InvalidateOptionsMenu builds the menu afresh from the activity's and its shown
+// fragments' OnCreateOptionsMenu; OnMenuItemSelected hands an item to the activity, then to them.
 using Android.Content.Res;
+using Android.Graphics.Drawables;
 using Android.Runtime;
 using Android.Util;
+using System.Xml.Linq;
 
 namespace Android.Views
 {
+    [Register("android/view/Menu", "", "Android.Views.IMenuInvoker")]
+    public interface IMenu : IJavaObject
+    {
+        int Size();
+        bool HasVisibleItems { get; }
+        IMenuItem? FindItem(int id);
+        IMenuItem GetItem(int index);
+        IMenuItem Add(int groupId, int itemId, int order, string title);
+        void Clear();
+    }
+
     [Register("android/view/MenuItem", "", "Android.Views.IMenuItemInvoker")]
     public interface IMenuItem : IJavaObject
     {
         int ItemId { get; }
-        string? TitleFormatted { get; }
-        bool IsVisible { get; }
+        Drawable? Icon { get; }
         bool IsEnabled { get; }
-        IMenuItem SetVisible(bool visible);
+        bool IsVisible { get; }
+        Java.Lang.ICharSequence? TitleFormatted { get; }
+        IMenuItem SetIcon(int iconRes);
         IMenuItem SetEnabled(bool enabled);
+        IMenuItem SetVisible(bool visible);
+        IMenuItem SetTitle(Java.Lang.ICharSequence? title);
     }
 
-    [Register("android/view/Menu", "", "Android.Views.IMenuInvoker")]
-    public interface IMenu : IJavaObject
+    sealed class MenuImpl : Java.Lang.Object, IMenu
     {
-        bool HasVisibleItems { get; }
-        int Size();
-        IMenuItem GetItem(int index);
-        IMenuItem? FindItem(int id);
-        IMenuItem Add(int groupId, int itemId, int order, string? title);
-        void Clear();
-    }
+        readonly List<IMenuItem> items = new();
 
-    /// <summary>The plain menu the stand-in builds.</summary>
-    public sealed class MenuBuilder : Java.Lang.Object, IMenu
-    {
-        readonly List<Item> items = new();
-
-        public bool HasVisibleItems => items.Any(i => i.IsVisible);
         public int Size() => items.Count;
-        public IMenuItem GetItem(int index) => items[index];
+        public bool HasVisibleItems => items.Any(i => i.IsVisible);
         public IMenuItem? FindItem(int id) => items.FirstOrDefault(i => i.ItemId == id);
+        public IMenuItem GetItem(int index) => items[index];
         public void Clear() => items.Clear();
 
-        public IMenuItem Add(int groupId, int itemId, int order, string? title)
+        public IMenuItem Add(int groupId, int itemId, int order, string title)
         {
-            var item = new Item(itemId, title);
+            var item = new MenuItemImpl(itemId) { TitleFormatted = new Java.Lang.String(title) };
             items.Add(item);
             return item;
         }
+    }
 
-        sealed class Item : Java.Lang.Object, IMenuItem
-        {
-            public Item(int id, string? title) { ItemId = id; TitleFormatted = title; }
-            public int ItemId { get; }
-            public string? TitleFormatted { get; }
-            public bool IsVisible { get; private set; } = true;
-            public bool IsEnabled { get; private set; } = true;
-            public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
-            public IMenuItem SetEnabled(bool enabled) { IsEnabled = enabled; return this; }
-        }
+    sealed class MenuItemImpl : Java.Lang.Object, IMenuItem
+    {
+        public MenuItemImpl(int id) { ItemId = id; }
+
+        public int ItemId { get; }
+        public Drawable? Icon { get; private set; }
+        public bool IsEnabled { get; private set; } = true;
+        public bool IsVisible { get; private set; } = true;
+        public Java.Lang.ICharSequence? TitleFormatted { get; set; }
+
+        public IMenuItem SetIcon(int iconRes) { Icon = Drawable.FromResource(iconRes); return this; }
+        public IMenuItem SetEnabled(bool enabled) { IsEnabled = enabled; return this; }
+        public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
+        public IMenuItem SetTitle(Java.Lang.ICharSequence? title) { TitleFormatted = title; return this; }
     }
 
     [Register("android/view/MenuInflater", DoNotGenerateAcw = true)]
     public class MenuInflater : Java.Lang.Object
     {
-        public MenuInflater(Context? context) { }
+        public MenuInflater(Android.Content.Context context) { }
 
-        public void Inflate(int menuRes, IMenu menu)
+        /// <summary>Adds the items of a menu resource to the menu.</summary>
+        public virtual void Inflate(int menuRes, IMenu menu)
         {
             foreach (var e in ResourceTable.Xml("Menu", menuRes).Elements().Where(e => e.Name.LocalName == "item")) {
-                string? A(string name) => (string?)e.Attribute(XName.Get(name, XmlAttributeSet.AndroidNamespace));
-                var title = A("title");
-                var item = menu.Add(0, A("id") is { } id ? XmlAttributeSet.ResourceId(id) : 0, 0, title == null ? null : ResourceTable.Resolve(title) ?? title);
-                if (A("visible") == "false") item.SetVisible(false);
-                if (A("enabled") == "false") item.SetEnabled(false);
+                string? Attr(string name) => (string?)e.Attribute(XName.Get(name, XmlAttributeSet.AndroidNamespace));
+                var id = Attr("id") is { } i ? XmlAttributeSet.ResourceId(i) : 0;
+                var title = Attr("title") is { } t ? ResourceTable.Resolve(t) ?? t : string.Empty;
+                var item = menu.Add(0, id, menu.Size(), title);
+                if (Attr("icon") is { } icon) item.SetIcon(XmlAttributeSet.ResourceId(icon));
+                if (Attr("enabled") == "false") item.SetEnabled(false);
+                if (Attr("visible") == "false") item.SetVisible(false);
             }
         }
     }
@@ -87,21 +96,31 @@ namespace Android.App
 
     public partial class Activity
     {
-        /// <summary>The options menu as last built (null before the first InvalidateOptionsMenu).</summary>
-        public IMenu? OptionsMenu { get; private set; }
-
         public MenuInflater MenuInflater => new(this);
 
-        public virtual void InvalidateOptionsMenu()
-        {
-            var menu = new MenuBuilder();
-            OnCreateOptionsMenu(menu);
-            OptionsMenu = menu;
-        }
+        /// <summary>The options menu as last built (null before the first build).</summary>
+        public IMenu? OptionsMenu { get; private set; }
 
         public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
 
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
+
+        /// <summary>Builds the options menu again: the activity's items, then its fragments'.</summary>
+        public virtual void InvalidateOptionsMenu()
+        {
+            var menu = new MenuImpl();
+            OnCreateOptionsMenu(menu);
+            CreateFragmentsOptionsMenu(menu, MenuInflater);
+            OptionsMenu = menu;
+        }
+
+        /// <summary>A chosen menu item: the activity first, then its fragments, until one handles it.</summary>
+        public virtual bool OnMenuItemSelected(int featureId, IMenuItem item) =>
+            OnOptionsItemSelected(item) || FragmentsOptionsItemSelected(item);
+
+        private protected virtual void CreateFragmentsOptionsMenu(IMenu menu, MenuInflater inflater) { }
+
+        private protected virtual bool FragmentsOptionsItemSelected(IMenuItem item) => false;
     }
 }
 
@@ -113,35 +132,38 @@ namespace AndroidX.Fragment.App
     {
         bool hasOptionsMenu;
 
-        /// <summary>Setting it rebuilds the activity's options menu with this fragment's items.</summary>
+        /// <summary>Setting it on an added fragment rebuilds its activity's options menu.</summary>
         public bool HasOptionsMenu
         {
             get => hasOptionsMenu;
             set
             {
+                if (hasOptionsMenu == value) return;
                 hasOptionsMenu = value;
-                Activity?.InvalidateOptionsMenu();
+                if (IsAdded && !IsHidden) Activity?.InvalidateOptionsMenu();
             }
         }
 
+        public Android.Content.Res.Resources Resources => RequireContext().Resources;
+
         public virtual void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater) { }
+
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
     }
 
     public partial class FragmentActivity
     {
-        IEnumerable<Fragment> MenuFragments(FragmentManager manager) =>
-            manager.Fragments.Where(f => !f.IsHidden && f.View != null)
-                .SelectMany(f => (f.HasOptionsMenu ? new[] { f } : Array.Empty<Fragment>()).Concat(MenuFragments(f.ChildFragmentManager)));
+        static IEnumerable<Fragment> WithMenus(FragmentManager manager) =>
+            manager.Fragments.Where(f => !f.IsHidden)
+                .SelectMany(f => (f.HasOptionsMenu ? new[] { f } : Array.Empty<Fragment>())
+                    .Concat(f.ChildManagerIfAny is { } child ? WithMenus(child) : Array.Empty<Fragment>()));
 
-        public override bool OnCreateOptionsMenu(IMenu menu)
+        private protected override void CreateFragmentsOptionsMenu(IMenu menu, MenuInflater inflater)
         {
-            base.OnCreateOptionsMenu(menu);
-            foreach (var f in MenuFragments(SupportFragmentManager).ToList()) f.OnCreateOptionsMenu(menu, MenuInflater);
-            return true;
+            foreach (var f in WithMenus(SupportFragmentManager).ToList()) f.OnCreateOptionsMenu(menu, inflater);
         }
 
-        public override bool OnOptionsItemSelected(IMenuItem item) =>
-            base.OnOptionsItemSelected(item) || MenuFragments(SupportFragmentManager).ToList().Any(f => f.OnOptionsItemSelected(item));
+        private protected override bool FragmentsOptionsItemSelected(IMenuItem item) =>
+            WithMenus(SupportFragmentManager).ToList().Any(f => f.OnOptionsItemSelected(item));
     }
 }

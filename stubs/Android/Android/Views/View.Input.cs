@@ -1,9 +1,7 @@
-// Stand-in for Mono.Android's Android.Views.View (continued): clickable and content description,
-// focus (FocusChange fires when RequestFocus / ClearFocus change it; one focused view per window),
-// the window token, the background
-// drawable (from the background resource unless set), measuring (MeasureSpec; an UNSPECIFIED or
-// AT_MOST spec measures the view's layout size, 0 for wrap_content) and RequestLayout.
-using Android.Graphics.Drawables;
+// Stand-in for Mono.Android's Android.Views.View (continued): focus (FocusChange fires when
+// RequestFocus / ClearFocus change it; one focused view per window), the window token, measuring
+// (MeasureSpec; an UNSPECIFIED or AT_MOST spec measures the view's layout size, 0 for wrap_content)
+// and RequestLayout.
 using Android.OS;
 
 namespace Android.Views
@@ -12,12 +10,6 @@ namespace Android.Views
 
     public partial class View
     {
-        Drawable? background;
-        int backgroundFrom;
-
-        public bool Clickable { get; set; }
-        public string? ContentDescription { get; set; }
-
         public bool IsFocused { get; private set; }
         public bool HasFocus => IsFocused;
         public event EventHandler<FocusChangeEventArgs>? FocusChange;
@@ -42,19 +34,6 @@ namespace Android.Views
         /// <summary>The window's token: the topmost view's handle object.</summary>
         public IBinder WindowToken => RootView.windowToken ??= new Binder();
         Binder? windowToken;
-
-        public Drawable? Background
-        {
-            get
-            {
-                if (backgroundFrom != BackgroundResourceId) {
-                    backgroundFrom = BackgroundResourceId;
-                    background = Drawable.FromResource(BackgroundResourceId);
-                }
-                return background;
-            }
-            set { background = value; backgroundFrom = BackgroundResourceId; }
-        }
 
         public int MeasuredWidth { get; private set; }
         public int MeasuredHeight { get; private set; }

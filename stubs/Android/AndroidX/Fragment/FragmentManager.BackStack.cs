@@ -1,5 +1,5 @@
 // Stand-in for AndroidX.Fragment's FragmentManager (continued), Android.App.PopBackStackFlags,
-// FragmentTransaction.SetTransition and the Fragment's resources: popping the back stack down to a
+// and FragmentTransaction.SetTransition: popping the back stack down to a
 // named entry (with Inclusive, that entry too; a name not on the stack pops nothing).
 namespace AndroidX.Fragment.App
 {
@@ -26,11 +26,6 @@ namespace AndroidX.Fragment.App
         public int Transition { get; private set; }
 
         public FragmentTransaction SetTransition(int transit) { Transition = transit; return this; }
-    }
-
-    public partial class Fragment
-    {
-        public Android.Content.Res.Resources Resources => RequireContext().Resources;
     }
 }
 

@@ -38,7 +38,8 @@ namespace AndroidX.RecyclerView.Widget
             public int Width => RecyclerView?.Width ?? 0;
             public int Height => RecyclerView?.Height ?? 0;
 
-            public abstract LayoutParams GenerateDefaultLayoutParams();
+            /// <summary>The params of a child that has none (wrap_content both ways unless overridden).</summary>
+            public virtual LayoutParams GenerateDefaultLayoutParams() => new(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
 
             public virtual void OnLayoutChildren(Recycler recycler, State state)
             {
@@ -50,12 +51,6 @@ namespace AndroidX.RecyclerView.Widget
                 child.Measure(View.MeasureSpec.MakeMeasureSpec(Math.Max(0, Width - widthUsed), MeasureSpecMode.Exactly),
                     View.MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified));
         }
-    }
-
-    public partial class LinearLayoutManager
-    {
-        public override RecyclerView.LayoutParams GenerateDefaultLayoutParams() =>
-            new(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
     }
 }
 

@@ -1,30 +1,33 @@
-// Stand-in for AndroidX.ViewPager's ViewPager and PagerAdapter and AndroidX.Fragment's
-// FragmentPagerAdapter / FragmentStatePagerAdapter: when its adapter is set or notified, the pager
-// drops the pages the adapter calls gone (PositionNone, or past the end) and instantiates every
-// missing page (all pages are kept, whatever the offscreen limit); fragment adapters add each page's
-// fragment to the pager through their fragment manager. Setting CurrentItem tells PageSelected.
+// Stand-in for AndroidX.ViewPager's ViewPager and PagerAdapter: the pager keeps its current page
+// and has its adapter instantiate every page within OffscreenPageLimit of it (and destroy those
+// further away) when the adapter, the limit or the current page is set; a new current page is
+// reported through PageSelected. AndroidX.Fragment's FragmentStatePagerAdapter: each page is the
+// fragment GetItem makes, added to the given fragment manager in the pager (its container) and
+// removed when the pager lets the page go; the adds and removes of one update run as one transaction.
+// NotifyDataSetChanged drops the pages the adapter now calls gone (PositionNone) and makes them again.
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
-using AndroidX.Fragment.App;
+using AndroidX.ViewPager.Widget;
 
 namespace AndroidX.ViewPager.Widget
 {
     [Register("androidx/viewpager/widget/ViewPager", DoNotGenerateAcw = true)]
     public class ViewPager : ViewGroup
     {
-        readonly SortedDictionary<int, Java.Lang.Object> pages = new();
+        readonly Dictionary<int, Java.Lang.Object> pages = new();
         PagerAdapter? adapter;
-        int currentItem;
+        int offscreenPageLimit = 1;
 
         public ViewPager(Context context) : base(context) { }
         public ViewPager(Context context, IAttributeSet? attrs) : base(context, attrs) { }
-        protected ViewPager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public int OffscreenPageLimit { get; set; } = 1;
 
         public event EventHandler<PageSelectedEventArgs>? PageSelected;
+
+        /// <summary>Setting it is SetCurrentItem(value, true).</summary>
+        public int CurrentItem { get => currentItem; set => SetCurrentItem(value, true); }
+        int currentItem;
 
         public PagerAdapter? Adapter
         {
@@ -32,9 +35,10 @@ namespace AndroidX.ViewPager.Widget
             set
             {
                 if (adapter != null) {
-                    foreach (var (position, page) in pages.ToList()) adapter.DestroyItem(this, position, page);
-                    pages.Clear();
+                    adapter.StartUpdate(this);
+                    foreach (var (position, page) in pages) adapter.DestroyItem(this, position, page);
                     adapter.FinishUpdate(this);
+                    pages.Clear();
                     adapter.Observers.Remove(this);
                 }
                 adapter = value;
@@ -44,38 +48,62 @@ namespace AndroidX.ViewPager.Widget
             }
         }
 
-        public int CurrentItem
+        public int OffscreenPageLimit
         {
-            get => currentItem;
+            get => offscreenPageLimit;
             set
             {
-                var position = Math.Max(0, Math.Min(value, (adapter?.Count ?? 1) - 1));
-                if (position == currentItem) return;
-                currentItem = position;
-                PageSelected?.Invoke(this, new PageSelectedEventArgs(position));
+                offscreenPageLimit = Math.Max(1, value);
+                Populate();
             }
         }
 
-        /// <summary>The page objects the adapter made, by position.</summary>
-        public IReadOnlyDictionary<int, Java.Lang.Object> Pages => pages;
+        public void SetCurrentItem(int item, bool smoothScroll)
+        {
+            if (adapter == null || adapter.Count <= 0) return;
+            item = Math.Clamp(item, 0, adapter.Count - 1);
+            if (item == CurrentItem && pages.ContainsKey(item)) return;
+            currentItem = item;
+            Populate();
+            PageSelected?.Invoke(this, new PageSelectedEventArgs(item));
+        }
 
-        internal void Populate()
+        /// <summary>The page object the adapter made for a position, or null when it is not instantiated.</summary>
+        public Java.Lang.Object? PageAt(int position) => pages.GetValueOrDefault(position);
+
+        /// <summary>The adapter's data changed: pages it calls gone (PositionNone, or past the end) are
+        /// destroyed and the pages around the current one instantiated again.</summary>
+        internal void DataSetChanged()
         {
             if (adapter == null) return;
             adapter.StartUpdate(this);
-            int count = adapter.Count;
-            foreach (var (position, page) in pages.ToList()) {
-                if (position < count && adapter.GetItemPosition(page) != PagerAdapter.PositionNone) continue;
-                adapter.DestroyItem(this, position, page);
-                pages.Remove(position);
-            }
-            for (int position = 0; position < count; position++)
-                if (!pages.ContainsKey(position)) pages[position] = adapter.InstantiateItem(this, position);
+            foreach (var (position, page) in pages.ToList())
+                if (position >= adapter.Count || adapter.GetItemPosition(page) == PagerAdapter.PositionNone) {
+                    adapter.DestroyItem(this, position, page);
+                    pages.Remove(position);
+                }
             adapter.FinishUpdate(this);
-            if (currentItem >= count) currentItem = Math.Max(0, count - 1);
+            currentItem = Math.Max(0, Math.Min(currentItem, adapter.Count - 1));
+            Populate();
         }
 
-        public sealed class PageSelectedEventArgs : EventArgs
+        void Populate()
+        {
+            if (adapter == null) return;
+            int count = adapter.Count;
+            int first = Math.Max(0, CurrentItem - offscreenPageLimit), last = Math.Min(count - 1, CurrentItem + offscreenPageLimit);
+            adapter.StartUpdate(this);
+            foreach (var position in pages.Keys.Where(p => p < first || p > last).ToList()) {
+                adapter.DestroyItem(this, position, pages[position]);
+                pages.Remove(position);
+            }
+            for (int position = first; position <= last; position++)
+                if (!pages.ContainsKey(position)) pages[position] = adapter.InstantiateItem(this, position);
+            if (pages.TryGetValue(CurrentItem, out var primary)) adapter.SetPrimaryItem(this, CurrentItem, primary);
+            adapter.FinishUpdate(this);
+        }
+
+        public class PageSelectedEventArgs : EventArgs
         {
             public PageSelectedEventArgs(int position) { Position = position; }
             public int Position { get; }
@@ -85,81 +113,64 @@ namespace AndroidX.ViewPager.Widget
     [Register("androidx/viewpager/widget/PagerAdapter", DoNotGenerateAcw = true)]
     public abstract class PagerAdapter : Java.Lang.Object
     {
-        public const int PositionUnchanged = -1;
-        public const int PositionNone = -2;
+        public const int POSITION_UNCHANGED = -1;
+        public const int POSITION_NONE = -2;
+        public const int PositionUnchanged = POSITION_UNCHANGED;
+        public const int PositionNone = POSITION_NONE;
 
         internal readonly List<ViewPager> Observers = new();
 
-        protected PagerAdapter() { }
-        protected PagerAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public void NotifyDataSetChanged()
+        {
+            foreach (var pager in Observers.ToList()) pager.DataSetChanged();
+        }
 
         public abstract int Count { get; }
-        public virtual int GetItemPosition(Java.Lang.Object @object) => PositionUnchanged;
+        public abstract bool IsViewFromObject(View view, Java.Lang.Object @object);
+        public virtual int GetItemPosition(Java.Lang.Object @object) => POSITION_UNCHANGED;
         public virtual void StartUpdate(ViewGroup container) { }
         public abstract Java.Lang.Object InstantiateItem(ViewGroup container, int position);
         public abstract void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object);
+        public virtual void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object) { }
         public virtual void FinishUpdate(ViewGroup container) { }
-
-        public void NotifyDataSetChanged()
-        {
-            foreach (var pager in Observers.ToList()) pager.Populate();
-        }
     }
 }
 
 namespace AndroidX.Fragment.App
 {
-    using AndroidX.ViewPager.Widget;
-
-    /// <summary>The two fragment pager adapters: each page is a fragment added to the pager.</summary>
-    public abstract class FragmentPagerAdapterBase : PagerAdapter
+    [Register("androidx/fragment/app/FragmentStatePagerAdapter", DoNotGenerateAcw = true)]
+    public abstract class FragmentStatePagerAdapter : PagerAdapter
     {
         public const int BehaviorSetUserVisibleHint = 0;
         public const int BehaviorResumeOnlyCurrentFragment = 1;
 
-        readonly FragmentManager manager;
-        readonly bool keepsFragments;
+        readonly FragmentManager fragmentManager;
         FragmentTransaction? transaction;
 
-        private protected FragmentPagerAdapterBase(FragmentManager fm, int behavior, bool keepsFragments)
-        {
-            manager = fm;
-            Behavior = behavior;
-            this.keepsFragments = keepsFragments;
-        }
-
-        public int Behavior { get; }
+        protected FragmentStatePagerAdapter(FragmentManager fm, int behavior) { fragmentManager = fm; }
 
         public abstract Fragment GetItem(int position);
 
         public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
         {
-            var tag = $"android:switcher:{container.Id}:{position}";
-            var fragment = (keepsFragments ? manager.FindFragmentByTag(tag) : null) ?? GetItem(position);
-            if (!manager.Fragments.Contains(fragment)) (transaction ??= manager.BeginTransaction()).Add(container.Id, fragment, tag);
+            if (container.Id == -1) throw new InvalidOperationException($"ViewPager with adapter {this} requires a view id");
+            var fragment = GetItem(position);
+            (transaction ??= fragmentManager.BeginTransaction()).Add(container.Id, fragment);
             return fragment;
         }
 
-        public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) =>
-            (transaction ??= manager.BeginTransaction()).Remove((Fragment)@object);
+        public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
+        {
+            (transaction ??= fragmentManager.BeginTransaction()).Remove((Fragment)@object);
+        }
 
         public override void FinishUpdate(ViewGroup container)
         {
             var t = transaction;
             transaction = null;
-            t?.Commit();
+            t?.CommitNowAllowingStateLoss();
         }
-    }
 
-    [Android.Runtime.Register("androidx/fragment/app/FragmentPagerAdapter", DoNotGenerateAcw = true)]
-    public abstract class FragmentPagerAdapter : FragmentPagerAdapterBase
-    {
-        protected FragmentPagerAdapter(FragmentManager fm, int behavior) : base(fm, behavior, true) { }
-    }
-
-    [Android.Runtime.Register("androidx/fragment/app/FragmentStatePagerAdapter", DoNotGenerateAcw = true)]
-    public abstract class FragmentStatePagerAdapter : FragmentPagerAdapterBase
-    {
-        protected FragmentStatePagerAdapter(FragmentManager fm, int behavior) : base(fm, behavior, false) { }
+        public override bool IsViewFromObject(View view, Java.Lang.Object @object) => ((Fragment)@object).View == view;
     }
 }

@@ -10,6 +10,5 @@ namespace Google.Android.Material.FloatingActionButton
     {
         public FloatingActionButton(Context context) : base(context) { }
         public FloatingActionButton(Context context, IAttributeSet? attrs) : base(context, attrs) { }
-        protected FloatingActionButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

@@ -29,13 +29,6 @@ namespace Android.Views
         public string? ContentDescription { get; set; }
         public float Rotation { get; set; }
 
-        /// <summary>Runs the action; the stand-in's layout is done already, so there is nothing to wait for.</summary>
-        public bool Post(Action action)
-        {
-            action();
-            return true;
-        }
-
         public void RefreshDrawableState() { }
 
         public virtual void JumpDrawablesToCurrentState() { }

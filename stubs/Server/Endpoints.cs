@@ -235,10 +235,12 @@ public sealed partial class StubServer
             if (denied != null) return denied;
             var body = await Body(http.Request);
             var instance = (string)body?["appInstanceId"] ?? (string)body?["deviceToken"];
-            bool removed;
+            if (instance == null) return Error(400, "appInstanceId or deviceToken is required");
+            // The app deregisters without having registered first (its TryRegister sends nothing),
+            // so an unknown instance is already deregistered: answered like a removed one.
             lock (Store.Gate)
-                removed = instance != null && Store.Push.Remove(instance);
-            return removed ? Results.Json(body) : Error(404, "Registration not found");
+                Store.Push.Remove(instance);
+            return Results.Json(body);
         });
     }
 
@@ -393,10 +395,11 @@ public sealed partial class StubServer
             case "SetCaseStatus":
             {
                 if (!int.TryParse(P("value"), out var status) || !Store.HasOption(group.Statuses, status)) return Error(400, "Unknown status");
+                // A change to the current value is refused; the client recognises "is already set".
+                if (c.Status == status) return Error(400, "Case status is already set");
                 apply.Add(() =>
                 {
                     var old = c.Status;
-                    if (old == status) return;
                     c.Status = status;
                     c.Closed = status == 1 ? now : null;
                     Event(status switch { 1 => "Closed", 2 => "OnHold", _ => old == 2 ? "Resume" : "Open" }, null,
@@ -407,6 +410,7 @@ public sealed partial class StubServer
             case "ChangePriority":
             {
                 if (!int.TryParse(P("value"), out var priority) || !Store.HasOption(group.Priorities, priority)) return Error(400, "Unknown priority");
+                if (c.Priority == priority) return Error(400, "Case priority is already set");
                 apply.Add(() =>
                 {
                     var old = c.Priority;
@@ -429,6 +433,7 @@ public sealed partial class StubServer
             case "Assign":
             {
                 if (!long.TryParse(P("ownerId"), out var ownerId) || Store.Members(group.Id).All(u => u.Id != ownerId)) return Error(400, "Unknown assignee");
+                if (c.OwnerId == ownerId) return Error(400, "Case owner is already set");
                 apply.Add(() =>
                 {
                     var old = c.OwnerId;

@@ -1,7 +1,6 @@
-// Stands in for Microsoft.Maui.Essentials' Connectivity (its plain .NET build throws): the state is
-// read from the machine's network interfaces, and a change of them raises ConnectivityChanged.
-using System.Net.NetworkInformation;
-
+// Stands in for Microsoft.Maui.Essentials' Connectivity (its plain .NET build throws): the stand-in
+// device's network. It is online (Internet over Wi-Fi) until the host switches it with Set, which
+// raises ConnectivityChanged as the platform does when the network changes.
 namespace Microsoft.Maui.Networking;
 
 public enum NetworkAccess { Unknown = 0, None = 1, Local = 2, ConstrainedInternet = 3, Internet = 4 }
@@ -22,46 +21,17 @@ public class ConnectivityChangedEventArgs : EventArgs
 
 public static class Connectivity
 {
-    private static EventHandler<ConnectivityChangedEventArgs> changed;
+    public static NetworkAccess NetworkAccess { get; private set; } = NetworkAccess.Internet;
 
-    private static IEnumerable<NetworkInterface> Up =>
-        NetworkInterface.GetAllNetworkInterfaces().Where(i => i.OperationalStatus == OperationalStatus.Up);
+    public static IEnumerable<ConnectionProfile> ConnectionProfiles { get; private set; } = new[] { ConnectionProfile.WiFi };
 
-    /// <summary>Internet when a non-loopback interface is up, Local with only loopback, else None.</summary>
-    public static NetworkAccess NetworkAccess
+    public static event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged;
+
+    /// <summary>The host switches the device's network (e.g. a test going offline).</summary>
+    public static void Set(NetworkAccess access, params ConnectionProfile[] profiles)
     {
-        get
-        {
-            var up = Up.ToList();
-            if (up.Any(i => i.NetworkInterfaceType != NetworkInterfaceType.Loopback)) return NetworkAccess.Internet;
-            return up.Count > 0 ? NetworkAccess.Local : NetworkAccess.None;
-        }
+        NetworkAccess = access;
+        ConnectionProfiles = profiles;
+        ConnectivityChanged?.Invoke(null, new ConnectivityChangedEventArgs(access, profiles));
     }
-
-    public static IEnumerable<ConnectionProfile> ConnectionProfiles =>
-        Up.Where(i => i.NetworkInterfaceType != NetworkInterfaceType.Loopback)
-          .Select(i => i.NetworkInterfaceType switch
-          {
-              NetworkInterfaceType.Wireless80211 => ConnectionProfile.WiFi,
-              NetworkInterfaceType.Wwanpp or NetworkInterfaceType.Wwanpp2 => ConnectionProfile.Cellular,
-              NetworkInterfaceType.Ethernet or NetworkInterfaceType.GigabitEthernet or NetworkInterfaceType.FastEthernetT => ConnectionProfile.Ethernet,
-              _ => ConnectionProfile.Unknown
-          }).Distinct().ToList();
-
-    public static event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged
-    {
-        add
-        {
-            if (changed == null) NetworkChange.NetworkAddressChanged += OnAddressChanged;
-            changed += value;
-        }
-        remove
-        {
-            changed -= value;
-            if (changed == null) NetworkChange.NetworkAddressChanged -= OnAddressChanged;
-        }
-    }
-
-    private static void OnAddressChanged(object sender, EventArgs e) =>
-        changed?.Invoke(null, new ConnectivityChangedEventArgs(NetworkAccess, ConnectionProfiles));
 }

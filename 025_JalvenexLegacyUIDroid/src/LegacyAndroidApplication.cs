@@ -13,7 +13,6 @@ using Jalvenex.LegacyUI.Droid.Cases;
 using Jalvenex.LegacyUI.Droid.Config;
 using Jalvenex.LegacyUI.Droid.CustomViews.GlobalUI;
 using Jalvenex.LegacyUI.Droid.Firebase;
-using Jalvenex.LegacyUI.Droid.Notifications;
 using Jalvenex.LegacyUI.Droid.Preferences;
 using Jalvenex.LegacyUI.Droid.Services;
 using Jalvenex.LegacyUI.Droid.Shell;
@@ -27,7 +26,6 @@ using Jalvenex.Shared.DependencyInjection;
 using Jalvenex.Shared.Extensions;
 using Jalvenex.Shared.Notifications;
 using Jalvenex.Shared.Services;
-using Jalvenex.Shared.Services.Indicators;
 using Jalvenex.Shared.User.Session;
 using Jalvenex.Shared.Utils;
 using Feature.Cases;
@@ -166,7 +164,7 @@ public class LegacyAndroidApplication : MainApplication
                 ServicesManager.REGISTRATION_KEY),
                 ServicesManager.REGISTRATION_KEY))),
                 Dependency.Add(Dependency.Parameters, "context", BaseContext)),
-                Dependency.Add(Dependency.Add(Dependency.Parameters, "appStateFunc", new Func<AppState>(GetAppState)), "os", Device.OS.Android))),
+                Dependency.Add(Dependency.Add(Dependency.Parameters, "appStateFunc", new Func<AppState>(GetAppState)), "os", Device.OS.ANDROID))),
                 RxApp.MainThreadScheduler),
                 RxApp.TaskpoolScheduler),
                 Dependency.Add(Dependency.Parameters, "context", BaseContext))))))));

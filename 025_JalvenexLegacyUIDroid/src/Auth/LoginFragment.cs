@@ -369,9 +369,9 @@ namespace Jalvenex.LegacyUI.Droid.Auth
       var (state, error) = wrappedState;
 
       bool hasError = state.HasFlag(LoginViewState.Error);
-      bool stateEnterUsername = state.HasFlag(LoginViewState.EnteringUsername);
-      bool stateEnterPassword = state.HasFlag(LoginViewState.EnteringPassword);
-      bool stateIsProcessing = state.HasFlag(LoginViewState.InProgress);
+      bool stateEnterUsername = state.HasFlag(LoginViewState.UserName);
+      bool stateEnterPassword = state.HasFlag(LoginViewState.Password);
+      bool stateIsProcessing = state.HasFlag(LoginViewState.Loading);
       // The error counts as new only on its first appearance, judged before visibility is updated
       // below. The keyboard is then hidden once per error, not on every state change while the
       // error stays.

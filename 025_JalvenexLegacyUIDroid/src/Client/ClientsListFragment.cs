@@ -9,7 +9,6 @@ using Android.Views;
 using Jalvenex.LegacyUI.Droid.CustomViews.Decorations;
 using Jalvenex.LegacyUI.Droid.CustomViews.GlobalUI;
 using Jalvenex.LegacyUI.Droid.CustomViews.PullToRefresh;
-using Jalvenex.LegacyUI.Droid.Graph;
 using Jalvenex.LegacyUI.Droid.Services;
 using Jalvenex.Shared;
 using Jalvenex.Shared.Client;
@@ -18,9 +17,7 @@ using Jalvenex.Shared.Extensions;
 using Calrofen.UltraPullToRefresh;
 using Newtonsoft.Json;
 using PlatformSDK.Core.Interfaces;
-using PlatformSDK.Core.ViewModel;
 using PlatformSDK.Droid.CustomViews;
-using PlatformSDK.Droid.CustomViews.AutomationIDs;
 using PlatformSDK.Droid.Extensions;
 using PlatformSDK.Droid.ViewManagers;
 using AndroidX.AppCompat.Widget;
@@ -30,9 +27,7 @@ using PlatformSDK.Core.Exceptions;
 using PlatformSDK.Core.Services;
 using PlatformSDK.Core.Utils;
 using PlatformSDK.Droid;
-using PlatformSDK.Droid.NavigatorManagers;
 using PlatformSDK.Droid.Utils;
-using PlatformSDK.Droid.ViewManagers.Shared;
 using R = _Microsoft.Android.Resource.Designer.Resource;
 
 

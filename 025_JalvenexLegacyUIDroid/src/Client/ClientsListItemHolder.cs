@@ -2,10 +2,7 @@ using System;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using Jalvenex.LegacyUI.Droid.CustomViews.GlobalUI;
-using Jalvenex.Result;
 using Jalvenex.Shared;
-using PlatformSDK.Core.Logging;
-using PlatformSDK.Droid.Logging;
 using R = _Microsoft.Android.Resource.Designer.Resource;
 using Android.Widget;
 

@@ -5,7 +5,7 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Jalvenex.Shared;
-using Jalvenex.Shared.Constants.Global;
+using static Jalvenex.Shared.Constants.Global;
 using Jalvenex.Shared.Extensions;
 using Jalvenex.Shared.Utils;
 using PlatformSDK.Core.Refactor;

@@ -4,7 +4,6 @@ using System.Reactive.Concurrency;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using Jalvenex.Shared.DependencyInjection;
-using Jalvenex.Shared.Messages;
 using Jalvenex.Shared.Notifications;
 
 namespace Jalvenex.LegacyUI.Droid.Firebase

@@ -2,10 +2,7 @@ using System;
 using Android.Content;
 using Android.Media;
 using Android.Net;
-using Jalvenex.Core.Droid.Logging;
 using Jalvenex.LegacyUI.Droid.UserResponse;
-using Jalvenex.LegacyUI.Droid.Util;
-using Jalvenex.Shared.Helpers;
 using Jalvenex.Shared.Notifications.Firebase;
 using PlatformSDK.Core.Messaging;
 using PlatformSDK.Core.Notifications;
@@ -18,7 +15,6 @@ using AndroidX.Core.Content;
 using Android.OS;
 using Feature.CommentsStream.Domain.Entities;
 using PlatformSDK.Core.Extensions;
-using ForeSee.Mobile.DomainModels.CommentsStream.Notifications;
 using Feature.CommentsStream.Droid;
 using Feature.Cases.Droid.Events;
 

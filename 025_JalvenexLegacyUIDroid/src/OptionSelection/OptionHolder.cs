@@ -1,7 +1,6 @@
 using System;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
-using Jalvenex.LegacyUI.Droid.Util;
 using PlatformSDK.Core.Extensions;
 
 namespace Jalvenex.LegacyUI.Droid.OptionSelection

@@ -3,10 +3,8 @@ using Android.Views;
 using AndroidX.Fragment.App;
 using AndroidX.RecyclerView.Widget;
 using Jalvenex.LegacyUI.Droid.CustomViews.Decorations;
-using Jalvenex.LegacyUI.Droid.Shell.Menu;
 using Jalvenex.Shared;
 using Jalvenex.Shared.ViewModels;
-using PlatformSDK.Droid.BaseClasses;
 using PlatformSDK.Droid.Extensions;
 using PlatformSDK.Droid.GlobalUI;
 

@@ -1,7 +1,6 @@
 using System;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
-using Jalvenex.LegacyUI.Droid.Util;
 using Jalvenex.Shared.ViewModels;
 using PlatformSDK.Core.Extensions;
 

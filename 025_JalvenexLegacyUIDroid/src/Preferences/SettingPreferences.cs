@@ -1,6 +1,5 @@
 using Android.Content;
 using PlatformSDK.Core.Extensions;
-using Jalvenex.Shared.Settings;
 using Jalvenex.Shared.Contracts;
 
 namespace Jalvenex.LegacyUI.Droid.Preferences

@@ -41,6 +41,17 @@ namespace Jalvenex.LegacyUI.Droid.Services
             {
                 em = callback;
             }
+
+            /// <summary>
+            /// Called by the Kotlin side with the token (or null), the error code (an
+            /// ExceptionType value, None when the token is there) and the error message.
+            /// </summary>
+            public Java.Lang.Object Invoke(Java.Lang.Object p0, Java.Lang.Object p1, Java.Lang.Object p2)
+            {
+                var errorType = p1 is Java.Lang.Integer code ? code.IntValue() : (int)ExceptionType.None;
+                em(p0?.ToString(), errorType, p2?.ToString());
+                return null;
+            }
         }
     }
 }

@@ -33,7 +33,6 @@ using Jalvenex.Shared.DependencyInjection;
 
 using Jalvenex.LegacyUI.Droid.Client;
 using Jalvenex.LegacyUI.Droid.Auth;
-using Jalvenex.LegacyUI.Droid.Images;
 using Feature.Cases.Droid.List;
 using Feature.CommentsStream.Droid.List;
 using System.Reactive;
@@ -43,7 +42,6 @@ using System.Reactive.Concurrency;
 
 using Jalvenex.Shared.Extensions;
 using Jalvenex.Shared.Models;
-using Jalvenex.Shared.UI;
 
 namespace Jalvenex.LegacyUI.Droid.Shell
 {
@@ -298,8 +296,8 @@ namespace Jalvenex.LegacyUI.Droid.Shell
             navigationView.Menu.Clear();
             navigationView.InflateMenu(Resource.Menu.shell_drawer);
             // Cases and comment stream live only in the bottom bar, so the drawer drops them.
-            navigationView.Menu.RemoveItem(PrimaryModule.Key.ResourceId());
-            navigationView.Menu.RemoveItem(PrimaryModule.Mood.ResourceId());
+            navigationView.Menu.RemoveItem(PrimaryModule.Cases.ResourceId());
+            navigationView.Menu.RemoveItem(PrimaryModule.CommentStream.ResourceId());
             RemoveNotAvailable(navigationView.Menu, available: menuData);
         }
 
@@ -309,15 +307,15 @@ namespace Jalvenex.LegacyUI.Droid.Shell
             // then drops unavailable modules.
             bottomNavigationView.Menu.Clear();
             bottomNavigationView.InflateMenu(Resource.Menu.shell_drawer);
-            bottomNavigationView.Menu.RemoveItem(PrimaryModule.Map.ResourceId());
-            bottomNavigationView.Menu.RemoveItem(PrimaryModule.Clients.ResourceId());
+            bottomNavigationView.Menu.RemoveItem(PrimaryModule.Legal.ResourceId());
+            bottomNavigationView.Menu.RemoveItem(PrimaryModule.Logout.ResourceId());
             RemoveNotAvailable(bottomNavigationView.Menu, available: menuData);
             // Shown only if at least two items remain.
             ShouldShowBottomBar = true;
 
             // Skipped when no Main-section module is available, leaving the current screen as it
             // is.
-            if (menuData.Any(item => item.Section() == MenuSection.Main))
+            if (menuData.Any(item => item.Section() == MenuSection.Primary))
             {
                 var itemID = menuViewModel.StartupModule(menuData).ResourceId();
                 // Pops the back stack first so the startup module replaces whatever was pushed,

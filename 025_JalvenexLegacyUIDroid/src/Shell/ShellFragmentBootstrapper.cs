@@ -1,6 +1,5 @@
 using Android.OS;
 using AndroidX.AppCompat.App;
-using Jalvenex.LegacyUI.Droid.Common;
 
 namespace Jalvenex.LegacyUI.Droid.Shell
 {

@@ -37,7 +37,7 @@ namespace Jalvenex.LegacyUI.Droid.Shell
                 if (userId != 0 && workgroupId != 0)
                 {
                     // Announces the restored session before the cases screen is shown.
-                    messageHub.Publish(new UserSessionMessage(UserSessionEvent.Login));
+                    messageHub.Publish(new UserSessionMessage(UserSessionEvent.Authorizing));
 
                     fragment = new Feature.Cases.Droid.List.CasesFragment();
                 }

@@ -12,7 +12,6 @@ using Google.Android.Material.BottomNavigation;
 using Google.Android.Material.Navigation;
 
 using Jalvenex.LegacyUI.Droid.Auth;
-using Jalvenex.LegacyUI.Droid.Images;
 
 using Jalvenex.Shared;
 using Jalvenex.Shared.ViewModels;
@@ -88,8 +87,8 @@ namespace Jalvenex.LegacyUI.Droid.Shell
             logoutSubscription = messageHub.Subscribe<UserSessionMessage>(message =>
             {
                 var evt = message.Event;
-                if (evt == UserSessionEvent.Logout ||
-                    evt == UserSessionEvent.Expired)
+                if (evt == UserSessionEvent.LoggingOut ||
+                    evt == UserSessionEvent.RefreshTokenExpired)
                 {
                     NavigateToLogin();
                 }
@@ -124,13 +123,13 @@ namespace Jalvenex.LegacyUI.Droid.Shell
             {
                 NavigateToCommentStream();
                 ShellActivity.CheckedMenuItem = menuId;
-                menuViewModel.SelectedModule = PrimaryModule.Mood;
+                menuViewModel.SelectedModule = PrimaryModule.CommentStream;
             }
             else if (menuId == Resource.Id.menu_home)
             {
                 NavigateToCasesList();
                 ShellActivity.CheckedMenuItem = menuId;
-                menuViewModel.SelectedModule = PrimaryModule.Key;
+                menuViewModel.SelectedModule = PrimaryModule.Cases;
 
             }
             else if (menuId == Resource.Id.menu_legal)
@@ -145,7 +144,7 @@ namespace Jalvenex.LegacyUI.Droid.Shell
             {
                 // Goes through the hub so the logout subscription in OnStart performs the
                 // navigation.
-                messageHub.Publish(new UserSessionMessage(UserSessionEvent.Logout));
+                messageHub.Publish(new UserSessionMessage(UserSessionEvent.LoggingOut));
             }
             else if (menuId == Resource.Id.shell_nav_client_list_menu_item)
             {

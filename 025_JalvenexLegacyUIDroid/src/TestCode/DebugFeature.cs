@@ -11,7 +11,6 @@ using Jalvenex.Shared.Notifications.Firebase;
 using Jalvenex.Shared.User.Session;
 using Easy.MessageHub;
 using PlatformSDK.Core.Debug;
-using PlatformSDK.Droid.Activities.LoadingIndicatorWithError;
 using PlatformSDK.Droid.Extensions;
 using System.Linq;
 using Android.App;
@@ -266,7 +265,7 @@ namespace Jalvenex.LegacyUI.Droid.TestCode
             if(itemTitle == "Expire refresh token")
             {
                 (sender as AlertDialog)?.Hide();
-                Dependency.Resolve<IMessageHub>().Publish(new UserSessionMessage(UserSessionEvent.SessionInvalid));
+                Dependency.Resolve<IMessageHub>().Publish(new UserSessionMessage(UserSessionEvent.RefreshTokenExpired));
                 return;
             }
 
@@ -289,11 +288,11 @@ namespace Jalvenex.LegacyUI.Droid.TestCode
                 // Picking Localized turns off the localization, no-internet and mock-data debug
                 // features; other choices are not acted on here.
                 Dependency.ContainerType itemProperties = Enum.Parse<Dependency.ContainerType>(titles[args.Which]);
-                if(itemProperties == Dependency.ContainerType.Localized)
+                if(itemProperties == Dependency.ContainerType.RealData)
                 {
                     DebugConfigurationAdapter.TurnOffDebugFeature(DebugConfigurationAdapter.FeatureType.LocalizationDebug);
-                    DebugConfigurationAdapter.TurnOffDebugFeature(DebugConfigurationAdapter.FeatureType.NoInternetDebug);
-                    DebugConfigurationAdapter.TurnOffDebugFeature(DebugConfigurationAdapter.FeatureType.MockDataDebug);
+                    DebugConfigurationAdapter.TurnOffDebugFeature(DebugConfigurationAdapter.FeatureType.NoInternet);
+                    foreach (var mock in new[] { DebugConfigurationAdapter.FeatureType.MockDynamic, DebugConfigurationAdapter.FeatureType.MockStatic, DebugConfigurationAdapter.FeatureType.MockStress }) DebugConfigurationAdapter.TurnOffDebugFeature(mock);
                 }
             });
             dialog.SetNegativeButton("Cancel", (senderParam, e) => { });
@@ -310,7 +309,7 @@ namespace Jalvenex.LegacyUI.Droid.TestCode
             // title i uses errors[i - 1], e.g. "No Data" at 2 uses errors[1], NoData. Keep both
             // lists in step when adding to either.
             string[] titles = new string[] { "Error Popup", "No Internet", "No Data", "Fetch error", "Push error", "None" };
-            var errors = new ChaosMonkey.Preset[] { ChaosMonkey.Preset.Offline, ChaosMonkey.Preset.NoData, ChaosMonkey.Preset.FetchError, ChaosMonkey.Preset.PushError, ChaosMonkey.Preset.None };
+            var errors = new ChaosMonkey.Preset[] { ChaosMonkey.Preset.NoInternet, ChaosMonkey.Preset.NoData, ChaosMonkey.Preset.FetchDataError, ChaosMonkey.Preset.PushDataError, ChaosMonkey.Preset.None };
             dialog.SetItems(titles, (senderParam, args) =>
             {
                 if(args.Which == 0)

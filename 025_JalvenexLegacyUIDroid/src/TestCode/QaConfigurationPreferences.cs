@@ -7,6 +7,7 @@ using System.Linq;
 
 namespace Jalvenex.LegacyUI.Droid.TestCode
 {
+    using Global = Jalvenex.Shared.Constants.Global;
     /// <summary>
     /// Stores QA options as strings in a private shared preferences file on the device, so they
     /// survive restarts.

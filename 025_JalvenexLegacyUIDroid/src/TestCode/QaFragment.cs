@@ -20,6 +20,7 @@ using static Jalvenex.Shared.Debug.ChaosMonkey;
 
 namespace Jalvenex.LegacyUI.Droid.TestCode
 {
+    using Global = Jalvenex.Shared.Constants.Global;
     /// <summary>
     /// QA options panel; it listens to the preferences file so an environment change saved
     /// elsewhere updates the spinner.

@@ -5,7 +5,6 @@ using Jalvenex.LegacyUI.Droid.CustomViews;
 using Jalvenex.Shared.Extensions;
 using PlatformSDK.Core.Refactor;
 using PlatformSDK.Droid.ViewManagers;
-using PlatformSDK.Operations.Refactor;
 using Exception = System.Exception;
 
 namespace Jalvenex.LegacyUI.Droid.Utils

@@ -24,6 +24,8 @@ namespace Jalvenex.Shared.Contracts
             MockDynamic,
             MockStatic,
             MockStress,
+            AutomaticReloadWhenSessionIsExpired,
+            LocalizationDebug,
         };
 
         public enum ExperimentalFeatureType
@@ -68,6 +70,7 @@ namespace Jalvenex.Shared.Contracts
                 case FeatureType.MockDynamic: return isEnabled ? "Disable Dynamic Test Data" : "Enable Dynamic Test Data";
                 case FeatureType.MockStatic: return isEnabled ? "Disable Static Test Data" : "Enable Static Test Data";
                 case FeatureType.NoInternet: return isEnabled ? "Go Online" : "Go Offline";
+                case FeatureType.AutomaticReloadWhenSessionIsExpired: return isEnabled ? "Disable Automatic Reload When Session Is Expired" : "Enable Automatic Reload When Session Is Expired";
                 default: throw new NotImplementedException($"This {typeof(FeatureType)}={type} is not defined in DebugConfigurationAdapter.GetFeatureName");
             }
         }

@@ -6,7 +6,7 @@ using Java.Interop;
 namespace Java.Lang
 {
     [Register("java/lang/Throwable", DoNotGenerateAcw = true)]
-    public class Throwable : System.Exception, IJavaObject, IJavaPeerable
+    public partial class Throwable : System.Exception, IJavaObject, IJavaPeerable
     {
         static readonly JniPeerMembers _members = new XAPeerMembers("java/lang/Throwable", typeof(Throwable));
 

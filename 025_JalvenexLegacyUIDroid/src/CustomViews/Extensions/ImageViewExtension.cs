@@ -1,7 +1,7 @@
 using System;
 using Android.Graphics;
 using Android.Widget;
-using Global;
+using static Jalvenex.LegacyUI.Droid.Global;
 
 namespace Jalvenex.LegacyUI.Droid.CustomViews.Extensions
 {

@@ -11,7 +11,6 @@ using global::Jalvenex.Core.Utils.ColorUtility;
 using global::Jalvenex.LegacyUI.Droid.CustomViews.Extensions;
 using global::Jalvenex.LegacyUI.Droid.CustomViews.LoadingIndicator;
 using global::Jalvenex.Shared;
-using PlatformSDK_Droid;
 using PlatformSDK.Core.Interfaces;
 using static Android.Views.ViewGroup;
 

@@ -2,7 +2,6 @@ using System;
 using Android.Transitions;
 using Android.Views;
 using Android.Widget;
-using PlatformSDK.Core.Utils.WeakSubscribers;
 using PlatformSDK.Droid.CustomViews.NotificationView;
 
 namespace Jalvenex.LegacyUI.Droid.CustomViews.NotificationView
@@ -44,7 +43,7 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews.NotificationView
             }
 
             // Any type other than CommonWithIcon gets the plain, dismissible banner.
-            if (connectorArgs.NotificationType == NotificationType.CommonWithIcon)
+            if (connectorArgs.NotificationType == NotificationType.IconAndText)
             {
                 var view = new CommonNotificationWithIconView(container.Context)
                 {

@@ -13,7 +13,7 @@ namespace Jalvenex.LegacyUI.Droid.Utils.Extensions
         {
             switch (module)
             {
-                case PrimaryModule.Home:
+                case PrimaryModule.Cases:
                     return Resource.Id.menu_home;
                 case PrimaryModule.CommentStream:
                     return Resource.Id.menu_comment_stream;

@@ -61,10 +61,10 @@ namespace Android.App
         public T? FindViewById<T>(int id) where T : View => DecorView.FindViewById<T>(id);
 
         protected virtual void OnCreate(Bundle? savedInstanceState) { }
-        protected virtual void OnStart() { }
+        protected virtual void OnStart() => AndroidX.Lifecycle.ProcessLifecycleOwner.ActivityStarted();
         protected virtual void OnResume() { }
         protected virtual void OnPause() { }
-        protected virtual void OnStop() { }
+        protected virtual void OnStop() => AndroidX.Lifecycle.ProcessLifecycleOwner.ActivityStopped();
         protected virtual void OnDestroy() { }
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent? data) { }
 

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android's Android.OS.Bundle: saved state handed to lifecycle callbacks.
+// Stand-in for Mono.Android's Android.OS.Bundle: saved state handed to lifecycle callbacks, and a
+// string-keyed map of values (Put*/Get*, KeySet).
 using Android.Runtime;
 
 namespace Android.OS
@@ -6,5 +7,17 @@ namespace Android.OS
     [Register("android/os/Bundle", DoNotGenerateAcw = true)]
     public sealed class Bundle : Java.Lang.Object
     {
+        readonly Dictionary<string, object?> values;
+
+        public Bundle() { values = new(); }
+        public Bundle(int capacity) { values = new(capacity); }
+
+        public int Size() => values.Count;
+        public bool ContainsKey(string? key) => key != null && values.ContainsKey(key);
+        public ICollection<string> KeySet() => values.Keys.ToList();
+        public void Remove(string? key) { if (key != null) values.Remove(key); }
+
+        public void PutString(string? key, string? value) { if (key != null) values[key] = value; }
+        public string? GetString(string? key) => key != null && values.TryGetValue(key, out var v) ? v as string : null;
     }
 }

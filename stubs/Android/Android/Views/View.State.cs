@@ -14,7 +14,7 @@ namespace Android.Views
     {
         ViewTreeObserver? treeObserver;
 
-        public ViewStates Visibility { get; set; } = ViewStates.Visible;
+        public virtual ViewStates Visibility { get; set; } = ViewStates.Visible;
         public virtual bool Enabled { get; set; } = true;
         public virtual bool Selected { get; set; }
         public Java.Lang.Object? Tag { get; set; }
@@ -117,6 +117,7 @@ namespace Android.Views
         /// <summary>Reads the android: attributes every view has (id, visibility, enabled, tag).</summary>
         void ApplyAttributes(IAttributeSet? attrs)
         {
+            LayoutAttributes = attrs as XmlAttributeSet;
             if (attrs is not XmlAttributeSet a) return;
             if (a.Android("id") is { } id) Id = XmlAttributeSet.ResourceId(id);
             switch (a.Android("visibility")) {

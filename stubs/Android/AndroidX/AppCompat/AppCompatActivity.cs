@@ -1,4 +1,4 @@
-// Stand-in for AndroidX.AppCompat's AppCompatActivity and AndroidX.Fragment's FragmentActivity.
+// Stand-in for AndroidX.AppCompat's AppCompatActivity (with its support action bar) and AndroidX.Fragment's FragmentActivity.
 using Android.Runtime;
 
 namespace AndroidX.Fragment.App
@@ -18,5 +18,11 @@ namespace AndroidX.AppCompat.App
     {
         public AppCompatActivity() { }
         protected AppCompatActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        /// <summary>The toolbar given to SetSupportActionBar, as the activity's action bar.</summary>
+        public ActionBar? SupportActionBar { get; private set; }
+
+        public void SetSupportActionBar(AndroidX.AppCompat.Widget.Toolbar? toolbar) =>
+            SupportActionBar = toolbar == null ? null : new ToolbarActionBar(toolbar);
     }
 }

@@ -1,0 +1,92 @@
+// Stand-in for AndroidX.AppCompat's ActionBar (the toolbar an AppCompatActivity is given as its
+// action bar: title, subtitle, shown or hidden, the home/up button) and ActionBarDrawerToggle (the
+// hamburger that opens and closes a DrawerLayout from the toolbar's navigation button, or hands
+// the tap to its navigation listener when the indicator is off).
+using Android.App;
+using Android.Runtime;
+using Android.Views;
+using AndroidX.AppCompat.Widget;
+using AndroidX.DrawerLayout.Widget;
+
+namespace AndroidX.AppCompat.App
+{
+    [Register("androidx/appcompat/app/ActionBar", DoNotGenerateAcw = true)]
+    public abstract class ActionBar : Java.Lang.Object
+    {
+        public abstract string? Title { get; set; }
+        public abstract string? Subtitle { get; set; }
+        public abstract bool IsShowing { get; }
+        public abstract void Show();
+        public abstract void Hide();
+        public abstract void SetDisplayHomeAsUpEnabled(bool showHomeAsUp);
+        public abstract void SetDisplayShowHomeEnabled(bool showHome);
+        public abstract bool InvalidateOptionsMenu();
+    }
+
+    /// <summary>The action bar a toolbar becomes through SetSupportActionBar.</summary>
+    sealed class ToolbarActionBar : ActionBar
+    {
+        readonly Toolbar toolbar;
+
+        public ToolbarActionBar(Toolbar toolbar) { this.toolbar = toolbar; }
+
+        public override string? Title { get => toolbar.Title; set => toolbar.Title = value; }
+        public override string? Subtitle { get => toolbar.Subtitle; set => toolbar.Subtitle = value; }
+        public override bool IsShowing => toolbar.Visibility == ViewStates.Visible;
+        public override void Show() => toolbar.Visibility = ViewStates.Visible;
+        public override void Hide() => toolbar.Visibility = ViewStates.Gone;
+        public bool DisplayHomeAsUp { get; private set; }
+        public override void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) { DisplayHomeAsUp = showHomeAsUp; toolbar.NavigationIconShown = showHomeAsUp; }
+        public override void SetDisplayShowHomeEnabled(bool showHome) { }
+        public int MenuInvalidations { get; private set; }
+        public override bool InvalidateOptionsMenu() { MenuInvalidations++; return true; }
+    }
+
+    [Register("androidx/appcompat/app/ActionBarDrawerToggle", DoNotGenerateAcw = true)]
+    public class ActionBarDrawerToggle : Java.Lang.Object, DrawerLayout.Widget.DrawerLayout.IDrawerListener
+    {
+        readonly Activity activity;
+        readonly DrawerLayout.Widget.DrawerLayout drawerLayout;
+        readonly Toolbar? toolbar;
+
+        public ActionBarDrawerToggle(Activity activity, DrawerLayout.Widget.DrawerLayout drawerLayout, Toolbar? toolbar, int openDrawerContentDescRes, int closeDrawerContentDescRes)
+        {
+            this.activity = activity;
+            this.drawerLayout = drawerLayout;
+            this.toolbar = toolbar;
+            toolbar?.SetNavigationOnClickListener(new NavigationClick(this));
+        }
+
+        public bool DrawerIndicatorEnabled { get; set; } = true;
+
+        public View.IOnClickListener? ToolbarNavigationClickListener { get; set; }
+
+        /// <summary>Shows the hamburger while the indicator is on.</summary>
+        public void SyncState()
+        {
+            if (toolbar != null && DrawerIndicatorEnabled) toolbar.NavigationIconShown = true;
+        }
+
+        public virtual void OnDrawerOpened(View drawerView) { }
+        public virtual void OnDrawerClosed(View drawerView) { }
+        public virtual void OnDrawerSlide(View drawerView, float slideOffset) { }
+        public virtual void OnDrawerStateChanged(int newState) { }
+
+        void Toggle()
+        {
+            if (!DrawerIndicatorEnabled) {
+                ToolbarNavigationClickListener?.OnClick(toolbar!);
+                return;
+            }
+            if (drawerLayout.IsDrawerOpen((int)GravityFlags.Start)) drawerLayout.CloseDrawer((int)GravityFlags.Start);
+            else drawerLayout.OpenDrawer((int)GravityFlags.Start);
+        }
+
+        sealed class NavigationClick : Java.Lang.Object, View.IOnClickListener
+        {
+            readonly ActionBarDrawerToggle toggle;
+            public NavigationClick(ActionBarDrawerToggle toggle) { this.toggle = toggle; }
+            public void OnClick(View v) => toggle.Toggle();
+        }
+    }
+}

@@ -125,6 +125,7 @@ namespace _Microsoft.Android.Resource.Designer
             public const int assignees_list_name_tv = 0x7f0a0009;
             public const int assignees_list_ptrframelayout = 0x7f0a000a;
             public const int assignees_list_recycler_view = 0x7f0a000b;
+            public const int assignees_list_search = 0x7f0a0181;
             public const int available_measures_labels_container = 0x7f0a000c;
             public const int available_measures_text_view = 0x7f0a000d;
             public const int back_button = 0x7f0a000e;
@@ -437,7 +438,9 @@ namespace _Microsoft.Android.Resource.Designer
         }
         public class Menu
         {
+            public const int assignees_list_menu = 0x7f0e0081;
             public const int case_details_menu = 0x7f0e0001;
+            public const int clients_list_menu = 0x7f0e0082;
             public const int comment_stream_menu = 0x7f0e0002;
             public const int common_options_selections_menu = 0x7f0e0003;
             public const int create_case_menu = 0x7f0e0004;

@@ -84,6 +84,15 @@ namespace Jalvenex.LegacyUI.Droid.Assignees
             SetupContent(view);
         }
 
+        public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
+        {
+            inflater.Inflate(Resource.Menu.assignees_list_menu, menu);
+            searchView = (SearchView)menu.FindItem(Resource.Id.assignees_list_search).ActionView;
+            searchView.QueryTextChange += OnSearchQueryTextChanged;
+            searchView.QueryTextSubmit += OnSearchQueryTextSubmitted;
+            base.OnCreateOptionsMenu(menu, inflater);
+        }
+
         private void FilterList(string search)
         {
             viewModel.Reload(search, false);

@@ -98,6 +98,20 @@ namespace Jalvenex.LegacyUI.Droid.Client
             DestroyDataBindings();
         }
 
+        /// <summary>
+        /// The search field lives in the toolbar: typing filters the list, submitting hides the
+        /// keyboard.
+        /// </summary>
+        public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
+        {
+            inflater.Inflate(R.Menu.clients_list_menu, menu);
+            searchView = (SearchView)menu.FindItem(R.Id.clients_list_search).ActionView;
+            searchView.QueryTextChange += OnSearchQueryTextChange;
+            searchView.QueryTextSubmit += OnSearchQueryTextSubmit;
+            InitAutomationIds();
+            base.OnCreateOptionsMenu(menu, inflater);
+        }
+
         void SetupContent(View view)
         {
             viewGroupManager = new ViewGroupManager();

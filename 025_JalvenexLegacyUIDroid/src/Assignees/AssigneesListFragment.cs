@@ -16,14 +16,11 @@ using PlatformSDK.Core.Interfaces;
 using System.Reactive.Linq;
 using System.Reactive;
 using static AndroidX.AppCompat.Widget.SearchView;
-using Jalvenex.LegacyUI.Droid.CustomViews.Dialogs;
 using Jalvenex.LegacyUI.Droid.CustomViews.Decorations;
 using Jalvenex.Shared.Extensions;
-using Jalvenex.LegacyUI.Droid.CustomViews.Menus;
 using PlatformSDK.Droid.CustomViews;
 using Jalvenex.LegacyUI.Droid.CustomViews.PullToRefresh;
 using PlatformSDK.Core.Utils;
-using Jalvenex.LegacyUI.Droid.Extensions;
 using PlatformSDK.Core.Extensions;
 using Jalvenex.LegacyUI.Droid.Services;
 using SearchView = AndroidX.AppCompat.Widget.SearchView;
@@ -87,6 +84,15 @@ namespace Jalvenex.LegacyUI.Droid.Assignees
             SetupContent(view);
         }
 
+        public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
+        {
+            inflater.Inflate(Resource.Menu.assignees_list_menu, menu);
+            searchView = (SearchView)menu.FindItem(Resource.Id.assignees_list_search).ActionView;
+            searchView.QueryTextChange += OnSearchQueryTextChanged;
+            searchView.QueryTextSubmit += OnSearchQueryTextSubmitted;
+            base.OnCreateOptionsMenu(menu, inflater);
+        }
+
         private void FilterList(string search)
         {
             viewModel.Reload(search, false);
@@ -137,7 +143,7 @@ namespace Jalvenex.LegacyUI.Droid.Assignees
 
             recyclerView = view.FindViewById<RecyclerView>(Resource.Id.assignees_list_recycler_view);
             recyclerView.SetLayoutManager(new LinearLayoutManager(Activity));
-            recyclerView.AddItemDecoration(new DividerItemDecoration(Activity, Resource.Drawable.divider, showOnTop: true));
+            recyclerView.AddItemDecoration(new DividerItemDecoration(Activity, Resource.Drawable.divider, showLastSeparator: true));
             recyclerView.SetAdapter(adapter);
             viewGroupManager.Add(ContentViewGroupId, recyclerView);
 

@@ -5,11 +5,11 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Jalvenex.Shared;
-using Jalvenex.Shared.Constants.Global;
+using static Jalvenex.Shared.Constants.Global;
 using Jalvenex.Shared.Extensions;
 using Jalvenex.Shared.Utils;
 using PlatformSDK.Core.Refactor;
-using static Jalvenex.LegacyUI.Droid.Resource;
+using static _Microsoft.Android.Resource.Designer.Resource;
 
 namespace Jalvenex.LegacyUI.Droid.CustomViews
 {
@@ -47,11 +47,11 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews
             SetGravity(GravityFlags.Center);
             Orientation = Orientation.Vertical;
 
-            LayoutInflater.From(Context).Inflate(Layout.view_generic_error, this, true);
-            titleView = FindViewById<TextView>(Id.tv_genericerror_title);
-            messageView = FindViewById<TextView>(Id.tv_genericerror_message);
-            imageView = FindViewById<ImageView>(Id.iv_genericerror_image);
-            tryAgainButton = FindViewById<Button>(Id.btn_genericerror_tryagain);
+            LayoutInflater.From(Context).Inflate(Resource.Layout.view_generic_error, this, true);
+            titleView = FindViewById<TextView>(Resource.Id.tv_genericerror_title);
+            messageView = FindViewById<TextView>(Resource.Id.tv_genericerror_message);
+            imageView = FindViewById<ImageView>(Resource.Id.iv_genericerror_image);
+            tryAgainButton = FindViewById<Button>(Resource.Id.btn_genericerror_tryagain);
 
             // The label is upper-cased in code, so the string resource itself can stay in normal
             // case.

@@ -9,7 +9,7 @@ using Android.Widget;
 using PlatformSDK.Core.Utils;
 using PlatformSDK.Droid.CustomViews.NotificationView;
 using System.Text;
-using static Jalvenex.LegacyUI.Droid.Resource;
+using static _Microsoft.Android.Resource.Designer.Resource;
 namespace Jalvenex.LegacyUI.Droid.CustomViews.NotificationView
 {
     /// <summary>
@@ -40,11 +40,11 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews.NotificationView
 
         private void Initialize()
         {
-            Inflate(Context, Layout.common_notification_item, this);
+            Inflate(Context, Resource.Layout.common_notification_item, this);
 
-            panelView = FindViewById<View>(Id.common_notification_panel);
-            clearIconButton = FindViewById<ImageButton>(Id.common_notification_clear_icon);
-            titleTextView = FindViewById<TextView>(Id.common_notification_title);
+            panelView = FindViewById<View>(Resource.Id.common_notification_panel);
+            clearIconButton = FindViewById<ImageButton>(Resource.Id.common_notification_clear_icon);
+            titleTextView = FindViewById<TextView>(Resource.Id.common_notification_title);
 
             panelView.Click += OnClick;
             clearIconButton.Click += OnClear;

@@ -1,5 +1,6 @@
 // Stand-in for Mono.Android's Android.Animation.LayoutTransition: which layout changes a group
-// animates (animations end at once here, so it only records them).
+// animates; animations end at once here, so a child shown, hidden, added or removed in the group
+// tells the EndTransition listeners straight away (the view and the kind of change).
 using Android.Runtime;
 
 namespace Android.Animation
@@ -18,5 +19,24 @@ namespace Android.Animation
         public void EnableTransitionType(LayoutTransitionType transitionType) => enabled.Add(transitionType);
         public void DisableTransitionType(LayoutTransitionType transitionType) => enabled.Remove(transitionType);
         public bool IsTransitionTypeEnabled(LayoutTransitionType transitionType) => enabled.Contains(transitionType);
+
+        public event EventHandler<EndTransitionEventArgs>? EndTransition;
+
+        internal void Changed(Android.Views.ViewGroup container, Android.Views.View view, LayoutTransitionType type)
+        {
+            if (IsTransitionTypeEnabled(type)) EndTransition?.Invoke(this, new EndTransitionEventArgs(this, container, view, type));
+        }
+
+        public sealed class EndTransitionEventArgs : EventArgs
+        {
+            public EndTransitionEventArgs(LayoutTransition transition, Android.Views.ViewGroup container, Android.Views.View view, LayoutTransitionType transitionType)
+            {
+                Transition = transition; Container = container; View = view; TransitionType = transitionType;
+            }
+            public LayoutTransition Transition { get; }
+            public Android.Views.ViewGroup Container { get; }
+            public Android.Views.View View { get; }
+            public LayoutTransitionType TransitionType { get; }
+        }
     }
 }

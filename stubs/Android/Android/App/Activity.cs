@@ -12,7 +12,7 @@ namespace Android.App
     public enum Result { Canceled = 0, FirstUser = 1, Ok = -1 }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
-    public sealed class ActivityAttribute : Attribute
+    public sealed partial class ActivityAttribute : Attribute
     {
         public string? Label { get; set; }
         public string? Name { get; set; }
@@ -38,6 +38,7 @@ namespace Android.App
                 if (decor == null) {
                     decor = new FrameLayout(this);
                     decor.AddView(new FrameLayout(this) { Id = Android.Resource.Id.Content });
+                    decor.DispatchAttached(true);
                 }
                 return decor;
             }
@@ -61,10 +62,10 @@ namespace Android.App
         public T? FindViewById<T>(int id) where T : View => DecorView.FindViewById<T>(id);
 
         protected virtual void OnCreate(Bundle? savedInstanceState) { }
-        protected virtual void OnStart() { }
+        protected virtual void OnStart() => AndroidX.Lifecycle.ProcessLifecycleOwner.ActivityStarted();
         protected virtual void OnResume() { }
         protected virtual void OnPause() { }
-        protected virtual void OnStop() { }
+        protected virtual void OnStop() => AndroidX.Lifecycle.ProcessLifecycleOwner.ActivityStopped();
         protected virtual void OnDestroy() { }
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent? data) { }
 

@@ -1,5 +1,7 @@
 // Stand-in for Mono.Android's Android.Content.ISharedPreferences / ISharedPreferencesEditor and
-// FileCreationMode: key/value files kept per name in memory for the life of the process.
+// FileCreationMode, ISharedPreferencesOnSharedPreferenceChangeListener: key/value files kept per
+// name in memory for the life of the process; a commit tells the registered listeners of each key
+// it changed.
 using Android.Runtime;
 
 namespace Android.Content
@@ -19,6 +21,14 @@ namespace Android.Content
         long GetLong(string? key, long defValue);
         string? GetString(string? key, string? defValue);
         ICollection<string>? GetStringSet(string? key, ICollection<string>? defValues);
+        void RegisterOnSharedPreferenceChangeListener(ISharedPreferencesOnSharedPreferenceChangeListener? listener);
+        void UnregisterOnSharedPreferenceChangeListener(ISharedPreferencesOnSharedPreferenceChangeListener? listener);
+    }
+
+    [Register("android/content/SharedPreferences$OnSharedPreferenceChangeListener", "", "Android.Content.ISharedPreferencesOnSharedPreferenceChangeListenerInvoker")]
+    public interface ISharedPreferencesOnSharedPreferenceChangeListener : IJavaObject
+    {
+        void OnSharedPreferenceChanged(ISharedPreferences? sharedPreferences, string? key);
     }
 
     [Register("android/content/SharedPreferences$Editor", "", "Android.Content.ISharedPreferencesEditorInvoker")]
@@ -41,6 +51,17 @@ namespace Android.Content
     {
         static readonly Dictionary<string, SharedPreferencesFile> files = new();
         readonly Dictionary<string, object?> values = new();
+        readonly List<ISharedPreferencesOnSharedPreferenceChangeListener> listeners = new();
+
+        public void RegisterOnSharedPreferenceChangeListener(ISharedPreferencesOnSharedPreferenceChangeListener? listener)
+        {
+            lock (listeners) if (listener != null && !listeners.Contains(listener)) listeners.Add(listener);
+        }
+
+        public void UnregisterOnSharedPreferenceChangeListener(ISharedPreferencesOnSharedPreferenceChangeListener? listener)
+        {
+            lock (listeners) if (listener != null) listeners.Remove(listener);
+        }
 
         internal static SharedPreferencesFile Open(string name)
         {
@@ -93,12 +114,20 @@ namespace Android.Content
 
             public bool Commit()
             {
+                List<string> changed;
                 lock (file.values) {
+                    var before = new Dictionary<string, object?>(file.values);
                     if (clear) file.values.Clear();
                     foreach (var edit in edits) edit(file.values);
+                    changed = before.Keys.Union(file.values.Keys)
+                        .Where(k => before.TryGetValue(k, out var b) != file.values.TryGetValue(k, out var a) || !Equals(a, b)).ToList();
                 }
                 clear = false;
                 edits.Clear();
+                List<ISharedPreferencesOnSharedPreferenceChangeListener> told;
+                lock (file.listeners) told = file.listeners.ToList();
+                foreach (var key in changed)
+                    foreach (var l in told) l.OnSharedPreferenceChanged(file, key);
                 return true;
             }
 

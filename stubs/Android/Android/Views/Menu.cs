@@ -1,6 +1,8 @@
 // Stand-in for Mono.Android's Android.Views.IMenu, IMenuItem and MenuInflater, and the options
 // menu of Activity and Fragment: MenuInflater reads Resources/menu XML (id, title, icon, enabled,
-// visible); InvalidateOptionsMenu builds the menu afresh from the activity's and its shown
+// visible, checkable, checked, and app:actionViewClass: the item's action view, made through its
+// (Context) constructor, given the item's id when it has none); a menu tells its owner (a
+// navigation view) of every change; InvalidateOptionsMenu builds the menu afresh from the activity's and its shown
 // fragments' OnCreateOptionsMenu; OnMenuItemSelected hands an item to the activity, then to them.
 using Android.Content.Res;
 using Android.Graphics.Drawables;
@@ -18,6 +20,7 @@ namespace Android.Views
         IMenuItem? FindItem(int id);
         IMenuItem GetItem(int index);
         IMenuItem Add(int groupId, int itemId, int order, string title);
+        void RemoveItem(int id);
         void Clear();
     }
 
@@ -33,46 +36,88 @@ namespace Android.Views
         IMenuItem SetEnabled(bool enabled);
         IMenuItem SetVisible(bool visible);
         IMenuItem SetTitle(Java.Lang.ICharSequence? title);
+        bool IsCheckable { get; }
+        bool IsChecked { get; }
+        IMenuItem SetCheckable(bool checkable);
+        IMenuItem SetChecked(bool @checked);
+        View? ActionView { get; }
+        IMenuItem SetActionView(View? view);
     }
 
     sealed class MenuImpl : Java.Lang.Object, IMenu
     {
         readonly List<IMenuItem> items = new();
 
+        /// <summary>Told of every change of the menu or its items.</summary>
+        internal Action? Changed;
+
+        /// <summary>Checking an item unchecks the others (a navigation menu's single choice).</summary>
+        internal bool SingleChecked;
+
         public int Size() => items.Count;
         public bool HasVisibleItems => items.Any(i => i.IsVisible);
         public IMenuItem? FindItem(int id) => items.FirstOrDefault(i => i.ItemId == id);
         public IMenuItem GetItem(int index) => items[index];
-        public void Clear() => items.Clear();
+        public void Clear() { items.Clear(); Changed?.Invoke(); }
+
+        public void RemoveItem(int id)
+        {
+            if (items.RemoveAll(i => i.ItemId == id) > 0) Changed?.Invoke();
+        }
 
         public IMenuItem Add(int groupId, int itemId, int order, string title)
         {
-            var item = new MenuItemImpl(itemId) { TitleFormatted = new Java.Lang.String(title) };
+            var item = new MenuItemImpl(this, itemId) { TitleFormatted = new Java.Lang.String(title) };
             items.Add(item);
+            Changed?.Invoke();
             return item;
+        }
+
+        internal void Checked(MenuItemImpl item)
+        {
+            if (SingleChecked)
+                foreach (var other in items.OfType<MenuItemImpl>().Where(i => i != item)) other.UncheckQuietly();
         }
     }
 
     sealed class MenuItemImpl : Java.Lang.Object, IMenuItem
     {
-        public MenuItemImpl(int id) { ItemId = id; }
+        readonly MenuImpl menu;
+
+        public MenuItemImpl(MenuImpl menu, int id) { this.menu = menu; ItemId = id; }
 
         public int ItemId { get; }
         public Drawable? Icon { get; private set; }
         public bool IsEnabled { get; private set; } = true;
         public bool IsVisible { get; private set; } = true;
+        public bool IsCheckable { get; private set; }
+        public bool IsChecked { get; private set; }
+        public View? ActionView { get; private set; }
         public Java.Lang.ICharSequence? TitleFormatted { get; set; }
 
-        public IMenuItem SetIcon(int iconRes) { Icon = Drawable.FromResource(iconRes); return this; }
-        public IMenuItem SetEnabled(bool enabled) { IsEnabled = enabled; return this; }
-        public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
-        public IMenuItem SetTitle(Java.Lang.ICharSequence? title) { TitleFormatted = title; return this; }
+        IMenuItem Change(Action change) { change(); menu.Changed?.Invoke(); return this; }
+
+        public IMenuItem SetIcon(int iconRes) => Change(() => Icon = Drawable.FromResource(iconRes));
+        public IMenuItem SetEnabled(bool enabled) => Change(() => IsEnabled = enabled);
+        public IMenuItem SetVisible(bool visible) => Change(() => IsVisible = visible);
+        public IMenuItem SetTitle(Java.Lang.ICharSequence? title) => Change(() => TitleFormatted = title);
+        public IMenuItem SetCheckable(bool checkable) => Change(() => IsCheckable = checkable);
+        public IMenuItem SetActionView(View? view) => Change(() => ActionView = view);
+
+        public IMenuItem SetChecked(bool @checked) => Change(() => {
+            IsChecked = @checked;
+            if (@checked) menu.Checked(this);
+        });
+
+        internal void UncheckQuietly() => IsChecked = false;
     }
 
     [Register("android/view/MenuInflater", DoNotGenerateAcw = true)]
     public class MenuInflater : Java.Lang.Object
     {
-        public MenuInflater(Android.Content.Context context) { }
+        readonly Android.Content.Context context;
+
+        public MenuInflater(Android.Content.Context context) { this.context = context; }
 
         /// <summary>Adds the items of a menu resource to the menu.</summary>
         public virtual void Inflate(int menuRes, IMenu menu)
@@ -85,6 +130,13 @@ namespace Android.Views
                 if (Attr("icon") is { } icon) item.SetIcon(XmlAttributeSet.ResourceId(icon));
                 if (Attr("enabled") == "false") item.SetEnabled(false);
                 if (Attr("visible") == "false") item.SetVisible(false);
+                if (Attr("checkable") == "true") item.SetCheckable(true);
+                if (Attr("checked") == "true") item.SetChecked(true);
+                if ((string?)e.Attribute(XName.Get("actionViewClass", XmlAttributeSet.AppNamespace)) is { } viewClass) {
+                    var view = LayoutInflater.CreateView(context, viewClass);
+                    if (view.Id == -1) view.Id = id;
+                    item.SetActionView(view);
+                }
             }
         }
     }

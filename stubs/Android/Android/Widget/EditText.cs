@@ -16,12 +16,18 @@ namespace Android.Widget
         public enum BufferType { Normal = 0, Spannable = 1, Editable = 2 }
 
         /// <summary>The styled text last given to SetText (null after a plain Text).</summary>
-        public ICharSequence? TextFormatted { get; private set; }
+        public ICharSequence? TextFormatted
+        {
+            get => textFormatted;
+            set => SetText(value, BufferType.Normal);
+        }
+
+        ICharSequence? textFormatted;
 
         public void SetText(ICharSequence? text, BufferType type)
         {
             Text = text?.ToString();
-            TextFormatted = text;
+            textFormatted = text;
         }
     }
 

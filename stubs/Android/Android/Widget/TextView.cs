@@ -26,7 +26,12 @@ namespace Android.Widget
         public virtual string? Text
         {
             get => text;
-            set => text = value ?? string.Empty;
+            set
+            {
+                var before = text;
+                text = value ?? string.Empty;
+                if (before != text) OnTextSet(before);
+            }
         }
 
         public string? Hint { get; set; }

@@ -6,7 +6,7 @@ using Android.Graphics;
 
 namespace AndroidX.Core.Content.Resources
 {
-    public static class ResourcesCompat
+    public static partial class ResourcesCompat
     {
         public static Typeface? GetFont(Context context, int id) =>
             ResourceTable.NameOf("Font", id) is { } name ? Typeface.Create(name, TypefaceStyle.Normal) : null;

@@ -29,7 +29,7 @@ namespace Android.Content.Res
         }
 
         [Android.Runtime.Register("android/content/res/Resources$Theme", DoNotGenerateAcw = true)]
-        public sealed class Theme : Java.Lang.Object { }
+        public sealed partial class Theme : Java.Lang.Object { }
     }
 }
 

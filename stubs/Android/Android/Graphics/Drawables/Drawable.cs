@@ -7,7 +7,7 @@ using Android.Runtime;
 namespace Android.Graphics.Drawables
 {
     [Register("android/graphics/drawable/Drawable", DoNotGenerateAcw = true)]
-    public abstract class Drawable : Java.Lang.Object
+    public abstract partial class Drawable : Java.Lang.Object
     {
         /// <summary>The drawable resource it was loaded from (0 when made in code).</summary>
         public int ResourceId { get; internal set; }

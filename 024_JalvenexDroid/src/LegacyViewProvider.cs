@@ -1,5 +1,5 @@
 using AndroidX.Fragment.App;
-using Jalvenex.LegacyUI.Droid.Shell.ShellNavHost;
+using static Jalvenex.LegacyUI.Droid.Shell.ShellNavHost;
 using Feature.Cases.Droid;
 using Feature.Cases.Droid.List;
 using PlatformSDK.Droid.GlobalUI;

@@ -5,6 +5,8 @@ using AndroidX.Fragment.App;
 using AndroidX.RecyclerView.Widget;
 using Jalvenex.LegacyUI.Droid.Auth;
 using Jalvenex.LegacyUI.Droid.Client;
+using Jalvenex.Shared.Auth;
+using Jalvenex.Shared.DependencyInjection;
 using Xunit;
 using R = _Microsoft.Android.Resource.Designer.Resource;
 
@@ -25,7 +27,8 @@ public class LegacyScreensTests
     public async Task Shell_shows_login_then_after_signing_in_the_client_list_with_the_views_their_code_looks_up()
     {
         await using var server = await Server.StubServer.StartAsync(0);
-        KotlinModule.KotlinSide.Register();
+        Tests.Start.AppProcess.Start();
+        MainThread.RunAndWait(() => Dependency.Resolve<AuthManager>().Logout());
         Launcher.Launch("com.syravex.xm.jalvenex.ShellActivity");
 
         Assert.True(MainThread.WaitUntil(() => Shown<LoginFragment>() != null), Launcher.Describe());

@@ -59,7 +59,7 @@ namespace Android.Host
         static object? Read(object target, string property)
         {
             var p = target.GetType().GetProperty(property, BindingFlags.Instance | BindingFlags.Public);
-            return p == null || p.GetIndexParameters().Length > 0 ? null : p.GetValue(target);
+            return p == null || p.GetIndexParameters().Length > 0 || p.GetMethod == null ? null : p.GetValue(target);
         }
 
         static string? Text(object? value) => value switch {

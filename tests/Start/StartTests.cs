@@ -1,0 +1,45 @@
+using Android.Host;
+using AndroidX.Fragment.App;
+using Feature.Cases.Droid.List;
+using Firebase.Analytics;
+using Jalvenex.Droid;
+using Jalvenex.LegacyUI.Droid;
+using Jalvenex.LegacyUI.Droid.Auth;
+using Jalvenex.Shared.Auth;
+using Jalvenex.Shared.Client;
+using Jalvenex.Shared.DependencyInjection;
+using KotlinModule;
+using PlatformSDK.Core.Config;
+using Xunit;
+
+namespace Tests.Start;
+
+// The two ways the host starts the app: its MainLauncher activity (the Kotlin shell showing the
+// cases container once signed in) and the legacy shell by its registered name (login without a
+// session).
+[Collection(nameof(Tests.Shared.SharedContainer))]
+public class StartTests
+{
+    [Fact]
+    public async Task Legacy_shell_without_a_session_shows_login_and_once_signed_in_the_main_activity_shows_the_cases()
+    {
+        await using var s = await Server.StubServer.StartAsync(0);
+        var app = AppProcess.Start();
+        Assert.IsType<AndroidApplication>(app);
+        Assert.Contains(FirebaseAnalytics.GetInstance(app).LoggedEvents, e => e.name == LegacyAndroidApplication.AppStartup);
+
+        Dependency.Resolve<RuntimeConfigurator>().SetSetting(ConfigKeys.BaseUrlKey, s.BaseUrl);
+        var auth = Dependency.Resolve<AuthManager>();
+        MainThread.RunAndWait(() => auth.Logout());
+        Launcher.Launch("com.syravex.xm.jalvenex.ShellActivity");
+        Assert.True(MainThread.WaitUntil(() => Launcher.Top is FragmentActivity a
+            && a.SupportFragmentManager.Fragments.OfType<LoginFragment>().Any(f => f.IsVisible)), Launcher.Describe());
+
+        // Signed in (as the Kotlin module's login does) with a workgroup chosen, the launcher activity shows the cases.
+        await auth.LoginAsync("anna.berg@example.com", "Passw0rd!");
+        var clients = Dependency.Resolve<ClientsDataSource>();
+        await clients.SelectClient((await clients.GetClientsAsync())[0].Id);
+        Assert.IsType<MainJalvenexActivity>(Launcher.LaunchMain());
+        Assert.True(MainThread.WaitUntil(() => MainActivitySide.Current?.Shown is CasesFragment), Launcher.Describe());
+    }
+}

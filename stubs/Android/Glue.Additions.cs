@@ -19,7 +19,7 @@ namespace Java.Lang
 
         public string Name { get; }
 
-        public string? SimpleName => Name.Substring(Math.Max(Name.LastIndexOf('.'), Name.LastIndexOf('$')) + 1);
+        public string? SimpleName => Name.Substring(System.Math.Max(Name.LastIndexOf('.'), Name.LastIndexOf('$')) + 1);
     }
 }
 

@@ -18,7 +18,7 @@ namespace Jalvenex.LegacyUI.Droid.Shell
         /// <summary>
         /// Resolved on every access, so the current registrations are used at each drawer event.
         /// </summary>
-        Analytics analytics => Dependency.Resolve<Analytics>();
+        PlatformSDK.Core.Analytics.Analytics analytics => Dependency.Resolve<PlatformSDK.Core.Analytics.Analytics>();
         AnalyticsScreenTracker screenTracker => Dependency.Resolve<AnalyticsScreenTracker>();
 
         public ActionBarDrawerOpenedNotifyAnalytics(

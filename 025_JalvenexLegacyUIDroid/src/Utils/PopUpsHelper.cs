@@ -47,7 +47,7 @@ namespace Jalvenex.LegacyUI.Droid.Utils
             Dependency.Resolve<AnalyticsScreenTracker>().TrackScreen(GetType(), "Popup");
         }
 
-        void Button_Click(object sender, EventArgs e)
+        void Button_Click(object sender, System.EventArgs e)
         {
             alertDialog.Dismiss();
             // Detaching the handler lets the button and dialog be released after the fields are

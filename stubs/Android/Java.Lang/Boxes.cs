@@ -1,5 +1,5 @@
-// Stand-in for Mono.Android's Java.Lang.ICharSequence, String, Boolean, Integer and Long: Java
-// boxes of managed values.
+// Stand-in for Mono.Android's Java.Lang.ICharSequence, String, Boolean, Integer, Long and Float:
+// Java boxes of managed values, and the unboxing casts of Java.Lang.Object.
 using Android.Runtime;
 
 namespace Java.Lang
@@ -48,5 +48,28 @@ namespace Java.Lang
         public long Value { get; }
         public long LongValue() => Value;
         public override string ToString() => Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    }
+
+    [Register("java/lang/Float", DoNotGenerateAcw = true)]
+    public sealed class Float : Object
+    {
+        public Float(float value) { Value = value; }
+        public float Value { get; }
+        public float FloatValue() => Value;
+        public override string ToString() => Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    }
+
+    public partial class Object
+    {
+        public static explicit operator float(Object value) => value switch
+        {
+            Float f => f.Value, Integer i => i.Value, Long l => l.Value,
+            _ => throw new InvalidCastException(value.GetType().FullName + " is not a java.lang.Float")
+        };
+
+        public static explicit operator int(Object value) => value switch
+        {
+            Integer i => i.Value, _ => throw new InvalidCastException(value.GetType().FullName + " is not a java.lang.Integer")
+        };
     }
 }

@@ -52,7 +52,7 @@ namespace Android.Host
             if (Application != null) return Application;
             var candidates = AppAssemblies.SelectMany(Types)
                 .Where(t => typeof(Application).IsAssignableFrom(t) && !t.IsAbstract
-                    && t.GetCustomAttributes(false).Any(a => a.GetType().Name == "ApplicationAttribute"))
+                    && t.GetCustomAttribute<ApplicationAttribute>(false) != null)
                 .ToList();
             var type = candidates.FirstOrDefault(t => !candidates.Any(o => o != t && t.IsAssignableFrom(o)))
                 ?? throw new InvalidOperationException("No class with [Application] in " + string.Join(", ", AppAssemblies.Select(a => a.GetName().Name)));
@@ -63,6 +63,7 @@ namespace Android.Host
                     ?? throw new MissingMethodException(type.FullName, ".ctor(IntPtr, JniHandleOwnership)");
                 var app = (Application)ctor.Invoke(new object[] { JniHandles.Reserve(), JniHandleOwnership.DoNotTransfer });
                 Android.App.Application.SetCurrent(app);
+                app.Attach();
                 Application = app;
                 app.OnCreate();
                 JavaSuper(app, typeof(Application), "onCreate", "()V");
@@ -108,6 +109,7 @@ namespace Android.Host
             var previous = Top;
             if (previous != null) Step(previous, "OnPause", "onPause", "()V");
             var activity = (Activity)Activator.CreateInstance(type)!;
+            activity.Attach();
             activity.Intent = intent;
             lock (stack) stack.Add(activity);
             Step(activity, "OnCreate", "onCreate", "(Landroid/os/Bundle;)V", (Bundle?)null);

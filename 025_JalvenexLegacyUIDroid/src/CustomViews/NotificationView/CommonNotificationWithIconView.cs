@@ -6,7 +6,7 @@ using Android.Views;
 using Android.Widget;
 using PlatformSDK.Core.Utils;
 using PlatformSDK.Droid.CustomViews.NotificationView;
-using static Jalvenex.LegacyUI.Droid.Resource;
+using static _Microsoft.Android.Resource.Designer.Resource;
 
 namespace Jalvenex.LegacyUI.Droid.CustomViews.NotificationView
 {
@@ -35,10 +35,10 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews.NotificationView
 
         private void Initialize()
         {
-            Inflate(Context, Layout.common_notification_with_icon, this);
+            Inflate(Context, Resource.Layout.common_notification_with_icon, this);
 
-            imageView = FindViewById<ImageView>(Id.notification_with_icon_image);
-            textView = FindViewById<TextView>(Id.notification_with_icon_text);
+            imageView = FindViewById<ImageView>(Resource.Id.notification_with_icon_image);
+            textView = FindViewById<TextView>(Resource.Id.notification_with_icon_text);
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ using AndroidX.Core.Content;
 using Jalvenex.LegacyUI.Droid.CustomViews.Extensions;
 using Calrofen.UltraPullToRefresh;
 using PlatformSDK.Droid.CustomViews;
-using static Jalvenex.LegacyUI.Droid.Resource;
+using static _Microsoft.Android.Resource.Designer.Resource;
 
 namespace Jalvenex.LegacyUI.Droid.CustomViews.PullToRefresh
 {

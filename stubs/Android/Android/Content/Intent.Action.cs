@@ -10,6 +10,10 @@ namespace Android.Content
         public Intent(string? action, Android.Net.Uri? uri) { Action = action; Data = uri; }
 
         public string? Action { get; }
-        public Android.Net.Uri? Data { get; }
+        public Android.Net.Uri? Data { get; private set; }
+
+        public Intent(string? action) { Action = action; }
+
+        public Intent SetData(Android.Net.Uri? data) { Data = data; return this; }
     }
 }

@@ -76,11 +76,22 @@ namespace Android.Views
             var ctor = type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) })
                 ?? throw new InflateException($"{type.FullName} has no (Context, IAttributeSet) constructor");
             try {
-                return (View)ctor.Invoke(new object[] { Context, new XmlAttributeSet(e) });
+                var attrs = new XmlAttributeSet(e);
+                var view = (View)ctor.Invoke(new object[] { Context, attrs });
+                // A bound Java view's constructor goes to its Java side, which reads the attributes there.
+                if (view.LayoutAttributes == null) {
+                    view.Context ??= Context;
+                    view.ApplyAttributes(attrs);
+                }
+                return view;
             } catch (TargetInvocationException ex) when (ex.InnerException != null) {
                 throw new InflateException($"Binary XML file: Error inflating class {name}", ex.InnerException);
             }
         }
+
+        /// <summary>A view of a class named as in a layout, with no attributes (a menu item's action view).</summary>
+        internal static View CreateView(Context context, string className) =>
+            new LayoutInflater(context).CreateView(new XElement(className));
 
         static ViewGroup.LayoutParams LayoutParamsOf(XElement e)
         {

@@ -14,7 +14,7 @@ namespace Android.Views
         public View(Context? context, IAttributeSet? attrs, int defStyleAttr) : this(context, attrs) { }
         protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public Context? Context { get; }
+        public Context? Context { get; internal set; }
         public virtual int Id { get; set; } = -1;
         /// <summary>The group this view is a child of.</summary>
         public IViewParent? Parent { get; internal set; }
@@ -59,11 +59,14 @@ namespace Android.Views
         {
             children.Add(child);
             child.Parent = this;
+            if (IsAttachedToWindow) child.DispatchAttached(true);
         }
 
         public virtual void RemoveView(View child)
         {
-            if (children.Remove(child)) child.Parent = null;
+            if (!children.Remove(child)) return;
+            child.Parent = null;
+            if (IsAttachedToWindow) child.DispatchAttached(false);
         }
 
         [Register("android/view/ViewGroup$LayoutParams", DoNotGenerateAcw = true)]

@@ -23,6 +23,17 @@ namespace AndroidX.Fragment.App
         {
             protected FragmentLifecycleCallbacks() { }
             protected FragmentLifecycleCallbacks(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+            public virtual void OnFragmentAttached(FragmentManager fm, Fragment f, Context context) { }
+            public virtual void OnFragmentCreated(FragmentManager fm, Fragment f, Android.OS.Bundle? savedInstanceState) { }
+            public virtual void OnFragmentViewCreated(FragmentManager fm, Fragment f, Android.Views.View v, Android.OS.Bundle? savedInstanceState) { }
+            public virtual void OnFragmentStarted(FragmentManager fm, Fragment f) { }
+            public virtual void OnFragmentResumed(FragmentManager fm, Fragment f) { }
+            public virtual void OnFragmentPaused(FragmentManager fm, Fragment f) { }
+            public virtual void OnFragmentStopped(FragmentManager fm, Fragment f) { }
+            public virtual void OnFragmentViewDestroyed(FragmentManager fm, Fragment f) { }
+            public virtual void OnFragmentDestroyed(FragmentManager fm, Fragment f) { }
+            public virtual void OnFragmentDetached(FragmentManager fm, Fragment f) { }
         }
     }
 }

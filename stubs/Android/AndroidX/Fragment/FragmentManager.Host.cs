@@ -3,6 +3,8 @@
 // AddToBackStack) run at Commit, synchronously, moving each fragment to its host's lifecycle state
 // (attach, create, create view into its container, start, resume, and back down to pause, stop,
 // destroy view, destroy, detach); PopBackStack undoes the last transaction put on the back stack.
+// Registered FragmentLifecycleCallbacks are told of each step after the fragment's own callback
+// (recursive ones also of the steps of fragments in child managers).
 using Android.Content;
 using Android.OS;
 using Android.Views;
@@ -15,7 +17,26 @@ namespace AndroidX.Fragment.App
         readonly List<Fragment> added = new();
         readonly List<FragmentTransaction> backStack = new();
         readonly FragmentActivity? activity;
+        readonly List<(FragmentLifecycleCallbacks callbacks, bool recursive)> lifecycleCallbacks = new();
         State hostState;
+
+        public void RegisterFragmentLifecycleCallbacks(FragmentLifecycleCallbacks cb, bool recursive) => lifecycleCallbacks.Add((cb, recursive));
+
+        public void UnregisterFragmentLifecycleCallbacks(FragmentLifecycleCallbacks cb) => lifecycleCallbacks.RemoveAll(c => c.callbacks == cb);
+
+        /// <summary>The callbacks told of this manager's fragments: its own, and the recursive ones of the managers above.</summary>
+        IEnumerable<FragmentLifecycleCallbacks> Callbacks()
+        {
+            var list = lifecycleCallbacks.Select(c => c.callbacks).ToList();
+            for (var parent = ParentFragment?.ParentFragmentManager; parent != null; parent = parent.ParentFragment?.ParentFragmentManager)
+                list.AddRange(parent.lifecycleCallbacks.Where(c => c.recursive).Select(c => c.callbacks));
+            return list;
+        }
+
+        void Tell(Action<FragmentLifecycleCallbacks> step)
+        {
+            foreach (var cb in Callbacks()) step(cb);
+        }
 
         private protected FragmentManager(FragmentActivity activity) { this.activity = activity; }
         private protected FragmentManager(Fragment parent) { ParentFragment = parent; hostState = parent.state; }
@@ -63,6 +84,7 @@ namespace AndroidX.Fragment.App
                     case FragmentTransaction.Op.Show: SetHidden(f, false); break;
                 }
             }
+            if (record.SetsPrimary) PrimaryNavigationFragment = record.Primary;
             if (record.OnBackStack) backStack.Add(record);
         }
 
@@ -104,10 +126,13 @@ namespace AndroidX.Fragment.App
             while (f.state < target) {
                 switch (f.state) {
                     case State.Initializing:
-                        f.OnAttach(Activity ?? throw new InvalidOperationException("Fragment host has no activity"));
+                        var host = Activity ?? throw new InvalidOperationException("Fragment host has no activity");
+                        f.OnAttach(host);
+                        Tell(c => c.OnFragmentAttached(this, f, host));
                         break;
                     case State.Attached:
                         f.OnCreate(null);
+                        Tell(c => c.OnFragmentCreated(this, f, null));
                         break;
                     case State.Created:
                         var container = f.Id != 0 ? FindContainer(f.Id) : null;
@@ -117,13 +142,16 @@ namespace AndroidX.Fragment.App
                             if (f.IsHidden) view.Visibility = ViewStates.Gone;
                             container?.AddView(view);
                             f.OnViewCreated(view, null);
+                            Tell(c => c.OnFragmentViewCreated(this, f, view, null));
                         }
                         break;
                     case State.ViewCreated:
                         f.OnStart();
+                        Tell(c => c.OnFragmentStarted(this, f));
                         break;
                     case State.Started:
                         f.OnResume();
+                        Tell(c => c.OnFragmentResumed(this, f));
                         break;
                 }
                 f.state++;
@@ -133,15 +161,16 @@ namespace AndroidX.Fragment.App
                 f.state--;
                 f.ChildManagerIfAny?.DispatchState(f.state);
                 switch (f.state) {
-                    case State.Started: f.OnPause(); break;
-                    case State.ViewCreated: f.OnStop(); break;
+                    case State.Started: f.OnPause(); Tell(c => c.OnFragmentPaused(this, f)); break;
+                    case State.ViewCreated: f.OnStop(); Tell(c => c.OnFragmentStopped(this, f)); break;
                     case State.Created:
                         f.OnDestroyView();
                         if (f.View?.Parent is ViewGroup parent) parent.RemoveView(f.View);
                         f.View = null;
+                        Tell(c => c.OnFragmentViewDestroyed(this, f));
                         break;
-                    case State.Attached: f.OnDestroy(); break;
-                    case State.Initializing: f.OnDetach(); break;
+                    case State.Attached: f.OnDestroy(); Tell(c => c.OnFragmentDestroyed(this, f)); break;
+                    case State.Initializing: f.OnDetach(); Tell(c => c.OnFragmentDetached(this, f)); break;
                 }
             }
         }

@@ -27,7 +27,6 @@ namespace AndroidX.RecyclerView.Widget
         public RecyclerView(Context context, IAttributeSet? attrs, int defStyle) : base(context, attrs, defStyle) { }
         protected RecyclerView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public bool IsInLayout { get; private set; }
 
         public Adapter? GetAdapter() => adapter;
 
@@ -169,6 +168,9 @@ namespace AndroidX.RecyclerView.Widget
 
             /// <summary>The space around an item's view; outRect starts empty.</summary>
             public virtual void GetItemOffsets(Rect outRect, View view, RecyclerView parent, State state) => outRect.Set(0, 0, 0, 0);
+
+            /// <summary>Draws under the items (the host draws nothing, so nothing calls it here).</summary>
+            public virtual void OnDraw(Canvas c, RecyclerView parent, State state) { }
         }
 
         [Register("androidx/recyclerview/widget/RecyclerView$State", DoNotGenerateAcw = true)]

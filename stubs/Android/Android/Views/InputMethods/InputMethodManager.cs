@@ -6,7 +6,7 @@ using Android.Runtime;
 namespace Android.Views.InputMethods
 {
     [Register("android/view/inputmethod/InputMethodManager", DoNotGenerateAcw = true)]
-    public sealed class InputMethodManager : Java.Lang.Object
+    public sealed partial class InputMethodManager : Java.Lang.Object
     {
         internal static readonly InputMethodManager Instance = new();
         readonly HashSet<IBinder> shownFor = new();
@@ -26,8 +26,14 @@ namespace Android.Content
     {
         public const string InputMethodService = "input_method";
 
-        /// <summary>The system service of that name (the input method manager), or null.</summary>
-        public virtual Java.Lang.Object? GetSystemService(string name) =>
-            name == InputMethodService ? Android.Views.InputMethods.InputMethodManager.Instance : null;
+        public const string NotificationService = "notification";
+
+        /// <summary>The system service of that name (input method or notification manager), or null.</summary>
+        public virtual Java.Lang.Object? GetSystemService(string name) => name switch
+        {
+            InputMethodService => Android.Views.InputMethods.InputMethodManager.Instance,
+            NotificationService => Android.App.NotificationManager.Instance,
+            _ => null
+        };
     }
 }

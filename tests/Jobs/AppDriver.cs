@@ -1,0 +1,72 @@
+using Android.Host;
+using Android.Views;
+using Android.Widget;
+using AndroidX.Fragment.App;
+using AndroidX.RecyclerView.Widget;
+using Jalvenex.LegacyUI.Droid.Auth;
+using Jalvenex.LegacyUI.Droid.Client;
+using Jalvenex.Shared.Auth;
+using Jalvenex.Shared.DependencyInjection;
+using Xunit;
+using R = _Microsoft.Android.Resource.Designer.Resource;
+
+namespace Tests.Jobs;
+
+/// <summary>What a person does on the stand-in host, for the job tests: find the shown fragment,
+/// type, press, and the common first steps (start the legacy shell, log in, pick a client).</summary>
+static class AppDriver
+{
+    public static T? Shown<T>() where T : Fragment =>
+        MainThread.RunAndWait(() => Launcher.Top is FragmentActivity a ? Find<T>(a.SupportFragmentManager) : null);
+
+    static T? Find<T>(FragmentManager m) where T : Fragment =>
+        m.Fragments.OfType<T>().FirstOrDefault(f => f.IsVisible) ?? m.Fragments.Select(f => Find<T>(f.ChildFragmentManager)).FirstOrDefault(f => f != null);
+
+    public static T WaitShown<T>(int seconds = 30) where T : Fragment
+    {
+        Assert.True(MainThread.WaitUntil(() => Shown<T>() != null, TimeSpan.FromSeconds(seconds)), Launcher.Describe());
+        return Shown<T>()!;
+    }
+
+    public static void Press(View view) { MainThread.RunAndWait(() => view.PerformClick()); MainThread.WaitIdle(); }
+
+    public static void Type(View root, int id, string text) => MainThread.RunAndWait(() => root.FindViewById<EditText>(id)!.Text = text);
+
+    public static void WaitFor(Func<bool> condition, int seconds = 30) =>
+        Assert.True(MainThread.WaitUntil(condition, TimeSpan.FromSeconds(seconds)), Launcher.Describe());
+
+    /// <summary>Starts the app process with no session and the legacy shell, showing login.</summary>
+    public static LoginFragment StartShellLoggedOut()
+    {
+        Tests.Start.AppProcess.Start();
+        MainThread.RunAndWait(() => Dependency.Resolve<AuthManager>().Logout());
+        Launcher.FinishAll();
+        Launcher.Launch("com.syravex.xm.jalvenex.ShellActivity");
+        return WaitShown<LoginFragment>();
+    }
+
+    /// <summary>The three login steps on the login screen: address, username, password.</summary>
+    public static void LogIn(string serverUrl, string user = "anna.berg@example.com", string password = "Passw0rd!")
+    {
+        var login = WaitShown<LoginFragment>().View!;
+        var button = login.FindViewById<Button>(R.Id.login_action_button)!;
+        Type(login, R.Id.login_base_url_edit_text, serverUrl);
+        Press(button);
+        WaitFor(() => login.FindViewById(R.Id.login_username_edit_text)!.IsShown);
+        Type(login, R.Id.login_username_edit_text, user);
+        Press(button);
+        WaitFor(() => login.FindViewById(R.Id.login_password_edit_text)!.IsShown);
+        Type(login, R.Id.login_password_edit_text, password);
+        Press(button);
+    }
+
+    /// <summary>Taps the client row whose text is the given name on the client list.</summary>
+    public static void PickClient(string name)
+    {
+        var list = WaitShown<ClientsListFragment>().View!.FindViewById<RecyclerView>(R.Id.clients_list_recycler_view)!;
+        View? row = null;
+        WaitFor(() => (row = MainThread.RunAndWait(() => Enumerable.Range(0, list.ChildCount).Select(list.GetChildAt)
+            .FirstOrDefault(r => r!.FindViewById<TextView>(R.Id.common_item_text_view)?.Text == name))) != null);
+        Press(row!);
+    }
+}

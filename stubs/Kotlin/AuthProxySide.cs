@@ -31,7 +31,7 @@ namespace KotlinModule
         }
 
         /// <summary>The access token in the stored sign-in response, or null.</summary>
-        static string? StoredAccessToken()
+        internal static string? StoredAccessToken()
         {
             var json = SetupKtSide.SecureValue(AccessTokenKey);
             if (string.IsNullOrEmpty(json)) return null;

@@ -4,8 +4,8 @@
 // and a tab bar (one button per tab: cases, comment stream), sets
 // itself as the MainTabsInteractor of the LegacyViewProvider that SetupKt holds, registers the
 // provider's FragmentLifecycleCallbacks with the activity's fragment manager, and selects the first
-// tab. Selecting a tab reports OnModuleSelected(tab) and shows in the container the fragment the
-// provider constructs for it (ConstructCasesContainer / ConstructCommentStreamContainer).
+// tab (signing in first, see SignInSide, when no token is stored). Selecting a tab reports
+// OnModuleSelected(tab) and shows in the container the fragment the provider constructs for it (ConstructCasesContainer / ConstructCommentStreamContainer).
 // ChangeTabBarVisibility shows or hides the tab bar; ToggleSideDrawer opens or closes the side menu.
 using System.Runtime.CompilerServices;
 using Android.App;
@@ -96,6 +96,7 @@ namespace KotlinModule
                 root.AddView(tabBar);
                 activity.SetContentView(root);
 
+                SignInSide.SignInIfNeeded(activity);
                 var provider = Provider;
                 provider.MainTabsInteractor = this;
                 var callbacks = provider.FragmentLifecycleCallbacks(activity);

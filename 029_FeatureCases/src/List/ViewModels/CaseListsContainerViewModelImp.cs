@@ -110,7 +110,7 @@ namespace Feature.Cases.List.ViewModels
             this.shim = new UnitTestingShim();
             // Blocks on the permission task with .Result, so construction waits for the check and
             // any failure surfaces here wrapped in an AggregateException.
-            this.CreateCaseEnabled = permissionsProvider.HasAllPermissions(CasesPermissions.CreateCases).Result;
+            this.CreateCaseEnabled = Task.Run(() => permissionsProvider.HasAllPermissions(CasesPermissions.CreateCases)).Result;
             this.Subscribe();
         }
         #endregion constructor

@@ -6,7 +6,6 @@ using Jalvenex.Droid;
 using Jalvenex.LegacyUI.Droid;
 using Jalvenex.LegacyUI.Droid.Auth;
 using Jalvenex.Shared.Auth;
-using Jalvenex.Shared.Client;
 using Jalvenex.Shared.DependencyInjection;
 using KotlinModule;
 using PlatformSDK.Core.Config;
@@ -14,14 +13,14 @@ using Xunit;
 
 namespace Tests.Start;
 
-// The two ways the host starts the app: its MainLauncher activity (the Kotlin shell showing the
-// cases container once signed in) and the legacy shell by its registered name (login without a
+// The two ways the host starts the app: its MainLauncher activity (the Kotlin shell signing in and
+// showing the cases container) and the legacy shell by its registered name (login without a
 // session).
 [Collection(nameof(Tests.Shared.SharedContainer))]
 public class StartTests
 {
     [Fact]
-    public async Task Legacy_shell_without_a_session_shows_login_and_once_signed_in_the_main_activity_shows_the_cases()
+    public async Task Legacy_shell_without_a_session_shows_login_and_the_main_activity_signs_in_and_shows_the_cases()
     {
         await using var s = await Server.StubServer.StartAsync(0);
         var app = AppProcess.Start();
@@ -35,11 +34,15 @@ public class StartTests
         Assert.True(MainThread.WaitUntil(() => Launcher.Top is FragmentActivity a
             && a.SupportFragmentManager.Fragments.OfType<LoginFragment>().Any(f => f.IsVisible)), Launcher.Describe());
 
-        // Signed in (as the Kotlin module's login does) with a workgroup chosen, the launcher activity shows the cases.
-        await auth.LoginAsync("anna.berg@example.com", "Passw0rd!");
-        var clients = Dependency.Resolve<ClientsDataSource>();
-        await clients.SelectClient((await clients.GetClientsAsync())[0].Id);
-        Assert.IsType<MainJalvenexActivity>(Launcher.LaunchMain());
+        // The launcher activity as the README's start runs it: the Kotlin shell signs in with the
+        // host's credentials (no stored token) and shows the cases container.
+        Launcher.FinishAll();
+        SignInSide.Credentials = ("anna.berg@example.com", "Passw0rd!");
+        try {
+            Assert.IsType<MainJalvenexActivity>(Launcher.LaunchMain());
+        } finally {
+            SignInSide.Credentials = null;
+        }
         Assert.True(MainThread.WaitUntil(() => MainActivitySide.Current?.Shown is CasesFragment), Launcher.Describe());
     }
 }

@@ -30,7 +30,7 @@ namespace AndroidX.AppCompat.App
         public ActionBar? SupportActionBar => supportActionBar ??= new ActionBar();
 
         public void SetSupportActionBar(AndroidX.AppCompat.Widget.Toolbar? toolbar) =>
-            supportActionBar = toolbar == null ? null : new ToolbarActionBar(toolbar);
+            supportActionBar = toolbar == null ? null : new ToolbarActionBar(toolbar, this);
     }
 
     /// <summary>The action bar a toolbar becomes through SetSupportActionBar.</summary>
@@ -38,7 +38,17 @@ namespace AndroidX.AppCompat.App
     {
         readonly Toolbar toolbar;
 
-        public ToolbarActionBar(Toolbar toolbar) { this.toolbar = toolbar; }
+        public ToolbarActionBar(Toolbar toolbar, Activity activity)
+        {
+            this.toolbar = toolbar;
+            // The navigation (Home) button reports the home item to the activity's options menu.
+            toolbar.SetNavigationOnClickListener(new HomeClick(activity));
+        }
+
+        sealed class HomeClick(Activity activity) : Java.Lang.Object, View.IOnClickListener
+        {
+            public void OnClick(View v) => activity.OnOptionsItemSelected(new MenuImpl().Add(0, Android.Resource.Id.Home, 0, "Home"));
+        }
 
         public override string? Title { get => toolbar.Title; set => toolbar.Title = value; }
         public override string? Subtitle { get => toolbar.Subtitle; set => toolbar.Subtitle = value; }

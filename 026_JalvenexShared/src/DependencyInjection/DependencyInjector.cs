@@ -156,6 +156,7 @@ namespace Jalvenex.Shared.DependencyInjection
             Dependency.ConfigureType<RestApiServiceImp, RestApiService>(builder, Dependency.Parameters
                 .Add("appendAuthHeader", (Func<IFlurlRequest, Task>)AppendAuthHeader)
             );
+            Dependency.ConfigureType<RestApiClientImp, RestApiClient>(builder);
 
             return builder;
         }

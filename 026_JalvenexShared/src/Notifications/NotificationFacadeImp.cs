@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using Jalvenex.Shared.Contracts;
 using Jalvenex.Shared.Models.Common;
 using Jalvenex.Shared.Services;
+using Jalvenex.Shared.User.Session;
 using PlatformSDK.Core.Utils;
 
 namespace Jalvenex.Shared.Notifications
@@ -20,9 +21,11 @@ namespace Jalvenex.Shared.Notifications
         private readonly NotificationRegistrationServiceFactory registrationFactory;
         private readonly Subject<Exception> errorStream;
         private readonly UnitTestingShim shim;
+        private readonly UserSession userSession;
 
-        public NotificationFacadeImp(SettingsStore settingsStore, AppInstanceService appInstanceService, NotificationRegistrationServiceFactory registrationFactory)
+        public NotificationFacadeImp(SettingsStore settingsStore, AppInstanceService appInstanceService, NotificationRegistrationServiceFactory registrationFactory, UserSession userSession)
         {
+            this.userSession = userSession;
             this.settingsStore = settingsStore;
             this.appInstanceService = appInstanceService;
             this.registrationFactory = registrationFactory;
@@ -63,18 +66,18 @@ namespace Jalvenex.Shared.Notifications
         }
 
         /// <summary>
-        /// Reports true only when the instance id is flagged registered and the stored user id
-        /// equals 0; it makes no request itself.
+        /// Reports true without a request when the instance id is flagged registered for the
+        /// signed-in user; otherwise registers them.
         /// </summary>
         public IObservable<bool> TryRegister()
         {
-            var userId = 0;
+            var userId = (int)userSession.UserId;
             if (appInstanceService.FBInstanceIdRegistered && appInstanceService.UserIdRegistered == userId)
             {
                 return Observable.Return(true);
             }
 
-            return Observable.Return(false);
+            return TryMakeRequest(service => service.Register(), userId);
         }
 
         public IObservable<bool> TryDeregister()

@@ -1,5 +1,6 @@
 using PlatformSDK.Core.Notifications;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace Jalvenex.Shared.Cases.Notifications
 {
@@ -11,10 +12,12 @@ namespace Jalvenex.Shared.Cases.Notifications
 
         /// <summary>
         /// Absent keys leave the matching property at 0 or null. A present id that is not a valid
-        /// int makes int.Parse throw, failing construction.
+        /// int makes int.Parse throw, failing construction. The extras are kept as the stored
+        /// (Realm) form of the payload.
         /// </summary>
         public CaseNotification(Dictionary<string, string> extras)
-            : base(Feature.Cases.Integration.CasesIntegrator.Instance.GetCasesNotificationChannel(), extras)
+            : base(Feature.Cases.Integration.CasesIntegrator.Instance.GetCasesNotificationChannel(),
+                  JsonConvert.DeserializeObject<CaseNotificationFinal>(JsonConvert.SerializeObject(extras)))
         {
             if (extras.TryGetValue("caseId", out string value))
                 CaseId = int.Parse(value);

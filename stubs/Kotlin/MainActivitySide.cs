@@ -1,6 +1,6 @@
 // Stand-in for the Kotlin module's MainActivity (com/syravex/dakshaandroid/MainActivity), the shell
 // that the app's launcher activity derives from. When the activity is created it sets a content
-// view of a toolbar (made the support action bar where the host has one), a fragment container
+// view of a toolbar (made the support action bar of an AppCompat activity), a fragment container
 // and a tab bar (one button per tab: cases, comment stream), sets
 // itself as the MainTabsInteractor of the LegacyViewProvider that SetupKt holds, registers the
 // provider's FragmentLifecycleCallbacks with the activity's fragment manager, and selects the first
@@ -99,7 +99,7 @@ namespace KotlinModule
                 var provider = Provider;
                 provider.MainTabsInteractor = this;
                 var callbacks = provider.FragmentLifecycleCallbacks(activity);
-                if (callbacks != null) RegisterCallbacks(activity.SupportFragmentManager, callbacks);
+                if (callbacks != null) activity.SupportFragmentManager.RegisterFragmentLifecycleCallbacks(callbacks, true);
                 SelectTab(0);
             }
 
@@ -123,24 +123,14 @@ namespace KotlinModule
 
             public void ToggleSideDrawer() => IsSideDrawerOpen = !IsSideDrawerOpen;
 
-            /// <summary>The shell's top app bar: a toolbar made the activity's support action bar, where
-            /// the host has them (AppCompat's Toolbar and SetSupportActionBar).</summary>
+            /// <summary>The shell's top app bar: a toolbar made the activity's support action bar (an
+            /// AppCompat activity's).</summary>
             void AddActionBar(ViewGroup root)
             {
-                var toolbarType = typeof(View).Assembly.GetType("AndroidX.AppCompat.Widget.Toolbar");
-                var set = toolbarType == null ? null : activity.GetType().GetMethod("SetSupportActionBar", new[] { toolbarType });
-                if (set == null) return;
-                var toolbar = (View)Activator.CreateInstance(toolbarType!, activity)!;
+                if (activity is not AndroidX.AppCompat.App.AppCompatActivity compat) return;
+                var toolbar = new AndroidX.AppCompat.Widget.Toolbar(activity);
                 root.AddView(toolbar);
-                set.Invoke(activity, new object[] { toolbar });
-            }
-
-            /// <summary>FragmentManager.registerFragmentLifecycleCallbacks(callbacks, recursive = true).</summary>
-            static void RegisterCallbacks(FragmentManager manager, FragmentManager.FragmentLifecycleCallbacks callbacks)
-            {
-                var register = manager.GetType().GetMethod("RegisterFragmentLifecycleCallbacks")
-                    ?? throw new MissingMethodException(nameof(FragmentManager), "RegisterFragmentLifecycleCallbacks");
-                register.Invoke(manager, new object[] { callbacks, true });
+                compat.SetSupportActionBar(toolbar);
             }
         }
     }

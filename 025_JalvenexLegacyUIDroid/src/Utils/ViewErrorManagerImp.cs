@@ -5,7 +5,6 @@ using Jalvenex.LegacyUI.Droid.CustomViews;
 using Jalvenex.Shared.Extensions;
 using PlatformSDK.Core.Refactor;
 using PlatformSDK.Droid.ViewManagers;
-using PlatformSDK.Operations.Refactor;
 using Exception = System.Exception;
 
 namespace Jalvenex.LegacyUI.Droid.Utils
@@ -66,7 +65,7 @@ namespace Jalvenex.LegacyUI.Droid.Utils
             }
         }
 
-        void OnRefreshClickedHandler(object sender, EventArgs args)
+        void OnRefreshClickedHandler(object sender, System.EventArgs args)
         {
             this.refreshAction?.Invoke();
         }

@@ -9,7 +9,7 @@ using AndroidX.Fragment.App;
 using Jalvenex.Shared;
 using PlatformSDK.Droid.Extensions;
 using static AndroidX.AppCompat.App.AlertDialog;
-using static Jalvenex.LegacyUI.Droid.Resource;
+using static _Microsoft.Android.Resource.Designer.Resource;
 
 namespace Jalvenex.LegacyUI.Droid.Edit.Text
 {
@@ -62,13 +62,13 @@ namespace Jalvenex.LegacyUI.Droid.Edit.Text
             base.OnViewCreated(view, savedInstanceState);
             HasOptionsMenu = true;
 
-            titleTextView = view.FindViewById<EditText>(Id.edit_text_title_text_view);
+            titleTextView = view.FindViewById<EditText>(Resource.Id.edit_text_title_text_view);
             titleTextView.Text = title;
             // Both fields stay disabled until the edit menu item starts the action mode.
             titleTextView.Enabled = false;
             titleTextView.Hint = Strings.edit_text_title_placeholder;
 
-            bodyTextView = view.FindViewById<EditText>(Id.edit_text_body_text_view);
+            bodyTextView = view.FindViewById<EditText>(Resource.Id.edit_text_body_text_view);
             bodyTextView.Text = body;
             bodyTextView.Enabled = false;
             bodyTextView.Hint = bodyIsEditable ? Strings.edit_text_body_placeholder : Strings.edit_text_body_non_editable_placeholder;
@@ -104,7 +104,7 @@ namespace Jalvenex.LegacyUI.Droid.Edit.Text
 
         public override bool OnOptionsItemSelected(IMenuItem item)
         {
-            if (item.ItemId == Id.edit_text_edit_menu_item)
+            if (item.ItemId == Resource.Id.edit_text_edit_menu_item)
             {
                 actionMode = Activity.StartActionMode(this);
                 actionMode.Title = Strings.edit_text_action_mode_title;
@@ -134,7 +134,7 @@ namespace Jalvenex.LegacyUI.Droid.Edit.Text
 
         public bool OnActionItemClicked(ActionMode mode, IMenuItem item)
         {
-            if (item.ItemId == Id.edit_text_action_mode_apply_menu_item)
+            if (item.ItemId == Resource.Id.edit_text_action_mode_apply_menu_item)
             {
                 shouldSaveChanges = true;
                 actionMode.Finish();

@@ -1,7 +1,7 @@
 // Stand-in for Mono.Android's Android.Graphics.Color: an ARGB colour value.
 namespace Android.Graphics
 {
-    public struct Color : IEquatable<Color>
+    public partial struct Color : IEquatable<Color>
     {
         public Color(byte r, byte g, byte b, byte a) { R = r; G = g; B = b; A = a; }
         public Color(int r, int g, int b, int a = 255) : this((byte)r, (byte)g, (byte)b, (byte)a) { }

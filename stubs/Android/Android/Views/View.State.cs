@@ -14,7 +14,27 @@ namespace Android.Views
     {
         ViewTreeObserver? treeObserver;
 
-        public ViewStates Visibility { get; set; } = ViewStates.Visible;
+        ViewStates visibility = ViewStates.Visible;
+
+        /// <summary>A change tells the parent's layout transition (if it has one).</summary>
+        public virtual ViewStates Visibility
+        {
+            get => visibility;
+            set
+            {
+                if (visibility == value) return;
+                var was = visibility;
+                visibility = value;
+                if (Parent is ViewGroup group && group.LayoutTransition is { } transition) {
+                    var shown = value == ViewStates.Visible;
+                    if (shown || was == ViewStates.Visible)
+                        transition.Changed(group, this, shown ? Android.Animation.LayoutTransitionType.Appearing : Android.Animation.LayoutTransitionType.Disappearing);
+                    for (int i = 0; i < group.ChildCount; i++)
+                        if (group.GetChildAt(i) is { } sibling && sibling != this && sibling.Visibility == ViewStates.Visible)
+                            transition.Changed(group, sibling, Android.Animation.LayoutTransitionType.Changing);
+                }
+            }
+        }
         public virtual bool Enabled { get; set; } = true;
         public virtual bool Selected { get; set; }
         public Java.Lang.Object? Tag { get; set; }
@@ -115,8 +135,9 @@ namespace Android.Views
             LayoutInflater.From(context).Inflate(resource, root);
 
         /// <summary>Reads the android: attributes every view has (id, visibility, enabled, tag).</summary>
-        void ApplyAttributes(IAttributeSet? attrs)
+        internal void ApplyAttributes(IAttributeSet? attrs)
         {
+            LayoutAttributes = attrs as XmlAttributeSet;
             if (attrs is not XmlAttributeSet a) return;
             if (a.Android("id") is { } id) Id = XmlAttributeSet.ResourceId(id);
             switch (a.Android("visibility")) {

@@ -9,7 +9,7 @@ namespace Android.Widget
     public enum Orientation { Horizontal = 0, Vertical = 1 }
 
     [Register("android/widget/LinearLayout", DoNotGenerateAcw = true)]
-    public class LinearLayout : Android.Views.ViewGroup
+    public partial class LinearLayout : Android.Views.ViewGroup
     {
         public LinearLayout(Context? context) : base(context) { }
         public LinearLayout(Context? context, IAttributeSet? attrs) : base(context, attrs)

@@ -7,7 +7,7 @@ using Android.Util;
 namespace Android.Widget
 {
     [Register("android/widget/RelativeLayout", DoNotGenerateAcw = true)]
-    public class RelativeLayout : Android.Views.ViewGroup
+    public partial class RelativeLayout : Android.Views.ViewGroup
     {
         public RelativeLayout(Context? context) : base(context) { }
         public RelativeLayout(Context? context, IAttributeSet? attrs) : base(context, attrs) { }

@@ -51,6 +51,8 @@ namespace Android.Text
         /// <summary>The spans of a type that overlap start..end.</summary>
         public T[] GetSpans<T>(int start, int end) where T : Java.Lang.Object =>
             spans.Where(s => s.span is T && s.start <= end && s.end >= start).Select(s => (T)s.span).ToArray();
+
+        internal IEnumerable<(Java.Lang.Object span, int start, int end)> Spans => spans;
     }
 }
 

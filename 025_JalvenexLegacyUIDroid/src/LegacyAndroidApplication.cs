@@ -78,6 +78,9 @@ public class LegacyAndroidApplication : MainApplication
 
         InitDependencies(this);
 
+        // The messaging token push registration sends comes from the configured Firebase app.
+        FirebaseManager.ConfigureAsync();
+
         RegisterServices();
 
         RegisterPendo();
@@ -122,6 +125,7 @@ public class LegacyAndroidApplication : MainApplication
     private void InitDependencies(Context context)
     {
         Dependency.BuildContainer(
+            Dependency.ConfigureType<FirebaseStaticConfigurator, FirebaseConfigurator>(
             Dependency.ConfigureType<SurveyManagementAuthProxyImp, SurveyManagementAuthProxy>(
             Dependency.ConfigureType<SecureStorageProxy, SecureStorage>(
             Dependency.ConfigureType<DroidUIService, PlatformUIService>(
@@ -167,7 +171,8 @@ public class LegacyAndroidApplication : MainApplication
                 Dependency.Add(Dependency.Add(Dependency.Parameters, "appStateFunc", new Func<AppState>(GetAppState)), "os", Device.OS.ANDROID))),
                 RxApp.MainThreadScheduler),
                 RxApp.TaskpoolScheduler),
-                Dependency.Add(Dependency.Parameters, "context", BaseContext))))))));
+                Dependency.Add(Dependency.Parameters, "context", BaseContext))))))),
+                Dependency.Add(Dependency.Add(Dependency.Parameters, "context", BaseContext), "environment", DebugPresetRemotes.SelectedEnvironment)));
 
         // Set after the container is built so these integrators can resolve services if they need
         // to.

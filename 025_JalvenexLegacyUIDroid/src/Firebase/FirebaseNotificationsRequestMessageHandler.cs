@@ -44,8 +44,22 @@ namespace Jalvenex.LegacyUI.Droid.Firebase
         private int CaseChannelNameRes => Resource.String.default_notification_channel_name;
         private int CaseChannelDescRes => Resource.String.default_channel_description;
 
+        /// <summary>
+        /// Logs the notification as unread and shows it on the Cases channel, one per case; tapping
+        /// it opens the shell with the payload.
+        /// </summary>
         private void SendCasesNotification(FirebaseNotificationRequestMessage message, PlatformSDK.Core.Notifications.Notification notification)
         {
+            Jalvenex.Shared.DependencyInjection.Dependency.Resolve<NotificationService>().NotificationReceived(notification);
+            SetupAndroidNotificationChannel(CaseChannelIdRes, CaseChannelNameRes, CaseChannelDescRes);
+
+            var intent = new Intent(Context, typeof(Shell.ShellActivity));
+            foreach (var item in message.Payload)
+                intent.PutExtra(item.Key, item.Value);
+            var pendingIntent = PendingIntent.GetActivity(Context, 0, intent, PendingIntentFlags.UpdateCurrent | PendingIntentFlags.Immutable);
+
+            var caseId = ((Jalvenex.Shared.Cases.Notifications.CaseNotification)notification).CaseId;
+            SendAndroidNotification(CaseChannelIdRes, caseId, message.Title, message.Body, pendingIntent);
         }
 
         private void SendAndroidNotification(int channelIdRes, int notificationId, string title, string body, PendingIntent intent)

@@ -51,7 +51,8 @@ public class MenuViewModelImp : MenuViewModel
 
         messageHub.Subscribe<UserSessionMessage>(message =>
         {
-            if (message.Event == UserSessionEvent.Authorized)
+            // A logout leaves the signed-out menu (Legal and Logout), not the last user's modules.
+            if (message.Event == UserSessionEvent.Authorized || message.Event == UserSessionEvent.LoggingOut)
             {
                 // A null or wrongly typed Extras still yields a menu holding just Legal and
                 // Logout.

@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using Easy.MessageHub;
 using Jalvenex.Shared.Auth;
 using Jalvenex.Shared.Models.Shared;
+using Jalvenex.Shared.Notifications;
 using Jalvenex.Shared.User.Permissions;
 using PlatformSDK.Core.Messaging;
 
@@ -10,8 +11,9 @@ namespace Jalvenex.Shared.User.Session
 {
     /// <summary>
     /// Acts on the session steps: Authorizing (a workgroup picked, or a stored session restored)
-    /// is answered with Authorized carrying the modules the workgroup's permissions open; a logout
-    /// or an expired refresh token ends the session.
+    /// is answered with Authorized carrying the modules the workgroup's permissions open, and the
+    /// device registers for push; a logout (after deregistering) or an expired refresh token ends
+    /// the session.
     /// </summary>
     public class UserSessionMessagesHandler : MessageHandlerBase<UserSessionMessage>
     {
@@ -19,9 +21,11 @@ namespace Jalvenex.Shared.User.Session
         readonly UserSession userSession;
         readonly AuthManager authManager;
         readonly PermissionsDataSource permissionsDataSource;
+        readonly NotificationFacade notificationFacade;
 
-        public UserSessionMessagesHandler(IMessageHub messageHub, UserSession userSession, AuthManager authManager, PermissionsDataSource permissionsDataSource)
+        public UserSessionMessagesHandler(IMessageHub messageHub, UserSession userSession, AuthManager authManager, PermissionsDataSource permissionsDataSource, NotificationFacade notificationFacade)
         {
+            this.notificationFacade = notificationFacade;
             internalMessageHub = messageHub;
             this.userSession = userSession;
             this.authManager = authManager;
@@ -40,8 +44,14 @@ namespace Jalvenex.Shared.User.Session
                     userSession.RefreshTokenExpired = true;
                     authManager.Logout();
                     break;
+                case UserSessionEvent.Authorized:
+                    // Push registration follows the session while notifications are on.
+                    if (notificationFacade.InAppNotificationEnabled)
+                        notificationFacade.TryRegister().Subscribe();
+                    break;
                 case UserSessionEvent.LoggingOut:
-                    authManager.Logout();
+                    // Deregistered while the token is still there, then signed out.
+                    notificationFacade.TryDeregister().Subscribe(_ => authManager.Logout());
                     break;
             }
         }

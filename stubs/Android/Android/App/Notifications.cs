@@ -1,6 +1,7 @@
 // Stand-in for Mono.Android's notification pieces (Android.App.Notification, NotificationManager,
-// NotificationChannel, NotificationImportance, PendingIntent; Android.Media.RingtoneManager;
-// AndroidX.Core.App NotificationCompat.Builder and NotificationManagerCompat): the one
+// NotificationChannel, NotificationImportance, PendingIntent (GetActivity, Send);
+// Android.Media.RingtoneManager; AndroidX.Core.App NotificationCompat.Builder and
+// NotificationManagerCompat): the one
 // notification manager of the device keeps the notifications posted (by id, a newer one replacing
 // an older) and the channels created; notifications are enabled.
 using Android.Content;
@@ -23,10 +24,19 @@ namespace Android.App
         public PendingIntent? ContentIntent { get; internal set; }
     }
 
+    [Flags]
+    public enum PendingIntentFlags { OneShot = 0x40000000, NoCreate = 0x20000000, CancelCurrent = 0x10000000, UpdateCurrent = 0x08000000, Immutable = 0x04000000 }
+
+    /// <summary>The intent a notification starts when tapped; Send starts it as the system would.</summary>
     [Register("android/app/PendingIntent", DoNotGenerateAcw = true)]
     public sealed class PendingIntent : Java.Lang.Object
     {
         PendingIntent() { }
+        public Context? Context { get; private set; }
+        public Intent? Intent { get; private set; }
+        public static PendingIntent GetActivity(Context? context, int requestCode, Intent? intent, PendingIntentFlags flags) =>
+            new() { Context = context, Intent = intent };
+        public void Send() => Context?.StartActivity(Intent!);
     }
 
     [Register("android/app/NotificationChannel", DoNotGenerateAcw = true)]

@@ -62,7 +62,7 @@ public class ShellsJobTests
         // Logout: session and token gone, login shown.
         AppDriver.Press(MainThread.RunAndWait(() => drawer.FindViewById(R.Id.menu_logout)!));
         AppDriver.WaitShown<LoginFragment>();
-        Assert.Null(SetupKtSide.SecureValue(AuthManagerImp.SurveyManagementAccessTokenKey));
+        AppDriver.WaitFor(() => SetupKtSide.SecureValue(AuthManagerImp.SurveyManagementAccessTokenKey) == null);
 
         // Launcher activity on the Kotlin shell: signs in itself, cases then comment stream tabs.
         Launcher.FinishAll();

@@ -36,7 +36,6 @@ public class StartTests
 
         // The launcher activity as the README's start runs it: the Kotlin shell signs in with the
         // host's credentials (no stored token) and shows the cases container.
-        Launcher.FinishAll();
         SignInSide.Credentials = ("anna.berg@example.com", "Passw0rd!");
         try {
             Assert.IsType<MainJalvenexActivity>(Launcher.LaunchMain());

@@ -212,7 +212,9 @@ public sealed partial class StubServer
         {
             var denied = Access(http, true, g, out _, out var group);
             if (denied != null) return denied;
-            return CommentStream(group, await Body(http.Request));
+            var body = await Body(http.Request);
+            lock (Store.Gate) Store.CommentStreamRequests.Add(body?.DeepClone());
+            return CommentStream(group, body);
         });
 
         // ---- push registration (under the environment's server root) ----

@@ -130,6 +130,8 @@ public class Store
 {
     public readonly object Gate = new();
     public Seed Data { get; }
+    /// <summary>Bodies of the comment-stream filter requests, in arrival order (for tests to read what the app sent).</summary>
+    public List<System.Text.Json.Nodes.JsonNode> CommentStreamRequests { get; } = new();
     public Dictionary<string, PushRegistration> Push { get; } = new();
 
     /// <summary>Names of the case event types in the order of their ids (Open = 1).</summary>

@@ -39,9 +39,16 @@ static class AppDriver
     public static LoginFragment StartShellLoggedOut()
     {
         Tests.Start.AppProcess.Start();
+        // A running shell logs out from its drawer; a new one would replay the last menu (a singleton
+        // view model) and open the startup module over login.
+        if (Launcher.Top is Jalvenex.LegacyUI.Droid.Shell.ShellActivity shell && MainThread.RunAndWait(() => shell.FindViewById(R.Id.menu_logout)) is { } logOut)
+            Press(logOut);
         MainThread.RunAndWait(() => Dependency.Resolve<AuthManager>().Logout());
-        Launcher.FinishAll();
-        Launcher.Launch("com.syravex.xm.jalvenex.ShellActivity");
+        if (Launcher.Top is not Jalvenex.LegacyUI.Droid.Shell.ShellActivity)
+        {
+            Launcher.FinishAll();
+            Launcher.Launch("com.syravex.xm.jalvenex.ShellActivity");
+        }
         return WaitShown<LoginFragment>();
     }
 
@@ -69,4 +76,27 @@ static class AppDriver
             .FirstOrDefault(r => r!.FindViewById<TextView>(R.Id.common_item_text_view)?.Text == name))) != null);
         Press(row!);
     }
+
+    /// <summary>Taps the shell's bottom-bar item (the legacy shell shows its modules there).</summary>
+    public static void PressBottomBarItem(int itemId)
+    {
+        View? item = null;
+        WaitFor(() => (item = MainThread.RunAndWait(() => (Launcher.Top as global::Android.App.Activity)?.FindViewById(itemId))) != null);
+        Press(item!);
+    }
+
+    /// <summary>Chooses an enabled item of the shown options menu (as built from the activity and its fragments).</summary>
+    public static void PressMenu(int itemId)
+    {
+        IMenuItem? item = null;
+        WaitFor(() => (item = MainThread.RunAndWait(() => { (Launcher.Top as global::Android.App.Activity)?.InvalidateOptionsMenu(); return (Launcher.Top as global::Android.App.Activity)?.OptionsMenu?.FindItem(itemId); })) is { IsEnabled: true });
+        MainThread.RunAndWait(() => ((global::Android.App.Activity)Launcher.Top!).OnMenuItemSelected(0, item!));
+        MainThread.WaitIdle();
+    }
+
+    /// <summary>The rows of a list (its shown children).</summary>
+    public static List<View> Rows(RecyclerView list) =>
+        MainThread.RunAndWait(() => Enumerable.Range(0, list.ChildCount).Select(i => list.GetChildAt(i)!).ToList());
+
+    public static string? Text(View root, int id) => MainThread.RunAndWait(() => root.FindViewById<TextView>(id)?.Text);
 }

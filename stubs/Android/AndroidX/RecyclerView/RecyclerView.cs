@@ -96,6 +96,8 @@ namespace AndroidX.RecyclerView.Widget
         public override void ScrollBy(int x, int y)
         {
             base.ScrollBy(x, y);
+            // A scroll runs the layout pass that a change made after the last one is waiting for.
+            if (holders.Count != (adapter?.ItemCount ?? 0)) Populate();
             foreach (var l in scrollListeners.ToList()) l.OnScrolled(this, x, y);
         }
 

@@ -39,10 +39,7 @@ static class AppDriver
     public static LoginFragment StartShellLoggedOut()
     {
         Tests.Start.AppProcess.Start();
-        // A running shell logs out from its drawer; a new one would replay the last menu (a singleton
-        // view model) and open the startup module over login.
-        if (Launcher.Top is Jalvenex.LegacyUI.Droid.Shell.ShellActivity shell && MainThread.RunAndWait(() => shell.FindViewById(R.Id.menu_logout)) is { } logOut)
-            Press(logOut);
+        LogOut();
         MainThread.RunAndWait(() => Dependency.Resolve<AuthManager>().Logout());
         if (Launcher.Top is not Jalvenex.LegacyUI.Droid.Shell.ShellActivity)
         {
@@ -99,4 +96,14 @@ static class AppDriver
         MainThread.RunAndWait(() => Enumerable.Range(0, list.ChildCount).Select(i => list.GetChildAt(i)!).ToList());
 
     public static string? Text(View root, int id) => MainThread.RunAndWait(() => root.FindViewById<TextView>(id)?.Text);
+
+    /// <summary>Logs out from the running shell's drawer: the shell shows login and the menu drops the
+    /// user's modules (a new shell would otherwise replay them and open the startup module over login).</summary>
+    public static void LogOut()
+    {
+        if (Launcher.Top is not Jalvenex.LegacyUI.Droid.Shell.ShellActivity shell) return;
+        if (MainThread.RunAndWait(() => shell.FindViewById(R.Id.menu_logout)) is not { } logOut) return;
+        Press(logOut);
+        WaitShown<LoginFragment>();
+    }
 }

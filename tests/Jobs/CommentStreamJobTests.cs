@@ -53,6 +53,7 @@ public class CommentStreamJobTests
         AppDriver.WaitShown<CustomerFeedbackDetailFragment>();
         Launcher.Back();
         AppDriver.WaitShown<CommentStreamContainerFragment>();
+        AppDriver.LogOut();
     }
 
     static RecyclerView List(CommentStreamFragment page) =>

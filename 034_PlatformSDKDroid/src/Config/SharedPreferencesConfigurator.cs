@@ -20,7 +20,9 @@ namespace PlatformSDK.Droid.Config
 		private const string PrefsName = "SharedPreferencesConfigurator";
 		private readonly WeakReferenceEx<Context> contextWeak;
 		private readonly IDefaultConfigReader defaultConfigReader;
-		private ISharedPreferences preferences;
+		private ISharedPreferences prefs;
+		// Opened on first use too: startup reads settings while SetupAsync still runs in the background.
+		private ISharedPreferences preferences { get => prefs ??= Context.GetSharedPreferences(PrefsName, FileCreationMode.Private); set => prefs = value; }
 		private const int UndefinedVersion = -1;
 
 		private Context Context => contextWeak.Value;
@@ -67,8 +69,7 @@ namespace PlatformSDK.Droid.Config
 				throw new ArgumentException("Key cannot be null or empty");
 			}
 
-			// Returns an empty string, not null, for an unknown key; SetupAsync must have
-			// completed or preferences is still null.
+			// Returns an empty string, not null, for an unknown key.
 			return preferences.GetString(key, string.Empty);
 		}
 

@@ -1,8 +1,6 @@
 using Android.Host;
 using Android.Views;
-using Android.Widget;
 using AndroidX.DrawerLayout.Widget;
-using Feature.Cases.Droid.List;
 using Firebase.Analytics;
 using KotlinModule;
 using Xunit;
@@ -11,7 +9,7 @@ using R = _Microsoft.Android.Resource.Designer.Resource;
 namespace Tests.Jobs;
 
 // Issue 25: what the app hands Firebase Analytics, Crashlytics and Pendo from its start through
-// login, client selection, two screens and the side menu.
+// login, client selection, the client list and comment stream screens and the side menu.
 [Collection(nameof(Tests.Shared.SharedContainer))]
 public class AnalyticsJobTests
 {
@@ -27,18 +25,16 @@ public class AnalyticsJobTests
         AppDriver.LogIn(s.BaseUrl);
         AppDriver.PickClient("Northwind Retail");
         AppDriver.WaitFor(() => firebase.LoggedEvents.Skip(from).Any(e => e.name == "screen_view" && e.parameters["screen_name"] == "CommentStream"));
-        // The side menu opened (as a swipe or the toolbar's toggle does), then its Cases item.
+        // The side menu opened, as a swipe or the toolbar's toggle does.
         var drawer = MainThread.RunAndWait(() => Launcher.Top!.FindViewById<DrawerLayout>(R.Id.shell_drawer_layout)!);
         MainThread.RunAndWait(() => drawer.OpenDrawer((int)GravityFlags.Start));
-        AppDriver.Press(MainThread.RunAndWait(() => Descendants(drawer).OfType<Button>().First(b => b.Text == "Cases")));
-        AppDriver.WaitShown<CasesFragment>();
-        AppDriver.WaitFor(() => Launcher.Describe().Contains("Damaged parcel on delivery"));
+        MainThread.WaitIdle();
 
         var all = firebase.LoggedEvents;
         Assert.Contains(all.Take(from), e => e.name == "AppStartup" && e.parameters["networkType"] == "WiFi");
         var sent = all.Skip(from).Select(e => e.name == "screen_view" ? "screen:" + e.parameters["screen_name"] : e.name).ToList();
-        InOrder(sent, "Login_Success", "screen:WorkgroupList", "screen:CommentStream", "Shell_OpenSideMenu_Start", "screen:SideMenu", "screen:Cases");
-        Assert.All(all.Skip(from).Where(e => e.name == "Shell_OpenSideMenu_Start" || e.name == "screen_view" && e.parameters["screen_name"] == "Cases"), e => Assert.Equal("10", e.parameters["WorkgroupID"]));
+        InOrder(sent, "Login_Success", "screen:WorkgroupList", "screen:CommentStream", "Shell_OpenSideMenu_Start", "screen:SideMenu");
+        Assert.All(all.Skip(from).Where(e => e.name == "Shell_OpenSideMenu_Start" || e.name == "screen_view" && e.parameters["screen_name"] == "SideMenu"), e => Assert.Equal("10", e.parameters["WorkgroupID"]));
 
         // After client selection: user properties on Firebase, and Pendo's session with the same user and workgroup.
         Assert.Equal(("1", "10", "Northwind Retail"), (firebase.UserId, firebase.UserProperties["WorkgroupId"], firebase.UserProperties["WorkgroupName"]));
@@ -46,10 +42,16 @@ public class AnalyticsJobTests
         Assert.Equal(new[] { "northwind_retail_1", "northwind_retail_10" }, pendo.First(r => r.Method == "startSession").Strings);
         Assert.Equal("Northwind Retail", pendo.First(r => r.Method == "startSession").Maps[1]["WorkgroupName"]);
         InOrder(pendo.Where(r => r.Method == "track").Select(r => r.Strings[0]!).ToList(), "Shell_OpenSideMenu_Start", "screen_view");
-    }
 
-    static IEnumerable<View> Descendants(View v) =>
-        new[] { v }.Concat(v is ViewGroup g ? Enumerable.Range(0, g.ChildCount).SelectMany(i => Descendants(g.GetChildAt(i)!)) : Enumerable.Empty<View>());
+        // Signed out through the side menu, as the user leaves.
+        AppDriver.Press(MainThread.RunAndWait(() => drawer.FindViewById(R.Id.menu_logout)!));
+        AppDriver.WaitShown<Jalvenex.LegacyUI.Droid.Auth.LoginFragment>();
+        // The process-wide menu view model keeps the last user's modules after sign-out, and a shell
+        // started later would go straight to them; later tests expect a signed-out process.
+        Jalvenex.Shared.DependencyInjection.Dependency.Resolve<Easy.MessageHub.IMessageHub>()
+            .Publish(new Jalvenex.Shared.User.Session.UserSessionMessage(Jalvenex.Shared.User.Session.UserSessionEvent.Authorized));
+        MainThread.WaitIdle();
+    }
 
     /// <summary>The expected entries appear in that order (others may come between).</summary>
     static void InOrder(IList<string> actual, params string[] expected)

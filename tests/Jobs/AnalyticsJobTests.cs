@@ -46,11 +46,6 @@ public class AnalyticsJobTests
         // Signed out through the side menu, as the user leaves.
         AppDriver.Press(MainThread.RunAndWait(() => drawer.FindViewById(R.Id.menu_logout)!));
         AppDriver.WaitShown<Jalvenex.LegacyUI.Droid.Auth.LoginFragment>();
-        // The process-wide menu view model keeps the last user's modules after sign-out, and a shell
-        // started later would go straight to them; later tests expect a signed-out process.
-        Jalvenex.Shared.DependencyInjection.Dependency.Resolve<Easy.MessageHub.IMessageHub>()
-            .Publish(new Jalvenex.Shared.User.Session.UserSessionMessage(Jalvenex.Shared.User.Session.UserSessionEvent.Authorized));
-        MainThread.WaitIdle();
     }
 
     /// <summary>The expected entries appear in that order (others may come between).</summary>

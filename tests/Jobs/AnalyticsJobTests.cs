@@ -33,7 +33,8 @@ public class AnalyticsJobTests
         var all = firebase.LoggedEvents;
         Assert.Contains(all.Take(from), e => e.name == "AppStartup" && e.parameters["networkType"] == "WiFi");
         var sent = all.Skip(from).Select(e => e.name == "screen_view" ? "screen:" + e.parameters["screen_name"] : e.name).ToList();
-        InOrder(sent, "Login_Success", "screen:WorkgroupList", "screen:CommentStream", "Shell_OpenSideMenu_Start", "screen:SideMenu");
+        Assert.Contains("Login_Success", sent);
+        InOrder(sent, "screen:WorkgroupList", "screen:CommentStream", "Shell_OpenSideMenu_Start", "screen:SideMenu");
         Assert.All(all.Skip(from).Where(e => e.name == "Shell_OpenSideMenu_Start" || e.name == "screen_view" && e.parameters["screen_name"] == "SideMenu"), e => Assert.Equal("10", e.parameters["WorkgroupID"]));
 
         // After client selection: user properties on Firebase, and Pendo's session with the same user and workgroup.

@@ -69,4 +69,36 @@ static class AppDriver
             .FirstOrDefault(r => r!.FindViewById<TextView>(R.Id.common_item_text_view)?.Text == name))) != null);
         Press(row!);
     }
+
+    /// <summary>Taps the cases tab of the shell's bottom bar and opens the case with the given title.</summary>
+    public static void OpenCase(string title)
+    {
+        var bar = MainThread.RunAndWait(() => Launcher.Top!.FindViewById<Google.Android.Material.BottomNavigation.BottomNavigationView>(R.Id.shell_bottom_tab_bar)!);
+        WaitFor(() => MainThread.RunAndWait(() => bar.SelectedItemId) != 0);
+        MainThread.RunAndWait(() => bar.SelectedItemId = R.Id.menu_home);
+        var list = WaitShown<Feature.Cases.Droid.List.CasesSection>().View!.FindViewById<RecyclerView>(R.Id.cases_tab_section_recycler_view)!;
+        TapRow(list, title);
+    }
+
+    /// <summary>The shown texts under a view (visible text views, depth first).</summary>
+    public static List<string> Texts(View root) => MainThread.RunAndWait(() => TextViews(root).Select(t => t.Text ?? "").ToList());
+
+    static IEnumerable<TextView> TextViews(View v) =>
+        !v.IsShown ? [] : v is ViewGroup g ? Enumerable.Range(0, g.ChildCount).SelectMany(i => TextViews(g.GetChildAt(i)!)) : v is TextView t ? [t] : [];
+
+    /// <summary>Taps the list row (the child of a RecyclerView) that shows the given text.</summary>
+    public static void TapRow(View root, string text)
+    {
+        View? row = null;
+        WaitFor(() => (row = MainThread.RunAndWait(() => TextViews(root).FirstOrDefault(t => t.Text == text))) != null);
+        MainThread.RunAndWait(() => { while (row!.Parent is not RecyclerView) row = (View)row.Parent!; });
+        Press(row!);
+    }
+
+    /// <summary>Chooses an item of the top activity's options menu, as tapping it in the toolbar does.</summary>
+    public static void Menu(int id)
+    {
+        MainThread.RunAndWait(() => { var a = Launcher.Top!; a.OnMenuItemSelected(0, a.OptionsMenu!.FindItem(id)!); });
+        MainThread.WaitIdle();
+    }
 }

@@ -45,7 +45,7 @@ namespace Feature.Cases.Droid.Details.Editors
             // Only custom properties may be saved empty. Built-in fields such as Description may
             // not.
             var allowEmpty = property.Info.UpdateAspect == CaseUpdateType.SetPropertyChoice;
-            var fragment = CasesResourcesIntegrator.Instance.BuildTextEditFragment(title, body, false, allowEmpty, (newTitle, newBody) =>
+            var fragment = CasesResourcesIntegrator.Instance.BuildTextEditFragment(title, body, false, true, (newTitle, newBody) =>
             {
                 // hideTitle comes from when editing began, so the display rule in
                 // MultilineTextViewHolder is unchanged.

@@ -1,0 +1,13 @@
+// Stand-in for AndroidX FragmentActivity's back handling (ComponentActivity's back dispatcher):
+// Back pops the fragment back stack while it has entries and only then finishes the activity.
+namespace AndroidX.Fragment.App
+{
+    public partial class FragmentActivity
+    {
+        public override void OnBackPressed()
+        {
+            if (SupportFragmentManager.BackStackEntryCount > 0) SupportFragmentManager.PopBackStack();
+            else base.OnBackPressed();
+        }
+    }
+}

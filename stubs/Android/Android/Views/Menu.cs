@@ -184,7 +184,8 @@ namespace AndroidX.Fragment.App
     {
         bool hasOptionsMenu;
 
-        /// <summary>Setting it on an added fragment rebuilds its activity's options menu.</summary>
+        /// <summary>Setting it on an added fragment rebuilds its activity's options menu, posted to the
+        /// main thread as Android's invalidation is (the fragment's set-up finishes first).</summary>
         public bool HasOptionsMenu
         {
             get => hasOptionsMenu;
@@ -192,7 +193,7 @@ namespace AndroidX.Fragment.App
             {
                 if (hasOptionsMenu == value) return;
                 hasOptionsMenu = value;
-                if (IsAdded && !IsHidden) Activity?.InvalidateOptionsMenu();
+                if (IsAdded && !IsHidden) Android.Host.MainThread.Post(() => { if (IsAdded && !IsHidden) Activity?.InvalidateOptionsMenu(); });
             }
         }
 

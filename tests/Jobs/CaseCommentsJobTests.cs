@@ -1,0 +1,57 @@
+using Android.Host;
+using Android.Widget;
+using Feature.Cases.Droid.Comments;
+using Feature.Cases.Droid.Details;
+using Jalvenex.LegacyUI.Droid.OptionSelection;
+using Xunit;
+using static Tests.Jobs.AppDriver;
+using R = _Microsoft.Android.Resource.Designer.Resource;
+
+namespace Tests.Jobs;
+
+[Collection(nameof(Tests.Shared.SharedContainer))]
+public class CaseCommentsJobTests
+{
+    /// <summary>Adds a comment, sends an e-mail, and reads both in the comments and a status change in the history.</summary>
+    [Fact]
+    public async Task CommentsEmailAndHistory()
+    {
+        await using var server = await Server.StubServer.StartAsync(0);
+        StartShellLoggedOut();
+        LogIn(server.BaseUrl);
+        PickClient("Northwind Retail");
+        OpenCase("#1001:Damaged parcel on delivery");
+        var c = server.Store.Data.Cases.Single(x => x.Id == 1001);
+        var details = WaitShown<CaseDetailsFragment>().View!;
+        TapRow(details, "Status");
+        TapRow(WaitShown<OptionSelectionFragment>().View!, "On Hold");
+        WaitFor(() => Texts(details).Contains("On Hold"));
+
+        var container = WaitShown<CaseDetailContainerFragment>().View!;
+        Press(container.FindViewById(R.Id.cases_detail_tab_comments_btn)!);
+        var comments = WaitShown<CommentsFragment>().View!;
+        WaitFor(() => Texts(comments).Contains("Called the customer, replacement on its way."));
+        var send = comments.FindViewById(R.Id.case_comments_send_button)!;
+        Assert.False(MainThread.RunAndWait(() => send.Enabled));
+        Type(comments, R.Id.case_comments_post_comment_edittext, "Replacement shipped today.");
+        Press(send);
+        WaitFor(() => Texts(comments).Contains("Replacement shipped today.") && c.Events.Any(e => e.Comment == "Replacement shipped today."));
+
+        Press(comments.FindViewById(R.Id.case_comments_open_email_button)!);
+        var email = WaitShown<SendEmailFragment>().View!;
+        Type(email, R.Id.send_email_recipients_textview, "lena.fischer@example.net");
+        Type(email, R.Id.send_email_body_textview, "Your replacement is on its way.");
+        Menu(R.Id.send_email_menu_item);
+        WaitFor(() => Shown<SendEmailFragment>() == null && Texts(comments).Contains("Your replacement is on its way."));
+        Assert.Contains(c.Events, e => e.Type == "EmailSent" && e.Comment == "Your replacement is on its way.");
+
+        Press(container.FindViewById(R.Id.cases_detail_tab_history_btn)!);
+        var historyPage = WaitShown<CaseDetailHistoryFragment>();
+        var history = historyPage.View!;
+        WaitFor(() => Texts(history).Contains("Assigned to Ben Okafor"));
+        Assert.DoesNotContain("Replacement shipped today.", Texts(history));
+        // A pull on the list (the pull-to-refresh layout hands the pull to the page).
+        MainThread.RunAndWait(historyPage.RefreshContent);
+        WaitFor(() => Texts(history).Contains("Status changed to On Hold"));
+    }
+}

@@ -53,5 +53,6 @@ public class CaseCommentsJobTests
         // A pull on the list (the pull-to-refresh layout hands the pull to the page).
         MainThread.RunAndWait(historyPage.RefreshContent);
         WaitFor(() => Texts(history).Contains("Status changed to On Hold"));
+        LogOutThroughMenu();
     }
 }

@@ -64,5 +64,6 @@ public class CaseDetailsJobTests
         Assert.Equal(1, c.Status);
         WaitFor(() => Texts(details).Contains("Closed"));
         Assert.Equal(["Case #1001 Closed", "#1001:Damaged parcel on delivery", "Back to Cases"], Texts(confirmation));
+        LogOutThroughMenu();
     }
 }

@@ -364,14 +364,14 @@ public sealed partial class StubServer
         long.TryParse(newValue, out var number);
         return e.Type switch
         {
-            "Open" when newValue == null => "Case opened",
+            "Open" when newValue == null => $"Status set to {Store.OptionLabel(group.Statuses, 0)}",
             "Open" or "Closed" or "OnHold" or "Resume" => $"Status changed to {Store.OptionLabel(group.Statuses, number)}",
             "Assign" => newValue == null ? "Case unassigned" : $"Assigned to {Store.User(number)?.DisplayName}",
             "ChangePriority" => $"Priority changed to {Store.OptionLabel(group.Priorities, number)}",
-            "Comment" => "Comment added",
+            "Comment" => "Comment added to the case",
             "EmailSent" => $"Email sent to {e.Details.FirstOrDefault(d => d.FieldName == "mailToAddresses")?.NewValue}",
-            "ChangeDescription" => "Description changed",
-            "CustomPropertyChanged" => string.IsNullOrEmpty(newValue) ? $"{e.Details.FirstOrDefault()?.FieldName} cleared"
+            "ChangeDescription" => $"Description changed to {newValue}",
+            "CustomPropertyChanged" => string.IsNullOrEmpty(newValue) ? $"Value of {e.Details.FirstOrDefault()?.FieldName} cleared"
                 : $"{e.Details.FirstOrDefault()?.FieldName} changed to {newValue}",
             _ => e.Type,
         };

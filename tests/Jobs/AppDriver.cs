@@ -70,3 +70,17 @@ static class AppDriver
         Press(row!);
     }
 }
+
+static class ScreenText
+{
+    public static IEnumerable<View> Descendants(View v) => v is ViewGroup g
+        ? Enumerable.Range(0, g.ChildCount).SelectMany(i => Descendants(g.GetChildAt(i)!)).Prepend(v) : new[] { v };
+
+    public static bool Shows(View root, string text) =>
+        MainThread.RunAndWait(() => Descendants(root).Any(v => v.IsShown && v is TextView t && t.Text == text));
+
+    /// <summary>The shown list row (a RecyclerView's child) holding a view with the given text.</summary>
+    public static View? Row(View root, string text) => MainThread.RunAndWait(() => Descendants(root).OfType<RecyclerView>()
+        .SelectMany(l => Enumerable.Range(0, l.ChildCount).Select(i => l.GetChildAt(i)!))
+        .FirstOrDefault(r => r.IsShown && Descendants(r).Any(v => v is TextView t && t.Text == text)));
+}

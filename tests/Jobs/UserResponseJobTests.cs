@@ -1,0 +1,62 @@
+using Android.Host;
+using Android.Views;
+using Jalvenex.LegacyUI.Droid.UserResponse;
+using Xunit;
+using static Tests.Jobs.AppDriver;
+using static Tests.Jobs.ScreenText;
+using R = _Microsoft.Android.Resource.Designer.Resource;
+
+namespace Tests.Jobs;
+
+[Collection(nameof(Tests.Shared.SharedContainer))]
+public class UserResponseJobTests
+{
+    static View Screen => MainThread.RunAndWait(() => ((global::Android.App.Activity)Launcher.Top!).Window!.DecorView);
+
+    static void Tap(string text)
+    {
+        View? row = null;
+        WaitFor(() => (row = Row(Screen, text)) != null);
+        Press(row!);
+    }
+
+    static void TapId(int id)
+    {
+        View? view = null;
+        WaitFor(() => (view = MainThread.RunAndWait(() => Screen.FindViewById(id))) is { IsShown: true });
+        Press(view!);
+    }
+
+    static void WaitText(params string[] texts) => WaitFor(() => texts.All(t => Shows(Screen, t)));
+
+    [Fact]
+    public async Task ResponseOpensFromCaseAndFromCommentStreamRecord_UnknownShowsNoData()
+    {
+        await using var server = await Server.StubServer.StartAsync(0);
+        StartShellLoggedOut();
+        LogIn(server.BaseUrl);
+        PickClient("Northwind Retail");
+
+        TapId(R.Id.menu_home);
+        Tap("#1001:Damaged parcel on delivery");
+        Tap("View Response");
+        WaitShown<UserResponseFragment>();
+        WaitText("May 01, 2025 • 6:12 PM", "Store Experience Survey", "90001", "May receipts", "Contact List",
+            "How satisfied are you with your visit?", "The parcel arrived crushed.");
+
+        Launcher.Back();
+        Launcher.Back();
+        TapId(R.Id.menu_comment_stream);
+        Tap("Nothing, staff were great.");
+        TapId(R.Id.surveyResponse_button);
+        WaitShown<UserResponseFragment>();
+        WaitText("May 04, 2025 • 12:40 PM", "90003", "How satisfied are you with your visit?", "9");
+
+        Launcher.Back();
+        Launcher.Back();
+        Tap("Prices are fine, choice is small.");
+        TapId(R.Id.surveyResponse_button);
+        WaitShown<UserResponseFragment>();
+        WaitText("No User Responses", "No user responses found for this case.");
+    }
+}

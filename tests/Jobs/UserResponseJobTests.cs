@@ -58,5 +58,8 @@ public class UserResponseJobTests
         TapId(R.Id.surveyResponse_button);
         WaitShown<UserResponseFragment>();
         WaitText("No User Responses", "No user responses found for this case.");
+
+        Press(MainThread.RunAndWait(() => Screen.FindViewById(R.Id.menu_logout)!)); // later tests start from a log-out
+        WaitShown<Jalvenex.LegacyUI.Droid.Auth.LoginFragment>();
     }
 }

@@ -10,6 +10,7 @@ namespace Tests.Start;
 static class AppProcess
 {
     static IContainer? container;
+    static (Feature.Cases.Integration.CasesIntegrator, Feature.Cases.Droid.Integration.CasesResourcesIntegrator)? integrators;
 
     public static global::Android.App.Application Start()
     {
@@ -17,6 +18,9 @@ static class AppProcess
         var app = Launcher.StartApplication();
         container ??= Dependency.Container;
         Dependency.Container = container;
+        // Unit tests swap the process-wide cases integrators too; the app's are put back.
+        integrators ??= (Feature.Cases.Integration.CasesIntegrator.Instance, Feature.Cases.Droid.Integration.CasesResourcesIntegrator.Instance);
+        (Feature.Cases.Integration.CasesIntegrator.Instance, Feature.Cases.Droid.Integration.CasesResourcesIntegrator.Instance) = integrators.Value;
         return app;
     }
 }

@@ -1,12 +1,13 @@
-// Stand-in for AndroidX FragmentActivity's Back: as AndroidX does, Back first pops the fragment
-// back stack; only with an empty back stack does the activity finish.
+// Stand-in for AndroidX FragmentActivity's back handling: Back pops the support fragment
+// manager's back stack while it has entries, and only then finishes the activity.
 namespace AndroidX.Fragment.App
 {
     public partial class FragmentActivity
     {
         public override void OnBackPressed()
         {
-            if (!SupportFragmentManager.PopBackStackImmediate()) base.OnBackPressed();
+            if (SupportFragmentManager.BackStackEntryCount > 0) SupportFragmentManager.PopBackStack();
+            else base.OnBackPressed();
         }
     }
 }

@@ -47,10 +47,10 @@ public class UserResponseJobTests
         Launcher.Back();
         Launcher.Back();
         TapId(R.Id.menu_comment_stream);
-        Tap("Nothing, staff were great.");
+        Tap("The parcel arrived crushed.");
         TapId(R.Id.surveyResponse_button);
         WaitShown<UserResponseFragment>();
-        WaitText("May 04, 2025 • 12:40 PM", "90003", "How satisfied are you with your visit?", "9");
+        WaitText("May 01, 2025 • 6:12 PM", "90001", "What could we do better?", "2");
 
         Launcher.Back();
         Launcher.Back();

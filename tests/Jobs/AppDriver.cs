@@ -69,4 +69,35 @@ static class AppDriver
             .FirstOrDefault(r => r!.FindViewById<TextView>(R.Id.common_item_text_view)?.Text == name))) != null);
         Press(row!);
     }
+
+    /// <summary>The shown row of a list holding a text view with the given text (null when none).</summary>
+    public static View? Row(RecyclerView list, string text) => MainThread.RunAndWait(() =>
+        Enumerable.Range(0, list.ChildCount).Select(list.GetChildAt).FirstOrDefault(r => WithText(r!, text) != null));
+
+    static TextView? WithText(View v, string text) => v.Visibility != ViewStates.Visible ? null : v is TextView t && t.Text == text ? t
+        : v is ViewGroup g ? Enumerable.Range(0, g.ChildCount).Select(i => WithText(g.GetChildAt(i)!, text)).FirstOrDefault(f => f != null) : null;
+
+    /// <summary>Presses the shown view with the given text on the top activity (a menu or tab button).</summary>
+    public static void PressText(string text)
+    {
+        TextView? view = null;
+        WaitFor(() => (view = MainThread.RunAndWait(() => WithText(((global::Android.App.Activity)Launcher.Top!).DecorView, text))) != null);
+        Press(view!);
+    }
+
+    /// <summary>Chooses the item with the given id in the top activity's options menu.</summary>
+    public static void Menu(int itemId)
+    {
+        MainThread.RunAndWait(() => Launcher.Top!.OnMenuItemSelected(0, Launcher.Top.OptionsMenu!.FindItem(itemId)!));
+        MainThread.WaitIdle();
+    }
+
+    /// <summary>After picking a client the shell shows the module chosen last (comment stream at first);
+    /// a person taps Cases in the menu to get the case list.</summary>
+    public static Feature.Cases.Droid.List.CasesFragment OpenCases()
+    {
+        WaitFor(() => Shown<Feature.Cases.Droid.List.CasesFragment>() != null || Shown<Feature.CommentsStream.Droid.List.CommentStreamContainerFragment>() != null);
+        if (Shown<Feature.Cases.Droid.List.CasesFragment>() == null) PressText("Cases");
+        return WaitShown<Feature.Cases.Droid.List.CasesFragment>();
+    }
 }

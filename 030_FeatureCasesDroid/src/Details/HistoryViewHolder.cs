@@ -35,13 +35,12 @@ public class HistoryViewHolder : RecyclerView.ViewHolder
 
 	/// <summary>
 	/// Bolds the first bold.Length + 1 characters, one more than the prefix, e.g. "Closed" bolds
-	/// the first 7 characters of "Closed by admin", taking in the space. If all is not longer than
-	/// bold, the span runs past the end of the string.
+	/// the first 7 characters of "Closed by admin", taking in the space; at most all of it.
 	/// </summary>
 	private SpannableString BoldFirst(string bold, string all)
 	{
 		var spannableString = new SpannableString(all);
-		var len = bold.Length + 1;
+		var len = System.Math.Min(bold.Length + 1, all.Length);
 		spannableString.SetSpan(new StyleSpan(TypefaceStyle.Bold), 0, len, SpanTypes.ExclusiveExclusive);
 		return spannableString;
 	}

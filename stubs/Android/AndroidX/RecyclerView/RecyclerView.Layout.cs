@@ -21,10 +21,10 @@ namespace AndroidX.RecyclerView.Widget
             readonly RecyclerView list;
             internal Recycler(RecyclerView list) { this.list = list; }
 
-            /// <summary>A view bound for the adapter position: the shown one, else a new holder's.</summary>
+            /// <summary>A view bound for the adapter position: a new holder's (the shown rows are attached, not
+            /// scrapped, so they are not handed out and a caller's changes to it don't reach them).</summary>
             public View GetViewForPosition(int position)
             {
-                if (list.FindViewHolderForAdapterPosition(position) is { } shown) return shown.ItemView;
                 var adapter = list.GetAdapter() ?? throw new InvalidOperationException("No adapter attached");
                 var holder = adapter.OnCreateViewHolder(list, adapter.GetItemViewType(position));
                 holder.Position = position;

@@ -39,6 +39,9 @@ static class AppDriver
     public static LoginFragment StartShellLoggedOut()
     {
         Tests.Start.AppProcess.Start();
+        // As the app's Log out does: the hub hears LoggingOut (the shared menu drops the last user's modules).
+        MainThread.RunAndWait(() => Dependency.Resolve<Easy.MessageHub.IMessageHub>().Publish(
+            new Jalvenex.Shared.User.Session.UserSessionMessage(Jalvenex.Shared.User.Session.UserSessionEvent.LoggingOut)));
         MainThread.RunAndWait(() => Dependency.Resolve<AuthManager>().Logout());
         Launcher.FinishAll();
         Launcher.Launch("com.syravex.xm.jalvenex.ShellActivity");

@@ -41,8 +41,9 @@ namespace Feature.Cases.Droid.List
         public override Fragment GetItem(int position)
         {
             var caseListViewModel = caseLists[position];
-            // Expects the statuses list to be at least as long as the case lists.
-            var caseStatusViewModel = caseStatuses[position];
+            // Statuses may be reset (null) while the previous lists are still shown, e.g. on returning
+            // to the list; the section then has no status name.
+            var caseStatusViewModel = caseStatuses?[position];
             return CasesSection.NewInstance(caseListViewModel, caseStatusViewModel);
         }
 

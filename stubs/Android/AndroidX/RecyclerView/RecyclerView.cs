@@ -96,6 +96,8 @@ namespace AndroidX.RecyclerView.Widget
         public override void ScrollBy(int x, int y)
         {
             base.ScrollBy(x, y);
+            // Scrolling lays out the rows coming into view from the adapter's count as it is now.
+            if ((adapter?.ItemCount ?? 0) != holders.Count) Populate();
             foreach (var l in scrollListeners.ToList()) l.OnScrolled(this, x, y);
         }
 

@@ -39,11 +39,7 @@ static class AppDriver
     public static LoginFragment StartShellLoggedOut()
     {
         Tests.Start.AppProcess.Start();
-        // As the app's Log out does: the hub hears LoggingOut (the shared menu drops the last user's modules).
-        MainThread.RunAndWait(() => Dependency.Resolve<Easy.MessageHub.IMessageHub>().Publish(
-            new Jalvenex.Shared.User.Session.UserSessionMessage(Jalvenex.Shared.User.Session.UserSessionEvent.LoggingOut)));
-        MainThread.RunAndWait(() => Dependency.Resolve<AuthManager>().Logout());
-        Launcher.FinishAll();
+        SignOut();
         Launcher.Launch("com.syravex.xm.jalvenex.ShellActivity");
         return WaitShown<LoginFragment>();
     }
@@ -102,5 +98,15 @@ static class AppDriver
         WaitFor(() => Shown<Feature.Cases.Droid.List.CasesFragment>() != null || Shown<Feature.CommentsStream.Droid.List.CommentStreamContainerFragment>() != null);
         if (Shown<Feature.Cases.Droid.List.CasesFragment>() == null) PressText("Cases");
         return WaitShown<Feature.Cases.Droid.List.CasesFragment>();
+    }
+
+    /// <summary>Signs out as the app's Log out does (the hub hears LoggingOut, so the shared menu drops the
+    /// user's modules) and closes the screens; a test leaves the app so for the next one.</summary>
+    public static void SignOut()
+    {
+        MainThread.RunAndWait(() => Dependency.Resolve<Easy.MessageHub.IMessageHub>().Publish(
+            new Jalvenex.Shared.User.Session.UserSessionMessage(Jalvenex.Shared.User.Session.UserSessionEvent.LoggingOut)));
+        MainThread.RunAndWait(() => Dependency.Resolve<AuthManager>().Logout());
+        Launcher.FinishAll();
     }
 }

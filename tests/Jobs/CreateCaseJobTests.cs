@@ -44,7 +44,7 @@ public class CreateCaseJobTests
         AppDriver.WaitFor(() => AppDriver.Row(form, "Medium") != null);
         int Sent() { lock (s.Store.Gate) return s.Store.Data.Cases.Count; }
         var before = Sent();
-        AppDriver.Menu(R.Id.case_details_save_new_case_item);
+        AppDriver.PressMenu(R.Id.case_details_save_new_case_item);
         var notice = form.RootView.FindViewById<TextView>(R.Id.sdk_notification_title)!;
         AppDriver.WaitFor(() => notice.IsShown && notice.Text == "Please fill in all required fields.");
         Assert.Equal(before, Sent());
@@ -52,7 +52,7 @@ public class CreateCaseJobTests
         // Title through the text editor, priority through the option list, assignee through the assignee list.
         Tap(form, "Title");
         var editor = AppDriver.WaitShown<EditTextFragment>();
-        AppDriver.Menu(R.Id.edit_text_edit_menu_item);
+        AppDriver.PressMenu(R.Id.edit_text_edit_menu_item);
         AppDriver.Type(editor.View!, R.Id.edit_text_body_text_view, "Broken freezer door");
         MainThread.RunAndWait(() => { var mode = Launcher.Top!.ActionMode!; editor.OnActionItemClicked(mode, mode.Menu.FindItem(R.Id.edit_text_action_mode_apply_menu_item)!); });
         // Leaving with changes asks to discard first; cancelling stays on the form.
@@ -72,7 +72,7 @@ public class CreateCaseJobTests
         var assignees = AppDriver.WaitShown<AssigneesListFragment>().View!.FindViewById<RecyclerView>(R.Id.assignees_list_recycler_view)!;
         Tap(assignees, "Ben Okafor");
 
-        AppDriver.Menu(R.Id.case_details_save_new_case_item);
+        AppDriver.PressMenu(R.Id.case_details_save_new_case_item);
         cases = AppDriver.WaitShown<CasesFragment>();
         AppDriver.WaitFor(() => CasesJobTests.Tabs(cases).FirstOrDefault() == "OPEN 4");
         Server.CaseRec created;

@@ -1,13 +1,12 @@
-// Stand-in for AndroidX's FragmentActivity/ComponentActivity back press: Back first pops the
-// fragment back stack; with nothing on it, the activity finishes.
-
+// Stand-in for AndroidX FragmentActivity's back handling: Back pops the support fragment
+// manager's back stack while it has entries, and only then finishes the activity.
 namespace AndroidX.Fragment.App
 {
     public partial class FragmentActivity
     {
         public override void OnBackPressed()
         {
-            if (SupportFragmentManager.BackStackEntryCount > 0) SupportFragmentManager.PopBackStackImmediate();
+            if (SupportFragmentManager.BackStackEntryCount > 0) SupportFragmentManager.PopBackStack();
             else base.OnBackPressed();
         }
     }

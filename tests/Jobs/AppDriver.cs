@@ -98,16 +98,6 @@ static class AppDriver
         return WaitShown<Feature.Cases.Droid.List.CasesFragment>();
     }
 
-    /// <summary>Signs out as the app's Log out does (the hub hears LoggingOut, so the shared menu drops the
-    /// user's modules) and closes the screens; a test leaves the app so for the next one.</summary>
-    public static void SignOut()
-    {
-        MainThread.RunAndWait(() => Dependency.Resolve<Easy.MessageHub.IMessageHub>().Publish(
-            new Jalvenex.Shared.User.Session.UserSessionMessage(Jalvenex.Shared.User.Session.UserSessionEvent.LoggingOut)));
-        MainThread.RunAndWait(() => Dependency.Resolve<AuthManager>().Logout());
-        Launcher.FinishAll();
-    }
-
     /// <summary>Taps the shell's bottom-bar item (the legacy shell shows its modules there).</summary>
     public static void PressBottomBarItem(int itemId)
     {

@@ -67,6 +67,6 @@ public class CasesJobTests
         AppDriver.Press(MainThread.RunAndWait(() => list!.GetChildAt(0))!);
         AppDriver.WaitShown<CaseDetailContainerFragment>();
         AppDriver.WaitFor(() => Launcher.Describe().Contains(Expected()[0].Split(':', 2)[1]));
-        AppDriver.SignOut();
+        AppDriver.LogOut();
     }
 }

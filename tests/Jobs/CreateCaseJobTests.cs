@@ -79,6 +79,6 @@ public class CreateCaseJobTests
         lock (s.Store.Gate) created = s.Store.Data.Cases.Single(c => c.Title == "Broken freezer door");
         Assert.Equal((10L, 0, 3, 2L), (created.GroupId, created.Status, created.Priority, created.OwnerId ?? 0));
         AppDriver.WaitFor(() => CasesJobTests.SectionList(cases) is { } list && AppDriver.Row(list, $"#{created.Id}:Broken freezer door") != null);
-        AppDriver.SignOut();
+        AppDriver.LogOut();
     }
 }

@@ -26,6 +26,8 @@ public sealed partial class StubServer : IAsyncDisposable
     /// <summary>Lifetime sent as expireTimeInMinutes for new access tokens.</summary>
     public int AccessTokenMinutes { get; set; } = 60;
     public TimeSpan RefreshTokenLifetime { get; set; } = TimeSpan.FromDays(14);
+    /// <summary>Every request received, as "METHOD /path", so a test can see what the app asked for.</summary>
+    public ConcurrentQueue<string> Requests { get; } = new();
 
     StubServer(Store store)
     {
@@ -39,15 +41,25 @@ public sealed partial class StubServer : IAsyncDisposable
     public static async Task<StubServer> StartAsync(int port = 0, string seedPath = null)
     {
         var server = new StubServer(Store.Load(seedPath));
+        await server.RunAsync(port);
+        return server;
+    }
+
+    /// <summary>Brings a stopped server back on the same address, with its data and tokens.</summary>
+    public Task RestartAsync() => RunAsync(new Uri(BaseUrl).Port);
+
+    async Task RunAsync(int port)
+    {
+        var server = this;
         var builder = WebApplication.CreateBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory, Args = Array.Empty<string>() });
         builder.Logging.SetMinimumLevel(LogLevel.Warning);
         builder.WebHost.ConfigureKestrel(k => k.Listen(IPAddress.Loopback, port, o => o.UseHttps(server.Certificate)));
         server.app = builder.Build();
+        server.app.Use(async (http, next) => { server.Requests.Enqueue(http.Request.Method + " " + http.Request.Path); await next(); });
         server.MapEndpoints(server.app);
         await server.app.StartAsync();
         var address = server.app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>()!.Addresses.First();
         server.BaseUrl = new Uri(address).GetLeftPart(UriPartial.Authority).Replace("[::1]", "127.0.0.1");
-        return server;
     }
 
     public async Task StopAsync()

@@ -30,6 +30,16 @@ static class AppDriver
 
     public static void Press(View view) { MainThread.RunAndWait(() => view.PerformClick()); MainThread.WaitIdle(); }
 
+    /// <summary>Presses the shown view of the top activity whose text is the given one (a tab, a menu entry).</summary>
+    public static void PressText(string text)
+    {
+        View? Find(View v) => v.IsShown && v is TextView t && t.Text == text ? v
+            : v is ViewGroup g ? Enumerable.Range(0, g.ChildCount).Select(i => Find(g.GetChildAt(i)!)).FirstOrDefault(f => f != null) : null;
+        View? view = null;
+        WaitFor(() => (view = MainThread.RunAndWait(() => Launcher.Top is global::Android.App.Activity a ? Find(a.DecorView) : null)) != null);
+        Press(view!);
+    }
+
     public static void Type(View root, int id, string text) => MainThread.RunAndWait(() => root.FindViewById<EditText>(id)!.Text = text);
 
     public static void WaitFor(Func<bool> condition, int seconds = 30) =>

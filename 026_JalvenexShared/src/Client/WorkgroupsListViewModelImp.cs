@@ -150,6 +150,7 @@ public class WorkgroupsListViewModelImp : WorkgroupsListViewModel, ScreenTrackab
                 var workgroups = await clientsDataSource.GetClientsAsync(input.searchCriteria, input.resetCache);
                 return (input.searchCriteria, workgroups);
             })
+            .Do(_ => { }, OnError).Retry() // a failed load shows its error and the next Reload still runs
             .ObserveOn(Scheduler.CurrentThread)
             .SubscribeOn(Scheduler.CurrentThread)
             .Subscribe(

@@ -1,0 +1,86 @@
+using Android.Host;
+using Android.Views;
+using Android.Widget;
+using AndroidX.AppCompat.Widget;
+using AndroidX.RecyclerView.Widget;
+using Easy.MessageHub;
+using Feature.Cases.Droid.List;
+using Firebase.Analytics;
+using Jalvenex.LegacyUI.Droid.Client;
+using Jalvenex.Shared.DependencyInjection;
+using Jalvenex.Shared.User.Session;
+using Xunit;
+using static Tests.Jobs.AppDriver;
+using R = _Microsoft.Android.Resource.Designer.Resource;
+
+namespace Tests.Jobs;
+
+// Issue 15: after login, pick a client (workgroup) on the client list and switch it later.
+[Collection(nameof(Tests.Shared.SharedContainer))]
+public class ClientsJobTests
+{
+    [Fact]
+    public async Task Person_searches_and_picks_a_client_and_the_cases_are_asked_for_that_workgroup()
+    {
+        await using var s = await Server.StubServer.StartAsync(0);
+        StartShellLoggedOut();
+        LogIn(s.BaseUrl);
+
+        // The first load fails (the server is down): the error view; Try again once it is back shows the list.
+        var fragment = WaitShown<ClientsListFragment>();
+        await s.StopAsync();
+        View View(int id) => fragment.View!.FindViewById(id)!;
+        WaitFor(() => MainThread.RunAndWait(() => View(R.Id.clients_list_error_view).IsShown));
+        await s.RestartAsync();
+        Assert.NotEmpty(MainThread.RunAndWait(() => ((TextView)View(R.Id.tv_genericerror_title)).Text!));
+        Press(View(R.Id.btn_genericerror_tryagain));
+        WaitFor(() => Rows(fragment).SequenceEqual(new[] { "Northwind Retail", "Harbor Health" }));
+        Assert.False(MainThread.RunAndWait(() => View(R.Id.clients_list_error_view).IsShown));
+
+        // Pull to refresh reloads the same two rows.
+        var before = s.Requests.Count(r => r == "GET /api/users/current");
+        MainThread.RunAndWait(fragment.RefreshContent);
+        WaitFor(() => Rows(fragment).Length == 2);
+
+        // Search narrows (case-insensitive); no match: an empty list.
+        var search = MainThread.RunAndWait(() => (SearchView)((global::Android.App.Activity)Launcher.Top!).OptionsMenu!.FindItem(R.Id.clients_list_search)!.ActionView!);
+        MainThread.RunAndWait(() => search.SetQuery("hARBOR", false));
+        WaitFor(() => Rows(fragment).SequenceEqual(new[] { "Harbor Health" }));
+        MainThread.RunAndWait(() => search.SetQuery("zzz", false));
+        WaitFor(() => Rows(fragment).Length == 0);
+        MainThread.RunAndWait(() => search.SetQuery("harbor", false));
+        WaitFor(() => Rows(fragment).Length == 1);
+
+        var hub = Dependency.Resolve<IMessageHub>();
+        var events = new List<UserSessionEvent>();
+        var sub = hub.Subscribe<UserSessionMessage>(m => { lock (events) events.Add(m.Event); });
+        try
+        {
+            PickClient("Harbor Health");
+            PressText("Cases");
+            WaitShown<CasesFragment>();
+            WaitFor(() => s.Requests.Contains("POST /api/group/20/cases/filter"));
+        }
+        finally { hub.Unsubscribe(sub); }
+        var session = Dependency.Resolve<UserSession>();
+        Assert.Equal((20L, "Harbor Health", s.Store.Group(20).DatabaseName), (session.WorkgroupId, session.WorkgroupName, session.DatabaseName));
+        lock (events) Assert.Equal(new[] { UserSessionEvent.WorkgroupSelected, UserSessionEvent.Authorizing }, events.Where(e => e is UserSessionEvent.WorkgroupSelected or UserSessionEvent.Authorizing).Take(2));
+        var analytics = FirebaseAnalytics.GetInstance(Launcher.Top!);
+        Assert.Equal("Harbor Health", analytics.UserProperties["WorkgroupName"]);
+        Assert.Equal("20", analytics.UserProperties["WorkgroupId"]);
+
+        // Switching from the drawer header: the list again, then the next case-list request is for the other workgroup.
+        Press(MainThread.RunAndWait(() => ((global::Android.App.Activity)Launcher.Top!).FindViewById(R.Id.shell_nav_header_subtitle_clickable_area)!));
+        PickClient("Northwind Retail");
+        PressText("Cases");
+        WaitShown<CasesFragment>();
+        WaitFor(() => s.Requests.Contains("POST /api/group/10/cases/filter"));
+        Assert.Equal(10L, session.WorkgroupId);
+    }
+
+    static string[] Rows(ClientsListFragment f) => MainThread.RunAndWait(() =>
+    {
+        var list = f.View!.FindViewById<RecyclerView>(R.Id.clients_list_recycler_view)!;
+        return Enumerable.Range(0, list.ChildCount).Select(i => list.GetChildAt(i)!.FindViewById<TextView>(R.Id.common_item_text_view)?.Text ?? "").ToArray();
+    });
+}

@@ -1,0 +1,94 @@
+using Android.Host;
+using Android.Views;
+using Android.Widget;
+using Feature.Cases.Droid.List;
+using Jalvenex.LegacyUI.Droid.Client;
+using Jalvenex.LegacyUI.Droid.Auth;
+using Jalvenex.Shared;
+using Jalvenex.Shared.Auth;
+using Jalvenex.Shared.DependencyInjection;
+using Jalvenex.Shared.User.Session;
+using Xunit;
+using static Tests.Jobs.AppDriver;
+using R = _Microsoft.Android.Resource.Designer.Resource;
+
+namespace Tests.Jobs;
+
+// Issue 14: log in on the legacy shell's login screen, step by step, and stay logged in.
+[Collection(nameof(Tests.Shared.SharedContainer))]
+public class LoginJobTests
+{
+    [Fact]
+    public async Task Person_logs_in_step_by_step_and_a_second_start_skips_login()
+    {
+        await using var s = await Server.StubServer.StartAsync(0);
+        var login = StartShellLoggedOut().View!;
+        var session = Dependency.Resolve<UserSession>();
+        string Text(int id) => MainThread.RunAndWait(() => login.FindViewById<TextView>(id)!.Text ?? "");
+        bool Visible(int id) => MainThread.RunAndWait(() => login.FindViewById(id)!.IsShown);
+        var button = login.FindViewById<Button>(R.Id.login_action_button)!;
+        bool Enabled() => MainThread.RunAndWait(() => button.Enabled);
+
+        // First screen: the stored address (if any) in the address field, the user name step shown
+        // with it, no password step.
+        WaitFor(() => Text(R.Id.login_base_url_edit_text) == (session.BaseUrl ?? ""));
+        Assert.Equal(session.BaseUrl != null, Visible(R.Id.login_username_edit_text));
+        Assert.False(Visible(R.Id.login_password_edit_text));
+        Assert.Equal(Strings.button_next, Text(R.Id.login_action_button));
+
+        // The person goes to the address field and empties it: only the address step, Next off.
+        MainThread.RunAndWait(() => login.FindViewById(R.Id.login_base_url_edit_text)!.RequestFocus());
+        Type(login, R.Id.login_base_url_edit_text, "");
+        WaitFor(() => !Visible(R.Id.login_username_edit_text) && !Enabled());
+        Assert.True(Visible(R.Id.login_base_url_help_text));
+
+        // Not https: the message, still on the address step.
+        var http = "http://" + new Uri(s.BaseUrl).Authority;
+        Type(login, R.Id.login_base_url_edit_text, http);
+        Press(button);
+        WaitFor(() => Visible(R.Id.login_error_text_view));
+        Assert.Equal("Application does not support 'http' protocol, please use another URL or contact your system administrator.", Text(R.Id.login_error_text_view));
+        Assert.False(Visible(R.Id.login_username_edit_text));
+
+        // The server's address: the user name step.
+        Type(login, R.Id.login_base_url_edit_text, s.BaseUrl);
+        Press(button);
+        WaitFor(() => Visible(R.Id.login_username_edit_text) && !Visible(R.Id.login_error_text_view));
+        Assert.False(Visible(R.Id.login_password_edit_text));
+        Assert.False(Enabled()); // empty user name
+        Assert.Equal(Strings.LoginBasePasswordHelpLinkText, Text(R.Id.login_base_url_help_link));
+
+        Type(login, R.Id.login_username_edit_text, "anna.berg@example.com");
+        Press(button);
+        WaitFor(() => Visible(R.Id.login_password_edit_text));
+        Assert.Equal(Strings.login_login, Text(R.Id.login_action_button));
+
+        // A wrong password: the server refuses, its message shows, still on the password step.
+        Type(login, R.Id.login_password_edit_text, "wrong");
+        Press(button);
+        WaitFor(() => Visible(R.Id.login_error_text_view) && Text(R.Id.login_action_button) == Strings.login_login);
+        Assert.NotEmpty(Text(R.Id.login_error_text_view));
+        Assert.NotNull(Shown<LoginFragment>());
+
+        Type(login, R.Id.login_password_edit_text, "Passw0rd!");
+        Press(button);
+        // Two workgroups: the client list.
+        WaitShown<ClientsListFragment>();
+        var stored = await Dependency.Resolve<SecureStorage>().GetAsync<AuthResponse>(AuthProxyKey);
+        Assert.False(string.IsNullOrEmpty(stored.AccessToken));
+        WaitFor(() => session.UserEmail == "anna.berg@example.com");
+        Assert.Equal(s.BaseUrl, session.BaseUrl);
+
+        PickClient("Northwind Retail");
+        PressText("Cases");
+        WaitShown<CasesFragment>();
+
+        // A second start of the app with the stored session (user and workgroup): no login, the cases.
+        Launcher.FinishAll();
+        Launcher.Launch("com.syravex.xm.jalvenex.ShellActivity");
+        WaitShown<CasesFragment>();
+        Assert.Null(Shown<LoginFragment>());
+    }
+
+    const string AuthProxyKey = KotlinModule.AuthProxySide.AccessTokenKey;
+}

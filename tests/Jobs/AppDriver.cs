@@ -49,8 +49,11 @@ static class AppDriver
     public static LoginFragment StartShellLoggedOut()
     {
         Tests.Start.AppProcess.Start();
+        Launcher.FinishAll(); // the shells of earlier tests are gone before their session is
         MainThread.RunAndWait(() => Dependency.Resolve<AuthManager>().Logout());
-        Launcher.FinishAll();
+        // As in a new process, the (process-wide) menu holds no modules of an earlier session.
+        Dependency.Resolve<Easy.MessageHub.IMessageHub>().Publish(new Jalvenex.Shared.User.Session.UserSessionMessage(
+            Jalvenex.Shared.User.Session.UserSessionEvent.Authorized, new List<Jalvenex.Shared.Models.Shared.PrimaryModule>()));
         Launcher.Launch("com.syravex.xm.jalvenex.ShellActivity");
         return WaitShown<LoginFragment>();
     }

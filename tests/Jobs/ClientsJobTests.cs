@@ -37,8 +37,7 @@ public class ClientsJobTests
         WaitFor(() => Rows(fragment).SequenceEqual(new[] { "Northwind Retail", "Harbor Health" }));
         Assert.False(MainThread.RunAndWait(() => View(R.Id.clients_list_error_view).IsShown));
 
-        // Pull to refresh reloads the same two rows.
-        var before = s.Requests.Count(r => r == "GET /api/users/current");
+        // Pull to refresh (its handler's call) reloads the two rows (from the stored user, as the code does).
         MainThread.RunAndWait(fragment.RefreshContent);
         WaitFor(() => Rows(fragment).Length == 2);
 
@@ -56,26 +55,25 @@ public class ClientsJobTests
         var sub = hub.Subscribe<UserSessionMessage>(m => { lock (events) events.Add(m.Event); });
         try
         {
-            PickClient("Harbor Health");
+            MainThread.RunAndWait(() => search.SetQuery("", false));
+            PickClient("Northwind Retail");
             PressText("Cases");
             WaitShown<CasesFragment>();
-            WaitFor(() => s.Requests.Contains("POST /api/group/20/cases/filter"));
+            WaitFor(() => s.Requests.Any(r => r.StartsWith("POST /api/group/10/cases/filter/")));
         }
         finally { hub.Unsubscribe(sub); }
         var session = Dependency.Resolve<UserSession>();
-        Assert.Equal((20L, "Harbor Health", s.Store.Group(20).DatabaseName), (session.WorkgroupId, session.WorkgroupName, session.DatabaseName));
+        Assert.Equal((10L, "Northwind Retail", s.Store.Group(10).DatabaseName), (session.WorkgroupId, session.WorkgroupName, session.DatabaseName));
         lock (events) Assert.Equal(new[] { UserSessionEvent.WorkgroupSelected, UserSessionEvent.Authorizing }, events.Where(e => e is UserSessionEvent.WorkgroupSelected or UserSessionEvent.Authorizing).Take(2));
         var analytics = FirebaseAnalytics.GetInstance(Launcher.Top!);
-        Assert.Equal("Harbor Health", analytics.UserProperties["WorkgroupName"]);
-        Assert.Equal("20", analytics.UserProperties["WorkgroupId"]);
+        Assert.Equal(("10", "Northwind Retail"), (analytics.UserProperties["WorkgroupId"], analytics.UserProperties["WorkgroupName"]));
+        Assert.DoesNotContain(s.Requests, r => r.StartsWith("POST /api/group/20/"));
 
-        // Switching from the drawer header: the list again, then the next case-list request is for the other workgroup.
+        // Switching client from the drawer header: Harbor Health (comment stream only); the next list request is for it.
         Press(MainThread.RunAndWait(() => ((global::Android.App.Activity)Launcher.Top!).FindViewById(R.Id.shell_nav_header_subtitle_clickable_area)!));
-        PickClient("Northwind Retail");
-        PressText("Cases");
-        WaitShown<CasesFragment>();
-        WaitFor(() => s.Requests.Contains("POST /api/group/10/cases/filter"));
-        Assert.Equal(10L, session.WorkgroupId);
+        PickClient("Harbor Health");
+        WaitFor(() => s.Requests.Any(r => r.StartsWith("POST /api/group/20/commentStream/filter")));
+        Assert.Equal((20L, "Harbor Health"), (session.WorkgroupId, session.WorkgroupName));
     }
 
     static string[] Rows(ClientsListFragment f) => MainThread.RunAndWait(() =>

@@ -49,13 +49,20 @@ static class AppDriver
     public static LoginFragment StartShellLoggedOut()
     {
         Tests.Start.AppProcess.Start();
-        Launcher.FinishAll(); // the shells of earlier tests are gone before their session is
-        MainThread.RunAndWait(() => Dependency.Resolve<AuthManager>().Logout());
-        // As in a new process, the (process-wide) menu holds no modules of an earlier session.
-        Dependency.Resolve<Easy.MessageHub.IMessageHub>().Publish(new Jalvenex.Shared.User.Session.UserSessionMessage(
-            Jalvenex.Shared.User.Session.UserSessionEvent.Authorized, new List<Jalvenex.Shared.Models.Shared.PrimaryModule>()));
+        LeaveLoggedOut();
         Launcher.Launch("com.syravex.xm.jalvenex.ShellActivity");
         return WaitShown<LoginFragment>();
+    }
+
+    /// <summary>Closes the app's screens and ends the session, as a new process would find it (the
+    /// process-wide menu holds no modules of the ended session). Job tests end with it too.</summary>
+    public static void LeaveLoggedOut()
+    {
+        Launcher.FinishAll();
+        MainThread.RunAndWait(() => Dependency.Resolve<AuthManager>().Logout());
+        Dependency.Resolve<Easy.MessageHub.IMessageHub>().Publish(new Jalvenex.Shared.User.Session.UserSessionMessage(
+            Jalvenex.Shared.User.Session.UserSessionEvent.Authorized, new List<Jalvenex.Shared.Models.Shared.PrimaryModule>()));
+        MainThread.WaitIdle();
     }
 
     /// <summary>The three login steps on the login screen: address, username, password.</summary>

@@ -23,6 +23,11 @@ public class ClientsJobTests
     public async Task Person_searches_and_picks_a_client_and_the_cases_are_asked_for_that_workgroup()
     {
         await using var s = await Server.StubServer.StartAsync(0);
+        try { await Run(s); } finally { LeaveLoggedOut(); }
+    }
+
+    static async Task Run(Server.StubServer s)
+    {
         StartShellLoggedOut();
         LogIn(s.BaseUrl);
 

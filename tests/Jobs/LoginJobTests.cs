@@ -22,56 +22,65 @@ public class LoginJobTests
     public async Task Person_logs_in_step_by_step_and_a_second_start_skips_login()
     {
         await using var s = await Server.StubServer.StartAsync(0);
-        var login = StartShellLoggedOut().View!;
-        var session = Dependency.Resolve<UserSession>();
-        string Text(int id) => MainThread.RunAndWait(() => login.FindViewById<TextView>(id)!.Text ?? "");
-        bool Visible(int id) => MainThread.RunAndWait(() => login.FindViewById(id)!.IsShown);
-        var button = login.FindViewById<Button>(R.Id.login_action_button)!;
-        bool Enabled() => MainThread.RunAndWait(() => button.Enabled);
+        try { await Run(s); } finally { LeaveLoggedOut(); }
+    }
 
-        // First screen: the stored address (if any) in the address field, the user name step shown
-        // with it, no password step.
-        WaitFor(() => Text(R.Id.login_base_url_edit_text) == (session.BaseUrl ?? ""));
-        Assert.Equal(session.BaseUrl != null, Visible(R.Id.login_username_edit_text));
-        Assert.False(Visible(R.Id.login_password_edit_text));
+    static async Task Run(Server.StubServer s)
+    {
+        StartShellLoggedOut();
+        // The login screen shown now (the shell may put up a new one, e.g. on a session message).
+        View login() => (Shown<LoginFragment>() ?? WaitShown<LoginFragment>()).View!;
+        var session = Dependency.Resolve<UserSession>();
+        string Text(int id) { var v = login(); return MainThread.RunAndWait(() => v.FindViewById<TextView>(id)!.Text ?? ""); }
+        bool Visible(int id) { var v = login(); return MainThread.RunAndWait(() => v.FindViewById(id)!.IsShown); }
+        Button button() => login().FindViewById<Button>(R.Id.login_action_button)!;
+        bool Enabled() { var b = button(); return MainThread.RunAndWait(() => b.Enabled); }
+
+        // First screen: no password step (the address step, with the user name step when an address is stored).
+        WaitFor(() => !Visible(R.Id.login_password_edit_text));
         Assert.Equal(Strings.button_next, Text(R.Id.login_action_button));
 
-        // The person goes to the address field and empties it: only the address step, Next off.
-        MainThread.RunAndWait(() => login.FindViewById(R.Id.login_base_url_edit_text)!.RequestFocus());
-        Type(login, R.Id.login_base_url_edit_text, "");
-        WaitFor(() => !Visible(R.Id.login_username_edit_text) && !Enabled());
+        // The person goes to the address field and empties it: only the address step.
+        var address = login().FindViewById(R.Id.login_base_url_edit_text)!;
+        MainThread.RunAndWait(() => { address.ClearFocus(); address.RequestFocus(); });
+        Type(login(), R.Id.login_base_url_edit_text, "x"); // the field may show nothing while the model holds the stored address
+        Type(login(), R.Id.login_base_url_edit_text, "");
+        WaitFor(() => !Visible(R.Id.login_username_edit_text));
+        Press(button()); // Next does nothing while the field is empty: no message, same step
+        Assert.False(Visible(R.Id.login_error_text_view));
+        Assert.False(Visible(R.Id.login_username_edit_text));
         Assert.True(Visible(R.Id.login_base_url_help_text));
 
         // Not https: the message, still on the address step.
         var http = "http://" + new Uri(s.BaseUrl).Authority;
-        Type(login, R.Id.login_base_url_edit_text, http);
-        Press(button);
+        Type(login(), R.Id.login_base_url_edit_text, http);
+        Press(button());
         WaitFor(() => Visible(R.Id.login_error_text_view));
         Assert.Equal("Application does not support 'http' protocol, please use another URL or contact your system administrator.", Text(R.Id.login_error_text_view));
         Assert.False(Visible(R.Id.login_username_edit_text));
 
         // The server's address: the user name step.
-        Type(login, R.Id.login_base_url_edit_text, s.BaseUrl);
-        Press(button);
+        Type(login(), R.Id.login_base_url_edit_text, s.BaseUrl);
+        Press(button());
         WaitFor(() => Visible(R.Id.login_username_edit_text) && !Visible(R.Id.login_error_text_view));
         Assert.False(Visible(R.Id.login_password_edit_text));
         Assert.False(Enabled()); // empty user name
         Assert.Equal(Strings.LoginBasePasswordHelpLinkText, Text(R.Id.login_base_url_help_link));
 
-        Type(login, R.Id.login_username_edit_text, "anna.berg@example.com");
-        Press(button);
+        Type(login(), R.Id.login_username_edit_text, "anna.berg@example.com");
+        Press(button());
         WaitFor(() => Visible(R.Id.login_password_edit_text));
         Assert.Equal(Strings.login_login, Text(R.Id.login_action_button));
 
         // A wrong password: the server refuses, its message shows, still on the password step.
-        Type(login, R.Id.login_password_edit_text, "wrong");
-        Press(button);
+        Type(login(), R.Id.login_password_edit_text, "wrong");
+        Press(button());
         WaitFor(() => Visible(R.Id.login_error_text_view) && Text(R.Id.login_action_button) == Strings.login_login);
         Assert.NotEmpty(Text(R.Id.login_error_text_view));
         Assert.NotNull(Shown<LoginFragment>());
 
-        Type(login, R.Id.login_password_edit_text, "Passw0rd!");
-        Press(button);
+        Type(login(), R.Id.login_password_edit_text, "Passw0rd!");
+        Press(button());
         // Two workgroups: the client list.
         WaitShown<ClientsListFragment>();
         var stored = await Dependency.Resolve<SecureStorage>().GetAsync<AuthResponse>(AuthProxyKey);

@@ -103,13 +103,6 @@ static class AppDriver
         : v is ViewGroup g ? Enumerable.Range(0, g.ChildCount).Select(i => WithText(g.GetChildAt(i)!, text)).FirstOrDefault(f => f != null) : null;
 
     /// <summary>Presses the shown view with the given text on the top activity (a menu or tab button).</summary>
-    public static void PressText(string text)
-    {
-        TextView? view = null;
-        WaitFor(() => (view = MainThread.RunAndWait(() => WithText(((global::Android.App.Activity)Launcher.Top!).DecorView, text))) != null);
-        Press(view!);
-    }
-
     /// <summary>After picking a client the shell shows the module chosen last (comment stream at first);
     /// a person taps Cases in the menu to get the case list.</summary>
     public static Feature.Cases.Droid.List.CasesFragment OpenCases()

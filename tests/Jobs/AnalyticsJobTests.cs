@@ -24,6 +24,7 @@ public class AnalyticsJobTests
 
         AppDriver.LogIn(s.BaseUrl);
         AppDriver.PickClient("Northwind Retail");
+        AppDriver.PressBottomBarItem(R.Id.menu_comment_stream);
         AppDriver.WaitFor(() => firebase.LoggedEvents.Skip(from).Any(e => e.name == "screen_view" && e.parameters["screen_name"] == "CommentStream"));
         // The side menu opened, as a swipe or the toolbar's toggle does.
         var drawer = MainThread.RunAndWait(() => Launcher.Top!.FindViewById<DrawerLayout>(R.Id.shell_drawer_layout)!);

@@ -1,6 +1,6 @@
 // Stand-in for AndroidX.ViewPager's ViewPager and PagerAdapter: the pager keeps its current page
 // and has its adapter instantiate every page within OffscreenPageLimit of it (and destroy those
-// further away) when the adapter, the limit or the current page is set; a new current page is
+// further away) when the adapter (on the next main-thread turn), the limit or the current page is set; a new current page is
 // reported through PageSelected. AndroidX.Fragment's FragmentStatePagerAdapter: each page is the
 // fragment GetItem makes, added to the given fragment manager in the pager (its container) and
 // removed when the pager lets the page go; the adds and removes of one update run as one transaction.
@@ -44,7 +44,10 @@ namespace AndroidX.ViewPager.Widget
                 adapter = value;
                 currentItem = 0;
                 adapter?.Observers.Add(this);
-                Populate();
+                // As on Android, a new adapter's pages are made on the next layout pass: after the
+                // work under way (e.g. the hosting fragment's resume) on the main thread.
+                if (Android.Host.MainThread.IsCurrent) Android.Host.MainThread.Post(Populate);
+                else Populate();
             }
         }
 

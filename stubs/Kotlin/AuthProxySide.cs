@@ -3,7 +3,7 @@
 // the callback (token, error type, message): the access token the app stored in SetupKt's secure
 // storage under "SurveyManagementAccessTokenKey" (the JSON of its AuthResponse), or no token with
 // the error type AccessTokenNotFound (the numbering of the shared ExceptionType: None = 0,
-// AccessTokenNotFound = 1).
+// AccessTokenNotFound = 1). An expired stored token is first refreshed (TokenRefreshSide).
 using System.Text.Json;
 using Java.Interop;
 using Kotlin.Jvm.Functions;
@@ -22,9 +22,11 @@ namespace KotlinModule
         static object? Handle(JavaCall call)
         {
             if (call.Name != "getAccessToken" || call.Arguments[0] is not IFunction3 completion) return null;
-            var token = StoredAccessToken();
+            var (token, error) = TokenRefreshSide.FreshAccessToken();
             if (token != null)
                 completion.Invoke(new Java.Lang.String(token), new Java.Lang.Integer(None), null);
+            else if (error != None)
+                completion.Invoke(null, new Java.Lang.Integer(error), new Java.Lang.String("Refresh Token expired"));
             else
                 completion.Invoke(null, new Java.Lang.Integer(AccessTokenNotFound), new Java.Lang.String("No access token stored"));
             return null;

@@ -1,0 +1,51 @@
+using Feature.Cases.Droid.Details;
+using Jalvenex.LegacyUI.Droid.Auth;
+using Jalvenex.Shared.Auth;
+using Jalvenex.Shared.DependencyInjection;
+using Xunit;
+using static Tests.Jobs.AppDriver;
+
+namespace Tests.Jobs;
+
+// Issue 14, last part: calls take their token from the Kotlin auth proxy; an expired access token is
+// refreshed with the refresh grant, an expired refresh token sends the person back to login.
+[Collection(nameof(Tests.Shared.SharedContainer))]
+public class TokenRefreshJobTests
+{
+    [Fact]
+    public async Task Expired_access_token_is_refreshed_and_expired_refresh_token_shows_login()
+    {
+        await using var s = await Server.StubServer.StartAsync(0);
+        try {
+            StartShellLoggedOut();
+            LogIn(s.BaseUrl);
+            PickClient("Northwind Retail");
+            OpenCases();
+            int Grants() => s.Requests.Count(r => r == "POST /api/access/token");
+            var grants = Grants();
+
+            // The access token runs out (on the server and by the device's clock): the case still opens.
+            await ExpireStoredAccessToken(s);
+            OpenCase("#1001:Damaged parcel on delivery");
+            var details = WaitShown<CaseDetailsFragment>().View!;
+            WaitFor(() => Texts(details).Contains("Customer reports the parcel arrived crushed."));
+            Assert.Equal(grants + 1, Grants());
+
+            // The refresh token runs out too: the next call sends the person to login.
+            s.ExpireRefreshTokens();
+            await ExpireStoredAccessToken(s);
+            TapRow(details, "View Response"); // the response loads from the server
+            WaitShown<LoginFragment>();
+            Assert.Equal(grants + 2, Grants());
+        } finally { LeaveLoggedOut(); }
+    }
+
+    static async Task ExpireStoredAccessToken(Server.StubServer s)
+    {
+        s.ExpireAccessTokens();
+        var storage = Dependency.Resolve<SecureStorage>();
+        var stored = await storage.GetAsync<AuthResponse>(AuthManagerImp.SurveyManagementAccessTokenKey);
+        stored.ExpirationDate = DateTimeOffset.Now.AddSeconds(-1);
+        await storage.SetAsync(AuthManagerImp.SurveyManagementAccessTokenKey, stored);
+    }
+}

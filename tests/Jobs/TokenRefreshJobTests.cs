@@ -4,6 +4,7 @@ using Jalvenex.Shared.Auth;
 using Jalvenex.Shared.DependencyInjection;
 using Xunit;
 using static Tests.Jobs.AppDriver;
+using R = _Microsoft.Android.Resource.Designer.Resource;
 
 namespace Tests.Jobs;
 
@@ -16,8 +17,10 @@ public class TokenRefreshJobTests
     public async Task Expired_access_token_is_refreshed_and_expired_refresh_token_shows_login()
     {
         await using var s = await Server.StubServer.StartAsync(0);
+        Jalvenex.Shared.Models.Shared.PrimaryModule? module = null; // the startup module, put back at the end
         try {
             StartShellLoggedOut();
+            module = Preferences.SelectedModule;
             LogIn(s.BaseUrl);
             PickClient("Northwind Retail");
             OpenCases();
@@ -35,10 +38,13 @@ public class TokenRefreshJobTests
             s.ExpireRefreshTokens();
             await ExpireStoredAccessToken(s);
             TapRow(details, "View Response"); // the response loads from the server
-            WaitShown<LoginFragment>();
+            var login = WaitShown<LoginFragment>().View!;
+            WaitFor(() => Text(login, R.Id.login_error_text_view) == Jalvenex.Shared.Strings.RefreshTokenExpired);
             Assert.Equal(grants + 2, Grants());
-        } finally { LeaveLoggedOut(); }
+        } finally { LeaveLoggedOut(); if (module is { } m) Preferences.SelectedModule = m; }
     }
+
+    static Jalvenex.Shared.Services.PreferencesService Preferences => Dependency.Resolve<Jalvenex.Shared.Services.PreferencesService>();
 
     static async Task ExpireStoredAccessToken(Server.StubServer s)
     {

@@ -170,23 +170,6 @@ static class AppDriver
         Press(row!);
     }
 
-    /// <summary>Chooses an item of the top activity's options menu, as tapping it in the toolbar does.</summary>
-    public static void Menu(int id)
-    {
-        MainThread.RunAndWait(() => { var a = Launcher.Top!; a.OnMenuItemSelected(0, a.OptionsMenu!.FindItem(id)!); });
-        MainThread.WaitIdle();
-    }
-
-    /// <summary>Taps "Log out" in the shell's side menu and waits for the login screen.</summary>
-    public static void LogOutThroughMenu()
-    {
-        var menu = MainThread.RunAndWait(() => Launcher.Top!.FindViewById<View>(R.Id.button_open_menu)!);
-        Press(MainThread.RunAndWait(() => Buttons(menu).First(b => b.Text == "Log out")));
-        WaitShown<LoginFragment>();
-    }
-
-    static IEnumerable<Button> Buttons(View v) =>
-        v is ViewGroup g ? Enumerable.Range(0, g.ChildCount).SelectMany(i => Buttons(g.GetChildAt(i)!)) : v is Button b ? [b] : [];
 }
 
 static class ScreenText

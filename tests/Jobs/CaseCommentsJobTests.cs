@@ -41,7 +41,7 @@ public class CaseCommentsJobTests
         var email = WaitShown<SendEmailFragment>().View!;
         Type(email, R.Id.send_email_recipients_textview, "lena.fischer@example.net");
         Type(email, R.Id.send_email_body_textview, "Your replacement is on its way.");
-        Menu(R.Id.send_email_menu_item);
+        PressMenu(R.Id.send_email_menu_item);
         WaitFor(() => Shown<SendEmailFragment>() == null && Texts(comments).Contains("Your replacement is on its way."));
         Assert.Contains(c.Events, e => e.Type == "EmailSent" && e.Comment == "Your replacement is on its way.");
 
@@ -53,6 +53,6 @@ public class CaseCommentsJobTests
         // A pull on the list (the pull-to-refresh layout hands the pull to the page).
         MainThread.RunAndWait(historyPage.RefreshContent);
         WaitFor(() => Texts(history).Contains("Status changed to On Hold"));
-        LogOutThroughMenu();
+        LogOut();
     }
 }

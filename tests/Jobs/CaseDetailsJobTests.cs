@@ -32,7 +32,7 @@ public class CaseDetailsJobTests
         // Description: edit, apply.
         TapRow(details, "Customer reports the parcel arrived crushed.");
         var edit = WaitShown<EditTextFragment>();
-        Menu(R.Id.edit_text_edit_menu_item);
+        PressMenu(R.Id.edit_text_edit_menu_item);
         Type(edit.View!, R.Id.edit_text_body_text_view, "Points added by hand.");
         MainThread.RunAndWait(() => { var mode = Launcher.Top!.ActionMode!; ((ActionMode.ICallback)edit).OnActionItemClicked(mode, mode.Menu.FindItem(R.Id.edit_text_action_mode_apply_menu_item)!); });
         WaitFor(() => Texts(details).Contains("Points added by hand."));
@@ -59,11 +59,11 @@ public class CaseDetailsJobTests
         WaitFor(() => Texts(details).Contains("Anna Berg") && c.OwnerId == 1);
 
         // Close from the menu, then confirm.
-        Menu(R.Id.case_details_close_menu_item);
+        PressMenu(R.Id.case_details_close_menu_item);
         var confirmation = WaitShown<ConfirmationFragment>().View!;
         Assert.Equal(1, c.Status);
         WaitFor(() => Texts(details).Contains("Closed"));
         Assert.Equal(["Case #1001 Closed", "#1001:Damaged parcel on delivery", "Back to Cases"], Texts(confirmation));
-        LogOutThroughMenu();
+        LogOut();
     }
 }

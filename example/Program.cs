@@ -22,6 +22,8 @@ var app = Launcher.StartApplication();
 // written those defaults (its start writes them in the background).
 MainThread.WaitUntil(() => app.GetSharedPreferences("SharedPreferencesConfigurator", Android.Content.FileCreationMode.Private)!.Contains("version"));
 MainThread.RunAndWait(() => Dependency.Resolve<RuntimeConfigurator>().SetSetting(ConfigKeys.BaseUrlKey, args[0]));
+// Push registration goes to the selected environment (placeholder hosts): this server too.
+Jalvenex.Shared.Constants.DebugPresetRemotes.SelectedEnvironment = new PlatformSDK.Core.Environment("Local", args[0]);
 var main = Launcher.LaunchMain();
 MainThread.WaitIdle();
 Console.WriteLine(main.GetType().Name + " shows " + KotlinModule.MainActivitySide.Current?.Shown?.GetType().Name);

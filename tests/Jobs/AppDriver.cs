@@ -73,6 +73,9 @@ static class AppDriver
     /// <summary>The three login steps on the login screen: address, username, password.</summary>
     public static void LogIn(string serverUrl, string user = "anna.berg@example.com", string password = "Passw0rd!")
     {
+        // Push registration goes to the selected environment's server root; its hosts are placeholders,
+        // so it is pointed at the server being logged in to.
+        Jalvenex.Shared.Constants.DebugPresetRemotes.SelectedEnvironment = new PlatformSDK.Core.Environment("Local", serverUrl);
         var login = WaitShown<LoginFragment>().View!;
         var button = login.FindViewById<Button>(R.Id.login_action_button)!;
         Type(login, R.Id.login_base_url_edit_text, serverUrl);

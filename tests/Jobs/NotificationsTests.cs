@@ -23,47 +23,37 @@ public class NotificationsTests
     {
         await using var server = await Server.StubServer.StartAsync(0);
         var app = Tests.Start.AppProcess.Start();
-        // Push calls go to the selected environment's server root (the QA screen's choice): the stand-in's.
-        var environment = DebugPresetRemotes.SelectedEnvironment;
-        DebugPresetRemotes.SelectedEnvironment = new PlatformSDK.Core.Environment("Local", server.BaseUrl);
-        try
-        {
-            AppDriver.StartShellLoggedOut();
-            AppDriver.LogIn(server.BaseUrl);
-            AppDriver.PickClient("Northwind Retail");
+        AppDriver.StartShellLoggedOut();
+        AppDriver.LogIn(server.BaseUrl);
+        AppDriver.PickClient("Northwind Retail");
 
-            var instance = Dependency.Resolve<AppInstanceService>();
-            AppDriver.WaitFor(() => server.Store.Push.Count == 1 && instance.FBInstanceIdRegistered);
-            var registration = server.Store.Push.Values.Single();
-            Assert.Equal((1L, instance.DeviceId, FirebaseInstanceId.Instance.Token), (registration.UserId, registration.AppInstanceId, registration.DeviceToken));
-            Assert.True(Dependency.Resolve<NotificationService>().Active);
+        var instance = Dependency.Resolve<AppInstanceService>();
+        AppDriver.WaitFor(() => server.Store.Push.Count == 1 && instance.FBInstanceIdRegistered);
+        var registration = server.Store.Push.Values.Single();
+        Assert.Equal((1L, instance.DeviceId, FirebaseInstanceId.Instance.Token), (registration.UserId, registration.AppInstanceId, registration.DeviceToken));
+        Assert.True(Dependency.Resolve<NotificationService>().Active);
 
-            var hub = Dependency.Resolve<IMessageHub>();
-            var counts = new List<int>();
-            var opened = new List<Notification>();
-            hub.Subscribe<NotificationsUpdatedMessage>(m => counts.Add(m.NotificationsCount));
-            hub.Subscribe<NotificationOpenedMessage>(m => opened.Add(m.Notification));
-            hub.Publish(new FirebaseNotificationRequestMessage("Case 1002 updated", "Status changed", new CaseNotificationPayload("1002", "p-7", "42")));
+        var hub = Dependency.Resolve<IMessageHub>();
+        var counts = new List<int>();
+        var opened = new List<Notification>();
+        hub.Subscribe<NotificationsUpdatedMessage>(m => counts.Add(m.NotificationsCount));
+        hub.Subscribe<NotificationOpenedMessage>(m => opened.Add(m.Notification));
+        hub.Publish(new FirebaseNotificationRequestMessage("Case 1002 updated", "Status changed", new CaseNotificationPayload("1002", "p-7", "42")));
 
-            var stored = Realms.Realm.GetInstance(Jalvenex.Shared.Constants.Realm.Configuration).All<CaseNotificationFinal>().Single();
-            Assert.Equal((1002L, "p-7", 42L), (stored.CaseId, stored.PartitionId, stored.TenantId));
-            Assert.Equal(new[] { 1 }, counts);
-            var shown = ((global::Android.App.NotificationManager)app.GetSystemService(global::Android.Content.Context.NotificationService)!).Posted[1002];
-            Assert.Equal(("Case 1002 updated", "Status changed", typeof(ShellActivity), "1002"),
-                (shown.Title, shown.Text, shown.ContentIntent!.Intent!.ComponentType, shown.ContentIntent.Intent.GetStringExtra("caseId")));
+        var stored = Realms.Realm.GetInstance(Jalvenex.Shared.Constants.Realm.Configuration).All<CaseNotificationFinal>().Single();
+        Assert.Equal((1002L, "p-7", 42L), (stored.CaseId, stored.PartitionId, stored.TenantId));
+        Assert.Equal(new[] { 1 }, counts);
+        var shown = ((global::Android.App.NotificationManager)app.GetSystemService(global::Android.Content.Context.NotificationService)!).Posted[1002];
+        Assert.Equal(("Case 1002 updated", "Status changed", typeof(ShellActivity), "1002"),
+            (shown.Title, shown.Text, shown.ContentIntent!.Intent!.ComponentType, shown.ContentIntent.Intent.GetStringExtra("caseId")));
 
-            var notification = new Notification(Feature.Cases.Integration.CasesIntegrator.Instance.GetCasesNotificationChannel(), stored);
-            Dependency.Resolve<NotificationService>().NotificationOpened(notification);
-            Assert.Equal(new[] { notification }, opened);
-            Assert.Equal(new[] { 1, 0 }, counts);
+        var notification = new Notification(Feature.Cases.Integration.CasesIntegrator.Instance.GetCasesNotificationChannel(), stored);
+        Dependency.Resolve<NotificationService>().NotificationOpened(notification);
+        Assert.Equal(new[] { notification }, opened);
+        Assert.Equal(new[] { 1, 0 }, counts);
 
-            AppDriver.Press(MainThread.RunAndWait(() => Launcher.Top!.FindViewById(R.Id.menu_logout)!));
-            AppDriver.WaitFor(() => server.Store.Push.Count == 0 && !instance.FBInstanceIdRegistered);
-            AppDriver.WaitShown<Jalvenex.LegacyUI.Droid.Auth.LoginFragment>();
-        }
-        finally
-        {
-            DebugPresetRemotes.SelectedEnvironment = environment;
-        }
+        AppDriver.Press(MainThread.RunAndWait(() => Launcher.Top!.FindViewById(R.Id.menu_logout)!));
+        AppDriver.WaitFor(() => server.Store.Push.Count == 0 && !instance.FBInstanceIdRegistered);
+        AppDriver.WaitShown<Jalvenex.LegacyUI.Droid.Auth.LoginFragment>();
     }
 }

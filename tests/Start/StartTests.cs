@@ -28,6 +28,7 @@ public class StartTests
         Assert.Contains(FirebaseAnalytics.GetInstance(app).LoggedEvents, e => e.name == LegacyAndroidApplication.AppStartup);
 
         Dependency.Resolve<RuntimeConfigurator>().SetSetting(ConfigKeys.BaseUrlKey, s.BaseUrl);
+        Jalvenex.Shared.Constants.DebugPresetRemotes.SelectedEnvironment = new PlatformSDK.Core.Environment("Local", s.BaseUrl);
         var auth = Dependency.Resolve<AuthManager>();
         MainThread.RunAndWait(() => auth.Logout());
         Launcher.Launch("com.syravex.xm.jalvenex.ShellActivity");

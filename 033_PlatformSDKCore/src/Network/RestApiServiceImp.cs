@@ -18,11 +18,13 @@ namespace PlatformSDK.Core.Network
 
         private readonly Func<IFlurlRequest, Task> appendAuthHeader;
         private readonly Analytics.Analytics analytics;
+        private readonly Debug.IMockErrorProvider mockErrorProvider;
 
-        public RestApiServiceImp(Func<IFlurlRequest, Task> appendAuthHeader, Analytics.Analytics analytics)
+        public RestApiServiceImp(Func<IFlurlRequest, Task> appendAuthHeader, Analytics.Analytics analytics, Debug.IMockErrorProvider mockErrorProvider)
         {
             this.appendAuthHeader = appendAuthHeader;
             this.analytics = analytics;
+            this.mockErrorProvider = mockErrorProvider;
         }
 
         public Task<T> GetAsync<T>(IFlurlRequest request, bool isAuthorized = false, bool forceNewDataFromServer = false) =>
@@ -49,6 +51,11 @@ namespace PlatformSDK.Core.Network
         /// </summary>
         private async Task<T> ExecuteRequest<T>(IFlurlRequest request, HttpMethod method, object data, bool isAuthorized)
         {
+            if (mockErrorProvider.NeedSimulateException())
+            {
+                throw mockErrorProvider.GetException();
+            }
+
             if (isAuthorized)
             {
                 await appendAuthHeader(request);

@@ -1,0 +1,87 @@
+#if PRERELEASE
+using Android.Host;
+using Android.Widget;
+using Jalvenex.LegacyUI.Droid.TestCode;
+using Jalvenex.Shared.Constants;
+using Jalvenex.Shared.Debug;
+using Jalvenex.Shared.DependencyInjection;
+using Jalvenex.Shared.Utils;
+using PlatformSDK.Core.Config;
+using PlatformSDK.Droid.CustomViews;
+using Xunit;
+using AlertDialog = AndroidX.AppCompat.App.AlertDialog;
+using R = _Microsoft.Android.Resource.Designer.Resource;
+
+namespace Tests.Jobs;
+
+// Issue 26 (Prerelease builds only, `-c Prerelease`): the QA panel on the login screen picks an
+// environment; the error preset picked from the shell toolbar's long press fails the cases screen's
+// next fetch, and clearing it brings the cases back.
+[Collection(nameof(Tests.Shared.SharedContainer))]
+public class QaJobTests
+{
+    static void PressItem(string startOfText)
+    {
+        Button? item = null;
+        AppDriver.WaitFor(() => (item = AlertDialog.Showing.LastOrDefault()?.Items.FirstOrDefault(i => i.Text!.StartsWith(startOfText))) != null);
+        AppDriver.Press(item!);
+    }
+
+    static void Refresh(AndroidX.ViewPager.Widget.ViewPager pager)
+    {
+        AppDriver.WaitFor(() => MainThread.RunAndWait(() => pager.PageAt(pager.CurrentItem)) != null);
+        MainThread.RunAndWait(() => ((RefreshableContent)pager.PageAt(pager.CurrentItem)!).RefreshContent());
+    }
+
+    static void LongPressToolbar() =>
+        MainThread.RunAndWait(() => Launcher.Top!.FindViewById(R.Id.toolbar_shell_container)!.PerformLongClick());
+
+    [Fact]
+    public async Task Qa_panel_sets_the_environment_and_the_fetch_error_preset_fails_the_cases_screen_until_cleared()
+    {
+        await using var s = await Server.StubServer.StartAsync(0);
+        Tests.Start.AppProcess.Start();
+        var settings = Dependency.Resolve<RuntimeConfigurator>();
+        var serviceName = settings.GetSetting(ConfigKeys.BaseServiceNameKey);
+        try
+        {
+            AppDriver.StartShellLoggedOut();
+            var qa = AppDriver.WaitShown<QaFragment>().View!;
+            MainThread.WaitIdle();
+            Assert.Contains(AppVersionUtil.AppVersionHistory, AppDriver.Texts(qa));
+            MainThread.RunAndWait(() => qa.FindViewById<Spinner>(R.Id.spinner_environment_selection)!.SetSelection(1));
+            AppDriver.WaitFor(() => settings.GetSetting(ConfigKeys.BaseServiceNameKey) == DebugPresetRemotes.StagingName
+                && settings.GetSetting(ConfigKeys.BaseUrlKey) == DebugPresetRemotes.StagingServerRoot);
+
+            // The environments are placeholders: logging in points the app back at the local server.
+            AppDriver.LogIn(s.BaseUrl);
+            AppDriver.PickClient("Northwind Retail");
+            var cases = AppDriver.OpenCases();
+            AppDriver.WaitFor(() => CasesJobTests.Tabs(cases).Length == 3);
+
+            LongPressToolbar();
+            PressItem("Error Preset");
+            PressItem("Fetch error");
+            var pager = cases.View!.FindViewById<AndroidX.ViewPager.Widget.ViewPager>(R.Id.cases_tab_host_content)!;
+            Refresh(pager);
+            var error = cases.View!.FindViewById(R.Id.cases_tab_host_error_view)!;
+            AppDriver.WaitFor(() => MainThread.RunAndWait(() => error.IsShown) && CasesJobTests.Tabs(cases).Length == 0
+                && ScreenText.Shows(error, Jalvenex.Shared.Strings.unrecoverable_error_title));
+
+            LongPressToolbar();
+            PressItem("Clear Errors");
+            // Fatal errors offer no retry: the tester opens the module again.
+            AppDriver.PressText("Comment Stream");
+            AppDriver.PressText("Cases");
+            cases = AppDriver.WaitShown<Feature.Cases.Droid.List.CasesFragment>();
+            AppDriver.WaitFor(() => CasesJobTests.Tabs(cases).Length == 3);
+            AppDriver.LogOut();
+        }
+        finally
+        {
+            ChaosMonkey.DebugPreset = ChaosMonkey.Preset.None;
+            settings.SetSetting(ConfigKeys.BaseServiceNameKey, serviceName);
+        }
+    }
+}
+#endif

@@ -15,7 +15,7 @@ using R = _Microsoft.Android.Resource.Designer.Resource;
 namespace Tests.Jobs;
 
 // Issue 26 (Prerelease builds only, `-c Prerelease`): the QA panel on the login screen picks an
-// environment; the error preset picked from the shell toolbar's long press fails the cases screen's
+// environment and autofill; the error preset picked from the shell toolbar's long press fails the cases screen's
 // next fetch, and clearing it brings the cases back.
 [Collection(nameof(Tests.Shared.SharedContainer))]
 public class QaJobTests
@@ -37,7 +37,7 @@ public class QaJobTests
         MainThread.RunAndWait(() => Launcher.Top!.FindViewById(R.Id.toolbar_shell_container)!.PerformLongClick());
 
     [Fact]
-    public async Task Qa_panel_sets_the_environment_and_the_fetch_error_preset_fails_the_cases_screen_until_cleared()
+    public async Task Qa_panel_sets_the_environment_and_autofill_and_the_fetch_error_preset_fails_the_cases_screen_until_cleared()
     {
         await using var s = await Server.StubServer.StartAsync(0);
         Tests.Start.AppProcess.Start();
@@ -52,6 +52,15 @@ public class QaJobTests
             MainThread.RunAndWait(() => qa.FindViewById<Spinner>(R.Id.spinner_environment_selection)!.SetSelection(1));
             AppDriver.WaitFor(() => settings.GetSetting(ConfigKeys.BaseServiceNameKey) == DebugPresetRemotes.StagingName
                 && settings.GetSetting(ConfigKeys.BaseUrlKey) == DebugPresetRemotes.StagingServerRoot);
+
+            // Autofill: the login screen no longer waits for a filled field; the choice is kept.
+            var next = AppDriver.Shown<Jalvenex.LegacyUI.Droid.Auth.LoginFragment>()!.View!.FindViewById<Button>(R.Id.login_action_button)!;
+            var autofill = qa.FindViewById<Switch>(R.Id.switch_default_autofillCredentials)!;
+            Assert.False(MainThread.RunAndWait(() => next.Enabled));
+            AppDriver.Press(autofill);
+            Assert.True(MainThread.RunAndWait(() => next.Enabled) && QaConfigurationPreferences.From(next.Context).ShouldAutofillCredentials());
+            AppDriver.Press(autofill);
+            Assert.False(MainThread.RunAndWait(() => next.Enabled));
 
             // The environments are placeholders: logging in points the app back at the local server.
             AppDriver.LogIn(s.BaseUrl);

@@ -84,6 +84,15 @@ public class QaJobTests
             AppDriver.PressText("Cases");
             cases = AppDriver.WaitShown<Feature.Cases.Droid.List.CasesFragment>();
             AppDriver.WaitFor(() => CasesJobTests.Tabs(cases).Length == 3);
+
+            // The debug menu's loading indicator screen: the indicator, then its error message; Back returns.
+            LongPressToolbar();
+            PressItem("Loading Indicator");
+            AppDriver.WaitFor(() => Launcher.Top is LoadingIndicatorWithErrorActivity);
+            AppDriver.Press(MainThread.RunAndWait(() => Launcher.Top!.FindViewById(R.Id.button_loadingIndicatorWithError_showIndicatorWithErrorMessage)!));
+            AppDriver.WaitFor(() => Launcher.Describe().Contains("Button: " + Jalvenex.Shared.Strings.BackToLoginButton));
+            Launcher.Back();
+            AppDriver.WaitShown<Feature.Cases.Droid.List.CasesFragment>();
             AppDriver.LogOut();
         }
         finally

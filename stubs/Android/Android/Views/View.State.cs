@@ -134,7 +134,7 @@ namespace Android.Views
         public static View Inflate(Context context, int resource, ViewGroup? root) =>
             LayoutInflater.From(context).Inflate(resource, root);
 
-        /// <summary>Reads the android: attributes every view has (id, visibility, enabled, tag).</summary>
+        /// <summary>Reads the android: attributes every view has (id, visibility, enabled, tag; a group's animateLayoutChanges).</summary>
         internal void ApplyAttributes(IAttributeSet? attrs)
         {
             LayoutAttributes = attrs as XmlAttributeSet;
@@ -147,6 +147,7 @@ namespace Android.Views
             if (a.Android("enabled") is { } enabled) Enabled = enabled == "true";
             if (a.Android("tag") is { } tag) Tag = new Java.Lang.String(a.Text(tag));
             if (a.Android("background") is { } bg && bg.StartsWith("@")) BackgroundResourceId = XmlAttributeSet.ResourceId(bg);
+            if (this is ViewGroup g && a.Android("animateLayoutChanges") == "true") g.LayoutTransition = new Android.Animation.LayoutTransition();
         }
 
         public sealed class LayoutChangeEventArgs : EventArgs

@@ -274,9 +274,11 @@ namespace AndroidX.Fragment.App
             base.OnPause();
         }
 
+        /// <summary>A stopped activity's fragments stop and keep their views (Android destroys them
+        /// only when the fragment is removed or the activity destroyed).</summary>
         protected override void OnStop()
         {
-            SupportFragmentManager.DispatchState(State.Created);
+            SupportFragmentManager.DispatchState(State.ViewCreated);
             base.OnStop();
         }
 

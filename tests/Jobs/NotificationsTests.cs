@@ -3,7 +3,6 @@ using Easy.MessageHub;
 using Firebase.Iid;
 using Jalvenex.LegacyUI.Droid.Shell;
 using Jalvenex.Shared.Cases.Notifications;
-using Jalvenex.Shared.Constants;
 using Jalvenex.Shared.DependencyInjection;
 using Jalvenex.Shared.Notifications.Firebase;
 using Jalvenex.Shared.Services;

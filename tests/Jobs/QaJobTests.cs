@@ -27,12 +27,6 @@ public class QaJobTests
         AppDriver.Press(item!);
     }
 
-    static void Refresh(AndroidX.ViewPager.Widget.ViewPager pager)
-    {
-        AppDriver.WaitFor(() => MainThread.RunAndWait(() => pager.PageAt(pager.CurrentItem)) != null);
-        MainThread.RunAndWait(() => ((RefreshableContent)pager.PageAt(pager.CurrentItem)!).RefreshContent());
-    }
-
     static void LongPressToolbar() =>
         MainThread.RunAndWait(() => Launcher.Top!.FindViewById(R.Id.toolbar_shell_container)!.PerformLongClick());
 
@@ -72,7 +66,8 @@ public class QaJobTests
             PressItem("Error Preset");
             PressItem("Fetch error");
             var pager = cases.View!.FindViewById<AndroidX.ViewPager.Widget.ViewPager>(R.Id.cases_tab_host_content)!;
-            Refresh(pager);
+            AppDriver.WaitFor(() => CasesJobTests.SectionList(cases) != null);
+            MainThread.RunAndWait(() => ((RefreshableContent)pager.PageAt(pager.CurrentItem)!).RefreshContent());
             var error = cases.View!.FindViewById(R.Id.cases_tab_host_error_view)!;
             AppDriver.WaitFor(() => MainThread.RunAndWait(() => error.IsShown) && CasesJobTests.Tabs(cases).Length == 0
                 && ScreenText.Shows(error, Jalvenex.Shared.Strings.unrecoverable_error_title));

@@ -3,7 +3,7 @@ using Realms;
 namespace Jalvenex.Shared.User
 {
     /// <summary>
-    /// Configuration of one workgroup (api/workgroups/{id}/appconfig), kept in Realm once loaded.
+    /// Configuration of one workgroup (api/group/{id}/app/config), kept in Realm once loaded.
     /// </summary>
     public class AppConfig : RealmObject
     {

@@ -118,17 +118,9 @@ namespace Jalvenex.Shared.User.Session
         /// <summary>
         /// Allowed unless switched off (stored as "False").
         /// </summary>
-        public bool AllowsAnalytics
-        {
-            get => configurator.GetSetting(SessionAllowsAnalyticsKey) != bool.FalseString;
-            set => configurator.SetSetting(SessionAllowsAnalyticsKey, value.ToString());
-        }
+        public bool AllowsAnalytics => configurator.GetSetting(SessionAllowsAnalyticsKey) != bool.FalseString;
 
-        public bool AllowsCrashlytics
-        {
-            get => configurator.GetSetting(SessionAllowsCrashlyticsKey) != bool.FalseString;
-            set => configurator.SetSetting(SessionAllowsCrashlyticsKey, value.ToString());
-        }
+        public bool AllowsCrashlytics => configurator.GetSetting(SessionAllowsCrashlyticsKey) != bool.FalseString;
 
         /// <summary>
         /// Set on a refresh-token expiry while polling; kept only in memory, a restart clears it.

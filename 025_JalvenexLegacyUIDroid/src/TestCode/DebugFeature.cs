@@ -285,14 +285,14 @@ namespace Jalvenex.LegacyUI.Droid.TestCode
             
             dialog.SetItems(titles, (senderParam, args) =>
             {
-                // Picking Localized turns off the localization, no-internet and mock-data debug
+                // Picking RealData turns off the localization, no-internet and mock-data debug
                 // features; other choices are not acted on here.
                 Dependency.ContainerType itemProperties = Enum.Parse<Dependency.ContainerType>(titles[args.Which]);
                 if(itemProperties == Dependency.ContainerType.RealData)
                 {
                     DebugConfigurationAdapter.TurnOffDebugFeature(DebugConfigurationAdapter.FeatureType.LocalizationDebug);
                     DebugConfigurationAdapter.TurnOffDebugFeature(DebugConfigurationAdapter.FeatureType.NoInternet);
-                    foreach (var mock in new[] { DebugConfigurationAdapter.FeatureType.MockDynamic, DebugConfigurationAdapter.FeatureType.MockStatic, DebugConfigurationAdapter.FeatureType.MockStress }) DebugConfigurationAdapter.TurnOffDebugFeature(mock);
+                    DebugConfigurationAdapter.TurnOffDebugFeature(DebugConfigurationAdapter.FeatureType.MockDataDebug);
                 }
             });
             dialog.SetNegativeButton("Cancel", (senderParam, e) => { });

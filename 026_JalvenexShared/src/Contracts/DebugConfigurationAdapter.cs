@@ -26,6 +26,7 @@ namespace Jalvenex.Shared.Contracts
             MockStress,
             AutomaticReloadWhenSessionIsExpired,
             LocalizationDebug,
+            MockDataDebug,
         };
 
         public enum ExperimentalFeatureType

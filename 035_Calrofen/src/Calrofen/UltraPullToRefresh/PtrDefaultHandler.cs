@@ -8,11 +8,11 @@ using Java.Interop;
 namespace Calrofen.UltraPullToRefresh {
 
 	/// <summary>
-	/// The library's default PtrHandler: a refresh may start when the content cannot scroll up any
-	/// further. The check is plain view logic, so it runs here without a Java call.
+	/// The library's default PtrHandler check: content that cannot scroll up any further may be
+	/// pulled down. The check is plain view logic, so it runs here without a Java call.
 	/// </summary>
 	[global::Android.Runtime.Register ("in/dormetra/cube/views/ptr/PtrDefaultHandler", DoNotGenerateAcw=true)]
-	public abstract class PtrDefaultHandler : global::Java.Lang.Object, global::Calrofen.UltraPullToRefresh.IPtrHandler {
+	public abstract class PtrDefaultHandler : global::Java.Lang.Object {
 
 		internal static readonly JniPeerMembers _members = new XAPeerMembers ("in/dormetra/cube/views/ptr/PtrDefaultHandler", typeof (PtrDefaultHandler));
 
@@ -30,30 +30,13 @@ namespace Calrofen.UltraPullToRefresh {
 
 		protected PtrDefaultHandler (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-		protected PtrDefaultHandler () {}
-
-		[Register ("canChildScrollUp", "(Landroid/view/View;)Z", "")]
-		public static bool CanChildScrollUp (View view)
-		{
-			return view.CanScrollVertically (-1);
-		}
-
 		/// <summary>
 		/// Default implementation for checking if the content can be pulled down.
 		/// </summary>
 		[Register ("checkContentCanBePulledDown", "(Lin/dormetra/cube/views/ptr/PtrFrameLayout;Landroid/view/View;Landroid/view/View;)Z", "")]
 		public static bool CheckContentCanBePulledDown (PtrFrameLayout frame, View content, View header)
 		{
-			return !CanChildScrollUp (content);
+			return !content.CanScrollVertically (-1);
 		}
-
-		[Register ("checkCanDoRefresh", "(Lin/dormetra/cube/views/ptr/PtrFrameLayout;Landroid/view/View;Landroid/view/View;)Z", "")]
-		public virtual bool CheckCanDoRefresh (PtrFrameLayout frame, View content, View header)
-		{
-			return CheckContentCanBePulledDown (frame, content, header);
-		}
-
-		[Register ("onRefreshBegin", "(Lin/dormetra/cube/views/ptr/PtrFrameLayout;)V", "")]
-		public abstract void OnRefreshBegin (PtrFrameLayout frame);
 	}
 }

@@ -10,7 +10,7 @@ namespace Calrofen.UltraPullToRefresh {
 	/// A hook run when the refresh completes; the frame waits until the hook resumes it.
 	/// </summary>
 	[global::Android.Runtime.Register ("in/dormetra/cube/views/ptr/PtrUIHandlerHook", DoNotGenerateAcw=true)]
-	public abstract class PtrUIHandlerHook : global::Java.Lang.Object, global::Java.Lang.IRunnable {
+	public abstract class PtrUIHandlerHook : global::Java.Lang.Object {
 
 		internal static readonly JniPeerMembers _members = new XAPeerMembers ("in/dormetra/cube/views/ptr/PtrUIHandlerHook", typeof (PtrUIHandlerHook));
 
@@ -27,8 +27,5 @@ namespace Calrofen.UltraPullToRefresh {
 		}
 
 		protected PtrUIHandlerHook (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-
-		[Register ("run", "()V", "")]
-		public abstract void Run ();
 	}
 }

@@ -42,9 +42,6 @@ namespace Feature.Cases.Droid.Details.Editors
                 return;
 
             var (title, body, hideTitle) = (Tuple<string, string, bool>) property.Data;
-            // Only custom properties may be saved empty. Built-in fields such as Description may
-            // not.
-            var allowEmpty = property.Info.UpdateAspect == CaseUpdateType.SetPropertyChoice;
             var fragment = CasesResourcesIntegrator.Instance.BuildTextEditFragment(title, body, false, true, (newTitle, newBody) =>
             {
                 // hideTitle comes from when editing began, so the display rule in

@@ -26,9 +26,7 @@ namespace Android.Animation
         public ITimeInterpolator? Interpolator { get; private set; }
         public bool IsRunning { get; private set; }
 
-        public event EventHandler? AnimationStart;
         public event EventHandler? AnimationEnd;
-        public event EventHandler? AnimationCancel;
 
         public virtual Animator SetDuration(long duration) { Duration = duration; return this; }
         public void SetInterpolator(ITimeInterpolator? value) => Interpolator = value;
@@ -38,7 +36,6 @@ namespace Android.Animation
         {
             var me = ++run;
             IsRunning = true;
-            AnimationStart?.Invoke(this, EventArgs.Empty);
             OnFraction(0f);
             MainThread.PostDelayed(() => {
                 if (me != run) return;
@@ -54,7 +51,6 @@ namespace Android.Animation
             if (!IsRunning) return;
             run++;
             IsRunning = false;
-            AnimationCancel?.Invoke(this, EventArgs.Empty);
             AnimationEnd?.Invoke(this, EventArgs.Empty);
         }
 

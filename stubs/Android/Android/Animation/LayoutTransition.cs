@@ -17,7 +17,6 @@ namespace Android.Animation
         };
 
         public void EnableTransitionType(LayoutTransitionType transitionType) => enabled.Add(transitionType);
-        public void DisableTransitionType(LayoutTransitionType transitionType) => enabled.Remove(transitionType);
         public bool IsTransitionTypeEnabled(LayoutTransitionType transitionType) => enabled.Contains(transitionType);
 
         public event EventHandler<EndTransitionEventArgs>? EndTransition;

@@ -17,6 +17,5 @@ namespace Android.Content
 
         public Intent PutExtra(string name, string? value) { extras[name] = value; return this; }
         public string? GetStringExtra(string name) => extras.TryGetValue(name, out var v) ? v as string : null;
-        public bool HasExtra(string name) => extras.ContainsKey(name);
     }
 }

@@ -16,7 +16,6 @@ namespace Android.Content
         bool Contains(string? key);
         ISharedPreferencesEditor? Edit();
         bool GetBoolean(string? key, bool defValue);
-        float GetFloat(string? key, float defValue);
         int GetInt(string? key, int defValue);
         long GetLong(string? key, long defValue);
         string? GetString(string? key, string? defValue);
@@ -38,7 +37,6 @@ namespace Android.Content
         ISharedPreferencesEditor? Clear();
         bool Commit();
         ISharedPreferencesEditor? PutBoolean(string? key, bool value);
-        ISharedPreferencesEditor? PutFloat(string? key, float value);
         ISharedPreferencesEditor? PutInt(string? key, int value);
         ISharedPreferencesEditor? PutLong(string? key, long value);
         ISharedPreferencesEditor? PutString(string? key, string? value);
@@ -86,7 +84,6 @@ namespace Android.Content
         public bool Contains(string? key) { lock (values) return key != null && values.ContainsKey(key); }
         public ISharedPreferencesEditor Edit() => new Editor(this);
         public bool GetBoolean(string? key, bool defValue) => Get(key, defValue);
-        public float GetFloat(string? key, float defValue) => Get(key, defValue);
         public int GetInt(string? key, int defValue) => Get(key, defValue);
         public long GetLong(string? key, long defValue) => Get(key, defValue);
         public string? GetString(string? key, string? defValue) => Get(key, defValue);
@@ -133,7 +130,6 @@ namespace Android.Content
 
             public ISharedPreferencesEditor Clear() { clear = true; return this; }
             public ISharedPreferencesEditor PutBoolean(string? key, bool value) => Put(key, value);
-            public ISharedPreferencesEditor PutFloat(string? key, float value) => Put(key, value);
             public ISharedPreferencesEditor PutInt(string? key, int value) => Put(key, value);
             public ISharedPreferencesEditor PutLong(string? key, long value) => Put(key, value);
             public ISharedPreferencesEditor PutString(string? key, string? value) => Put(key, value);

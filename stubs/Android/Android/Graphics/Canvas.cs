@@ -1,7 +1,7 @@
 // Stand-in for Mono.Android's Android.Graphics.Canvas and Paint, and the drawing members of
-// Drawable (Bounds, IntrinsicHeight, Draw): a canvas records the drawables drawn on it with their
-// bounds; a paint measures text with a fixed advance per character and a line height from its
-// text size (no font metrics here).
+// Drawable (Bounds, IntrinsicHeight, Draw): nothing is drawn (the host makes no canvas); a paint
+// measures text with a fixed advance per character and a line height from its text size (no font
+// metrics here).
 using Android.Runtime;
 
 namespace Android.Graphics
@@ -9,13 +9,6 @@ namespace Android.Graphics
     [Register("android/graphics/Canvas", DoNotGenerateAcw = true)]
     public class Canvas : Java.Lang.Object
     {
-        readonly List<(Drawables.Drawable drawable, Rect bounds)> drawn = new();
-
-        /// <summary>What was drawn, in order, with the bounds each had.</summary>
-        public IReadOnlyList<(Drawables.Drawable drawable, Rect bounds)> Drawn => drawn;
-
-        internal void Record(Drawables.Drawable d) =>
-            drawn.Add((d, new Rect(d.Bounds.Left, d.Bounds.Top, d.Bounds.Right, d.Bounds.Bottom)));
     }
 
     [Register("android/graphics/Paint", DoNotGenerateAcw = true)]
@@ -38,6 +31,6 @@ namespace Android.Graphics.Drawables
         /// <summary>Shapes and images have no size of their own here.</summary>
         public virtual int IntrinsicHeight => -1;
 
-        public virtual void Draw(Canvas canvas) => canvas.Record(this);
+        public virtual void Draw(Canvas canvas) { }
     }
 }

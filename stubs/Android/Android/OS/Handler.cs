@@ -18,8 +18,5 @@ namespace Android.OS
             Looper.Enqueue(action, Looper.UptimeMillis + Math.Max(0, delayMillis));
             return true;
         }
-
-        public bool Post(Java.Lang.IRunnable runnable) => Post(runnable.Run);
-        public bool PostDelayed(Java.Lang.IRunnable runnable, long delayMillis) => PostDelayed(runnable.Run, delayMillis);
     }
 }

@@ -46,9 +46,6 @@ namespace Android.OS
             }
         }
 
-        /// <summary>The looper of the calling thread (null off the main thread).</summary>
-        public static Looper? MyLooper() => current;
-
         public bool IsCurrentThread => ReferenceEquals(current, this);
 
         internal Thread Thread => thread!;

@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's Android.Text.SpannableStringBuilder and Android.Text.Style.UnderlineSpan:
-// text built by appending pieces, each piece's spans kept at their place in the whole.
+// text built by appending pieces.
 using Android.Runtime;
 
 namespace Android.Text
@@ -8,7 +8,6 @@ namespace Android.Text
     public class SpannableStringBuilder : Java.Lang.Object, Java.Lang.ICharSequence
     {
         readonly System.Text.StringBuilder text = new();
-        readonly List<(Java.Lang.Object span, int start, int end)> spans = new();
 
         public char CharAt(int index) => text[index];
         public int Length() => text.Length;
@@ -16,17 +15,9 @@ namespace Android.Text
 
         public SpannableStringBuilder Append(Java.Lang.ICharSequence? piece)
         {
-            if (piece == null) return this;
-            var offset = text.Length;
-            text.Append(piece.ToString());
-            if (piece is SpannableString s)
-                foreach (var (span, start, end) in s.Spans) spans.Add((span, start + offset, end + offset));
+            text.Append(piece?.ToString());
             return this;
         }
-
-        /// <summary>The spans of a type that overlap start..end.</summary>
-        public T[] GetSpans<T>(int start, int end) where T : Java.Lang.Object =>
-            spans.Where(s => s.span is T && s.start <= end && s.end >= start).Select(s => (T)s.span).ToArray();
     }
 }
 

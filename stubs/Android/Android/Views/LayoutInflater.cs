@@ -134,7 +134,6 @@ namespace Android.Views
     public class InflateException : Java.Lang.Exception
     {
         public InflateException(string message) : base(message) { }
-        public InflateException(string message, System.Exception inner) : base(message + ": " + inner.Message) { InnerCause = inner; }
-        public System.Exception? InnerCause { get; }
+        public InflateException(string message, System.Exception inner) : base(message + ": " + inner.Message) { }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's View look and layout members the legacy UI calls: background colour,
-// padding, minimum height, bring-to-front (moves the view last among its siblings, i.e. on top),
+// padding (none), minimum height, bring-to-front (moves the view last among its siblings, i.e. on top),
 // the view's resources, ViewGroup.IsInLayout (true during a group's layout pass), LinearLayout
 // and RelativeLayout gravity, the margins of MarginLayoutParams, RelativeLayout's styled constructor, and
 // TextView's compound drawables and settable styled text.
@@ -13,18 +13,12 @@ namespace Android.Views
     public partial class View
     {
         public Color? BackgroundColor { get; private set; }
-        public int PaddingLeft { get; private set; }
-        public int PaddingTop { get; private set; }
-        public int PaddingRight { get; private set; }
-        public int PaddingBottom { get; private set; }
+        /// <summary>No padding here (nothing sets it).</summary>
+        public int PaddingLeft { get; }
+        public int PaddingRight { get; }
         public int MinimumHeight { get; private set; }
 
         public virtual void SetBackgroundColor(Color color) => BackgroundColor = color;
-
-        public virtual void SetPadding(int left, int top, int right, int bottom)
-        {
-            PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom;
-        }
 
         public void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
 
@@ -44,9 +38,6 @@ namespace Android.Views
 
         public partial class MarginLayoutParams
         {
-            public int LeftMargin { get; set; }
-            public int TopMargin { get; set; }
-            public int RightMargin { get; set; }
             public int BottomMargin { get; set; }
         }
     }

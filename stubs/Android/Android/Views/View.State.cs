@@ -124,8 +124,6 @@ namespace Android.Views
 
         public T? FindViewById<T>(int id) where T : View => FindViewById(id) as T;
 
-        public View? FindViewWithTag(Java.Lang.Object tag) => FindViewTraversal(v => Equals(v.Tag, tag));
-
         internal virtual View? FindViewTraversal(int id) => Id == id ? this : null;
 
         internal virtual View? FindViewTraversal(Func<View, bool> match) => match(this) ? this : null;
@@ -194,8 +192,6 @@ namespace Android.Views
         {
             foreach (var child in children.ToList()) RemoveView(child);
         }
-
-        public int IndexOfChild(View? child) => child == null ? -1 : children.IndexOf(child);
 
         internal override View? FindViewTraversal(int id)
         {

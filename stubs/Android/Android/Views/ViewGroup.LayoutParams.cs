@@ -11,7 +11,6 @@ namespace Android.Views
         public partial class MarginLayoutParams
         {
             public int MarginStart { get; set; }
-            public int MarginEnd { get; set; }
         }
     }
 }

@@ -9,7 +9,6 @@ namespace Android.Views
     {
         readonly View view;
         readonly List<Action<View>> targets = new();
-        Action? endAction;
 
         internal ViewPropertyAnimator(View view) { this.view = view; }
 
@@ -17,13 +16,11 @@ namespace Android.Views
         public ViewPropertyAnimator TranslationX(float value) { targets.Add(v => v.TranslationX = value); return this; }
         public ViewPropertyAnimator Alpha(float value) { targets.Add(v => v.Alpha = value); return this; }
         public ViewPropertyAnimator SetDuration(long duration) => this;
-        public ViewPropertyAnimator WithEndAction(Action action) { endAction = action; return this; }
 
         public void Start()
         {
             foreach (var t in targets) t(view);
             targets.Clear();
-            endAction?.Invoke();
         }
     }
 }

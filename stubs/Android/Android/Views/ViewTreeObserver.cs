@@ -9,8 +9,6 @@ namespace Android.Views
     {
         public event EventHandler? GlobalLayout;
 
-        public bool IsAlive => true;
-
         public void DispatchOnGlobalLayout() => GlobalLayout?.Invoke(this, EventArgs.Empty);
     }
 }

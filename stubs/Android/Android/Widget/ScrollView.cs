@@ -1,6 +1,5 @@
 // Stand-in for Mono.Android's Android.Widget.ScrollView and ProgressBar: a frame that scrolls its
-// one child (its range is the child's height beyond its own), and a progress view that keeps its
-// progress and indeterminate flag.
+// one child (its range is the child's height beyond its own), and a plain progress view.
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
@@ -20,13 +19,6 @@ namespace Android.Widget
         /// <summary>Scrolls within the child's range, as a scroll view clamps.</summary>
         public override void ScrollTo(int x, int y) =>
             base.ScrollTo(x, Math.Clamp(y, 0, Math.Max(0, ComputeVerticalScrollRange() - Height)));
-
-        public void SmoothScrollTo(int x, int y) => ScrollTo(x, y);
-        public bool FullScroll(Android.Views.FocusSearchDirection direction)
-        {
-            ScrollTo(0, direction == Android.Views.FocusSearchDirection.Up ? 0 : int.MaxValue);
-            return true;
-        }
     }
 
     [Register("android/widget/ProgressBar", DoNotGenerateAcw = true)]
@@ -36,14 +28,5 @@ namespace Android.Widget
         public ProgressBar(Context? context, IAttributeSet? attrs) : base(context, attrs) { }
         public ProgressBar(Context? context, IAttributeSet? attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected ProgressBar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public bool Indeterminate { get; set; } = true;
-        public int Progress { get; set; }
-        public int Max { get; set; } = 100;
     }
-}
-
-namespace Android.Views
-{
-    public enum FocusSearchDirection { Backward = 1, Forward = 2, Left = 17, Up = 33, Right = 66, Down = 130 }
 }

@@ -1,6 +1,6 @@
 // Stand-in for Mono.Android's Android.Widget.TextView (continued) and ImageButton, and
 // Android.Text.SpannableString, SpanTypes and Android.Text.Style.ForegroundColorSpan: a text
-// view's typeface and line limit; text keeping the spans set on its ranges.
+// view's typeface and line limit; text whose spans must lie within it (nothing reads them back).
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
@@ -33,7 +33,6 @@ namespace Android.Text
     public class SpannableString : Java.Lang.Object, Java.Lang.ICharSequence
     {
         readonly string text;
-        readonly List<(Java.Lang.Object span, int start, int end)> spans = new();
 
         public SpannableString(string text) { this.text = text ?? string.Empty; }
 
@@ -45,14 +44,7 @@ namespace Android.Text
         {
             if (start < 0 || end > text.Length || start > end)
                 throw new IndexOutOfRangeException($"setSpan ({start} ... {end}) ends beyond length {text.Length}");
-            if (what != null) spans.Add((what, start, end));
         }
-
-        /// <summary>The spans of a type that overlap start..end.</summary>
-        public T[] GetSpans<T>(int start, int end) where T : Java.Lang.Object =>
-            spans.Where(s => s.span is T && s.start <= end && s.end >= start).Select(s => (T)s.span).ToArray();
-
-        internal IEnumerable<(Java.Lang.Object span, int start, int end)> Spans => spans;
     }
 }
 

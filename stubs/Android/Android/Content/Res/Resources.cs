@@ -38,22 +38,9 @@ namespace Android.Content.Res
     [Register("android/content/res/ColorStateList", DoNotGenerateAcw = true)]
     public class ColorStateList : Java.Lang.Object
     {
-        readonly int[][] states;
-        readonly int[] colors;
-
         /// <summary>Each state set (e.g. { android.R.attr.state_selected }) paired with its colour;
-        /// an empty set matches any state.</summary>
-        public ColorStateList(int[][] states, int[] colors) { this.states = states; this.colors = colors; }
-
-        public int DefaultColor => colors.Length > 0 ? colors[^1] : 0;
-
-        public int GetColorForState(int[]? stateSet, int defaultColor)
-        {
-            for (int i = 0; i < states.Length; i++)
-                if (states[i].All(s => s < 0 ? !(stateSet ?? Array.Empty<int>()).Contains(-s) : (stateSet ?? Array.Empty<int>()).Contains(s)))
-                    return colors[i];
-            return defaultColor;
-        }
+        /// nothing here asks a list for a state's colour, so the pairs are not kept.</summary>
+        public ColorStateList(int[][] states, int[] colors) { }
 
         public static ColorStateList ValueOf(Android.Graphics.Color color) => new(new[] { Array.Empty<int>() }, new[] { color.ToArgb() });
     }

@@ -61,8 +61,6 @@ namespace Android.Content.Res
             if (!float.TryParse(number, NumberStyles.Float, CultureInfo.InvariantCulture, out var v)) return defValue;
             return raw.EndsWith("dp") || raw.EndsWith("dip") || raw.EndsWith("sp") ? v * Resources.App.DisplayMetrics.Density : v;
         }
-
-        public void Recycle() { }
     }
 }
 

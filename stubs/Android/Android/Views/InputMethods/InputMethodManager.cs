@@ -11,9 +11,6 @@ namespace Android.Views.InputMethods
         internal static readonly InputMethodManager Instance = new();
         readonly HashSet<IBinder> shownFor = new();
 
-        /// <summary>Whether the keyboard is shown (for a window, or for any).</summary>
-        public bool IsKeyboardShown(IBinder? windowToken = null) { lock (shownFor) return windowToken == null ? shownFor.Count > 0 : shownFor.Contains(windowToken); }
-
         public bool ShowSoftInput(Android.Views.View view, int flags) { lock (shownFor) return shownFor.Add(view.WindowToken); }
 
         public bool HideSoftInputFromWindow(IBinder? windowToken, int flags) { lock (shownFor) return windowToken != null && shownFor.Remove(windowToken); }

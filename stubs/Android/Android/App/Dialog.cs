@@ -1,10 +1,11 @@
 // Stand-in for AndroidX.AppCompat's AlertDialog and its Builder, with Mono.Android's
 // DialogClickEventArgs and DialogButtonType: a dialog records its title, message and buttons;
-// Show() puts it on the host's list of shown dialogs (AlertDialog.Showing), and pressing a
+// Show() puts it on the host's list of shown dialogs (a Dialog, so AlertDialog.Showing lists the
+// alert dialogs of Dialog.Showing), and pressing a
 // button (GetButton(...).PerformClick()) runs the button's handler and dismisses the dialog. A
 // dialog also keeps its custom view (SetView), its list items (SetItems: one button per item,
 // pressing one hands its index to the handler and dismisses) and whether Back may cancel it;
-// Hide takes it off the screen without dismissing it. Android.App.AlertDialog's Builder (the
+// Hide takes it off the screen as Dismiss does. Android.App.AlertDialog's Builder (the
 // framework dialog) makes the same dialogs.
 using Android.Content;
 using Android.Runtime;
@@ -24,46 +25,27 @@ namespace Android.Content
 namespace AndroidX.AppCompat.App
 {
     [Register("androidx/appcompat/app/AlertDialog", DoNotGenerateAcw = true)]
-    public class AlertDialog : Java.Lang.Object
+    public class AlertDialog : Android.App.Dialog
     {
-        static readonly List<AlertDialog> showing = new();
         readonly Dictionary<int, Button> buttons = new();
 
-        AlertDialog(Context context) { Context = context; }
+        AlertDialog(Context context) : base(context) { }
 
-        /// <summary>The dialogs shown and not yet dismissed, oldest first (the host's view of the screen).</summary>
-        public static IReadOnlyList<AlertDialog> Showing { get { lock (showing) return showing.ToList(); } }
+        /// <summary>The alert dialogs shown and not yet dismissed, oldest first (the host's view of the screen).</summary>
+        public static new IReadOnlyList<AlertDialog> Showing => Android.App.Dialog.Showing.OfType<AlertDialog>().ToList();
 
-        public Context Context { get; }
         public string? Title { get; private set; }
         public string? Message { get; private set; }
-        public bool IsShowing { get; private set; }
         public Android.Views.View? View { get; private set; }
         public bool Cancelable { get; private set; } = true;
 
         /// <summary>The list items' buttons (SetItems), in order.</summary>
         public IReadOnlyList<Button> Items { get; private set; } = Array.Empty<Button>();
 
-        /// <summary>The button of a DialogButtonType (Positive -1, Negative -2, Neutral -3), or null.</summary>
+        /// <summary>The button of a DialogButtonType (Positive -1, Negative -2), or null.</summary>
         public Button? GetButton(int whichButton) => buttons.GetValueOrDefault(whichButton);
 
-        public void Show()
-        {
-            IsShowing = true;
-            lock (showing) showing.Add(this);
-        }
-
-        public void Dismiss()
-        {
-            IsShowing = false;
-            lock (showing) showing.Remove(this);
-        }
-
-        public void Hide()
-        {
-            IsShowing = false;
-            lock (showing) showing.Remove(this);
-        }
+        public void Hide() => Dismiss();
 
         [Register("androidx/appcompat/app/AlertDialog$Builder", DoNotGenerateAcw = true)]
         public class Builder : Java.Lang.Object
@@ -86,7 +68,6 @@ namespace AndroidX.AppCompat.App
 
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs>? handler) => Button(Android.Content.DialogButtonType.Positive, text, handler);
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs>? handler) => Button(Android.Content.DialogButtonType.Negative, text, handler);
-            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs>? handler) => Button(Android.Content.DialogButtonType.Neutral, text, handler);
 
             Builder Button(Android.Content.DialogButtonType which, string text, EventHandler<DialogClickEventArgs>? handler)
             {

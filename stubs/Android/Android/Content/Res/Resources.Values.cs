@@ -1,6 +1,6 @@
 // Stand-in for Mono.Android's Android.Content.Res.Resources (continued) and Context.GetColor:
 // colours and dimensions read from values/*.xml (a dimension in dp, sp or px counts one pixel per
-// unit: the stand-in's screen has density 1).
+// unit; only TypedValue.ApplyDimension scales by the display metrics' density).
 using System.Globalization;
 
 namespace Android.Content.Res

@@ -1,39 +1,25 @@
 // Stand-in for Mono.Android's Android.Runtime.JNIEnv and JValue: strings, arrays and objects get
 // handles from the stand-in's handle table; method calls by method id go to the Java-side
 // stand-ins (Java.Interop.JavaSide).
-using System.Runtime.InteropServices;
 using Java.Interop;
 
 namespace Android.Runtime
 {
-    [StructLayout(LayoutKind.Explicit)]
+    /// <summary>A JNI argument: Java.Interop's JniArgumentValue union, which the calls below read it as.</summary>
     public struct JValue
     {
-        [FieldOffset(0)] internal bool z;
-        [FieldOffset(0)] internal sbyte b;
-        [FieldOffset(0)] internal char c;
-        [FieldOffset(0)] internal short s;
-        [FieldOffset(0)] internal int i;
-        [FieldOffset(0)] internal long j;
-        [FieldOffset(0)] internal float f;
-        [FieldOffset(0)] internal double d;
-        [FieldOffset(0)] internal IntPtr l;
+        readonly JniArgumentValue value;
 
-        public JValue(bool value) { this = default; z = value; }
-        public JValue(sbyte value) { this = default; b = value; }
-        public JValue(char value) { this = default; c = value; }
-        public JValue(short value) { this = default; s = value; }
-        public JValue(int value) { this = default; i = value; }
-        public JValue(long value) { this = default; j = value; }
-        public JValue(float value) { this = default; f = value; }
-        public JValue(double value) { this = default; d = value; }
-        public JValue(IntPtr value) { this = default; l = value; }
-        public JValue(IJavaObject? value) { this = default; l = value == null ? IntPtr.Zero : value.Handle; }
+        public JValue(bool value) { this.value = new JniArgumentValue(value); }
+        public JValue(int value) { this.value = new JniArgumentValue(value); }
+        public JValue(long value) { this.value = new JniArgumentValue(value); }
+        public JValue(IntPtr value) { this.value = new JniArgumentValue(value); }
+        public JValue(IJavaObject? value) { this.value = new JniArgumentValue(value == null ? IntPtr.Zero : value.Handle); }
     }
 
     public static class JNIEnv
     {
-        sealed record MethodId(string ClassName, string Name, string Signature);
+        sealed record MethodId(string ClassName, string Member);
 
         static readonly object gate = new();
         static readonly Dictionary<IntPtr, MethodId> methods = new();
@@ -54,19 +40,12 @@ namespace Android.Runtime
 
         public static IntPtr ToLocalJniHandle(IJavaObject? value) => value == null ? IntPtr.Zero : JniHandles.ToHandle(value);
 
-        public static IntPtr FindClass(string className) => JniHandles.Class(className);
+        static string ClassNameAt(IntPtr handle)
+            => (JniHandles.GetJavaSide(handle) is { } o ? JniHandles.ClassNameOf(o) : null) ?? "java/lang/Object";
 
-        public static IntPtr GetObjectClass(IntPtr handle)
-        {
-            var o = JniHandles.GetJavaSide(handle);
-            return JniHandles.Class((o == null ? null : JniHandles.ClassNameOf(o)) ?? "java/lang/Object");
-        }
+        public static IntPtr GetObjectClass(IntPtr handle) => JniHandles.Class(ClassNameAt(handle));
 
-        public static string GetClassNameFromInstance(IntPtr handle)
-        {
-            var o = JniHandles.GetJavaSide(handle);
-            return ((o == null ? null : JniHandles.ClassNameOf(o)) ?? "java/lang/Object").Replace('/', '.');
-        }
+        public static string GetClassNameFromInstance(IntPtr handle) => ClassNameAt(handle).Replace('/', '.');
 
         public static bool IsInstanceOf(IntPtr handle, IntPtr klass)
         {
@@ -83,7 +62,7 @@ namespace Android.Runtime
         public static IntPtr GetMethodID(IntPtr klass, string name, string signature)
         {
             var className = (JniHandles.GetJavaSide(klass) as JavaClass)?.Name ?? "java/lang/Object";
-            var id = new MethodId(className, name, signature);
+            var id = new MethodId(className, name + "." + signature);
             lock (gate) {
                 if (methodIds.TryGetValue(id, out var h)) return h;
                 h = (IntPtr)(methods.Count + 1);
@@ -97,16 +76,8 @@ namespace Android.Runtime
         {
             MethodId m;
             lock (gate) m = methods[methodId];
-            var types = JavaSide.ParameterTypes(m.Signature);
-            var values = new object?[types.Count];
-            for (int k = 0; k < types.Count; k++) {
-                var a = args[k];
-                values[k] = types[k] switch {
-                    'Z' => a.z, 'B' => a.b, 'C' => a.c, 'S' => a.s, 'I' => a.i, 'J' => a.j, 'F' => a.f, 'D' => a.d,
-                    _ => JniHandles.GetJavaSide(a.l),
-                };
-            }
-            return JavaSide.Invoke(JavaCallKind.Instance, m.ClassName, m.Name, m.Signature, JniHandles.GetJavaSide(handle), values);
+            var values = (JniArgumentValue*)args;
+            return JavaSide.Invoke(JavaCallKind.Instance, m.ClassName, m.Member, JniHandles.GetJavaSide(handle), (i, c) => JavaSide.Decode(values, i, c));
         }
 
         public static unsafe void CallVoidMethod(IntPtr handle, IntPtr methodId) => Call(handle, methodId, null);
@@ -114,9 +85,7 @@ namespace Android.Runtime
         public static unsafe bool CallBooleanMethod(IntPtr handle, IntPtr methodId) => JavaSide.Convert<bool>(Call(handle, methodId, null));
         public static unsafe bool CallBooleanMethod(IntPtr handle, IntPtr methodId, JValue* args) => JavaSide.Convert<bool>(Call(handle, methodId, args));
         public static unsafe int CallIntMethod(IntPtr handle, IntPtr methodId) => JavaSide.Convert<int>(Call(handle, methodId, null));
-        public static unsafe int CallIntMethod(IntPtr handle, IntPtr methodId, JValue* args) => JavaSide.Convert<int>(Call(handle, methodId, args));
         public static unsafe long CallLongMethod(IntPtr handle, IntPtr methodId) => JavaSide.Convert<long>(Call(handle, methodId, null));
-        public static unsafe long CallLongMethod(IntPtr handle, IntPtr methodId, JValue* args) => JavaSide.Convert<long>(Call(handle, methodId, args));
         public static unsafe IntPtr CallObjectMethod(IntPtr handle, IntPtr methodId) => JniHandles.ToHandle(Call(handle, methodId, null));
         public static unsafe IntPtr CallObjectMethod(IntPtr handle, IntPtr methodId, JValue* args) => JniHandles.ToHandle(Call(handle, methodId, args));
 

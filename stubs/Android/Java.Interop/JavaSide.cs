@@ -47,12 +47,6 @@ namespace Java.Interop
 
         public static bool IsRegistered(string jniClassName) => handlers.ContainsKey(jniClassName);
 
-        /// <summary>The object a JNI handle stands for (string, peer, array, map ...), or null.</summary>
-        public static object? ToObject(IntPtr handle) => JniHandles.GetJavaSide(handle);
-
-        /// <summary>A handle for an object (a new local one for strings and copies).</summary>
-        public static IntPtr ToHandle(object? value) => JniHandles.ToHandle(value);
-
         internal static object? Invoke(JavaCallKind kind, string className, string name, string signature, object? target, object?[] args)
         {
             if (!handlers.TryGetValue(className, out var handler)) {

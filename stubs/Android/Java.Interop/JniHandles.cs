@@ -70,11 +70,6 @@ namespace Java.Interop
             }
         }
 
-        public static void Unbind(IntPtr handle)
-        {
-            lock (gate) table.Remove(handle);
-        }
-
         public static IntPtr NewLocal(object? value) => value == null ? IntPtr.Zero : Add(value, true);
 
         public static void DeleteLocal(IntPtr handle)

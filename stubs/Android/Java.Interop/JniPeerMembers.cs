@@ -57,7 +57,6 @@ namespace Java.Interop
         public unsafe bool InvokeAbstractBooleanMethod(string id, IJavaPeerable self, JniArgumentValue* p) => JavaSide.Convert<bool>(Call(id, self, p));
 
         public unsafe int InvokeVirtualInt32Method(string id, IJavaPeerable self, JniArgumentValue* p) => JavaSide.Convert<int>(Call(id, self, p));
-        public unsafe int InvokeNonvirtualInt32Method(string id, IJavaPeerable self, JniArgumentValue* p) => JavaSide.Convert<int>(Call(id, self, p));
         public unsafe int InvokeAbstractInt32Method(string id, IJavaPeerable self, JniArgumentValue* p) => JavaSide.Convert<int>(Call(id, self, p));
 
         public unsafe long InvokeVirtualInt64Method(string id, IJavaPeerable self, JniArgumentValue* p) => JavaSide.Convert<long>(Call(id, self, p));
@@ -66,7 +65,6 @@ namespace Java.Interop
 
         public unsafe float InvokeVirtualSingleMethod(string id, IJavaPeerable self, JniArgumentValue* p) => JavaSide.Convert<float>(Call(id, self, p));
         public unsafe float InvokeNonvirtualSingleMethod(string id, IJavaPeerable self, JniArgumentValue* p) => JavaSide.Convert<float>(Call(id, self, p));
-        public unsafe float InvokeAbstractSingleMethod(string id, IJavaPeerable self, JniArgumentValue* p) => JavaSide.Convert<float>(Call(id, self, p));
 
         public unsafe JniObjectReference InvokeVirtualObjectMethod(string id, IJavaPeerable self, JniArgumentValue* p) => JniPeerMembers.Ref(Call(id, self, p));
         public unsafe JniObjectReference InvokeNonvirtualObjectMethod(string id, IJavaPeerable self, JniArgumentValue* p) => JniPeerMembers.Ref(Call(id, self, p));
@@ -82,9 +80,6 @@ namespace Java.Interop
 
         public unsafe void InvokeVoidMethod(string id, JniArgumentValue* p) => Call(id, p);
         public unsafe bool InvokeBooleanMethod(string id, JniArgumentValue* p) => JavaSide.Convert<bool>(Call(id, p));
-        public unsafe int InvokeInt32Method(string id, JniArgumentValue* p) => JavaSide.Convert<int>(Call(id, p));
-        public unsafe long InvokeInt64Method(string id, JniArgumentValue* p) => JavaSide.Convert<long>(Call(id, p));
-        public unsafe float InvokeSingleMethod(string id, JniArgumentValue* p) => JavaSide.Convert<float>(Call(id, p));
         public unsafe JniObjectReference InvokeObjectMethod(string id, JniArgumentValue* p) => JniPeerMembers.Ref(Call(id, p));
     }
 
@@ -101,12 +96,8 @@ namespace Java.Interop
         }
 
         public int GetInt32Value(string id, IJavaPeerable self) => JavaSide.Convert<int>(Get(id, self));
-        public bool GetBooleanValue(string id, IJavaPeerable self) => JavaSide.Convert<bool>(Get(id, self));
-        public float GetSingleValue(string id, IJavaPeerable self) => JavaSide.Convert<float>(Get(id, self));
         public JniObjectReference GetObjectValue(string id, IJavaPeerable self) => JniPeerMembers.Ref(Get(id, self));
         public void SetValue(string id, IJavaPeerable self, int value) => Set(id, self, value);
-        public void SetValue(string id, IJavaPeerable self, bool value) => Set(id, self, value);
-        public void SetValue(string id, IJavaPeerable self, float value) => Set(id, self, value);
         public void SetValue(string id, IJavaPeerable self, JniObjectReference value) => Set(id, self, JniHandles.Get(value.Handle));
     }
 
@@ -122,11 +113,8 @@ namespace Java.Interop
             JavaSide.Invoke(JavaCallKind.SetField, m.JniPeerTypeName, id.Substring(0, dot), id.Substring(dot + 1), null, new[] { value });
         }
 
-        public int GetInt32Value(string id) => JavaSide.Convert<int>(Get(id));
         public bool GetBooleanValue(string id) => JavaSide.Convert<bool>(Get(id));
         public JniObjectReference GetObjectValue(string id) => JniPeerMembers.Ref(Get(id));
-        public void SetValue(string id, int value) => Set(id, value);
         public void SetValue(string id, bool value) => Set(id, value);
-        public void SetValue(string id, JniObjectReference value) => Set(id, JniHandles.Get(value.Handle));
     }
 }

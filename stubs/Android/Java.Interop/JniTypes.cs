@@ -18,16 +18,10 @@ namespace Java.Interop
         [FieldOffset(0)] internal IntPtr l;
 
         public JniArgumentValue(bool value) { this = default; z = value; }
-        public JniArgumentValue(sbyte value) { this = default; b = value; }
-        public JniArgumentValue(char value) { this = default; c = value; }
-        public JniArgumentValue(short value) { this = default; s = value; }
         public JniArgumentValue(int value) { this = default; i = value; }
         public JniArgumentValue(long value) { this = default; j = value; }
         public JniArgumentValue(float value) { this = default; f = value; }
-        public JniArgumentValue(double value) { this = default; d = value; }
         public JniArgumentValue(IntPtr value) { this = default; l = value; }
-        public JniArgumentValue(JniObjectReference value) { this = default; l = value.Handle; }
-        public JniArgumentValue(IJavaPeerable? value) { this = default; l = value == null ? IntPtr.Zero : value.PeerReference.Handle; }
     }
 
     public enum JniObjectReferenceType { Invalid, Local, Global, WeakGlobal }
@@ -40,7 +34,6 @@ namespace Java.Interop
         }
         public IntPtr Handle { get; }
         public JniObjectReferenceType Type { get; }
-        public bool IsValid => Handle != IntPtr.Zero;
     }
 
     public interface IJavaPeerable : IDisposable

@@ -1,6 +1,6 @@
 // Stand-in for the Firebase bindings (Xamarin.Firebase.*): FirebaseApp and FirebaseOptions (apps
 // kept per name for the process), Analytics (records the events, user id and user properties it
-// is given), Crashlytics (records the exceptions and custom keys) and the instance id (a token
+// is given), Crashlytics (accepts the exceptions and custom keys) and the instance id (a token
 // made once per process).
 using Android.Content;
 using Android.OS;
@@ -80,7 +80,6 @@ namespace Firebase.Iid
 
         /// <summary>The messaging token of this installation (one per process).</summary>
         public string Token { get; } = Guid.NewGuid().ToString("N");
-        public string Id => Token.Substring(0, 11);
     }
 }
 
@@ -101,7 +100,6 @@ namespace Firebase.Analytics
         public IReadOnlyList<(string name, IDictionary<string, string?> parameters)> LoggedEvents { get { lock (events) return events.ToList(); } }
         public IReadOnlyDictionary<string, string?> UserProperties { get { lock (userProperties) return new Dictionary<string, string?>(userProperties); } }
         public string? UserId { get; private set; }
-        public string? CurrentScreen { get; private set; }
 
         public void LogEvent(string name, Bundle? parameters)
         {
@@ -115,8 +113,6 @@ namespace Firebase.Analytics
         {
             lock (userProperties) userProperties[name] = value;
         }
-
-        public void SetCurrentScreen(Android.App.Activity activity, string? screenName, string? screenClassOverride) => CurrentScreen = screenName;
     }
 }
 
@@ -125,27 +121,15 @@ namespace Firebase.Crashlytics
     [Register("com/google/firebase/crashlytics/FirebaseCrashlytics", DoNotGenerateAcw = true)]
     public sealed class FirebaseCrashlytics : Java.Lang.Object
     {
-        readonly List<Java.Lang.Throwable> exceptions = new();
-        readonly Dictionary<string, string?> customKeys = new();
-
         FirebaseCrashlytics() { }
 
         public static FirebaseCrashlytics Instance { get; } = new();
 
-        public bool CollectionEnabled { get; private set; }
-        public IReadOnlyList<Java.Lang.Throwable> RecordedExceptions { get { lock (exceptions) return exceptions.ToList(); } }
-        public IReadOnlyDictionary<string, string?> CustomKeys { get { lock (customKeys) return new Dictionary<string, string?>(customKeys); } }
+        /// <summary>Nothing reads the reports here, so these are only accepted.</summary>
+        public void SetCrashlyticsCollectionEnabled(bool enabled) { }
 
-        public void SetCrashlyticsCollectionEnabled(bool enabled) => CollectionEnabled = enabled;
+        public void SetCustomKey(string key, string? value) { }
 
-        public void SetCustomKey(string key, string? value)
-        {
-            lock (customKeys) customKeys[key] = value;
-        }
-
-        public void RecordException(Java.Lang.Throwable throwable)
-        {
-            lock (exceptions) exceptions.Add(throwable);
-        }
+        public void RecordException(Java.Lang.Throwable throwable) { }
     }
 }

@@ -25,14 +25,6 @@ namespace Android.Host
             return sb.ToString();
         }
 
-        /// <summary>The texts of the visible views under (and including) a view.</summary>
-        public static string Describe(View root)
-        {
-            var sb = new StringBuilder();
-            Append(sb, root, 0);
-            return sb.ToString();
-        }
-
         static void Append(StringBuilder sb, View view, int depth)
         {
             if (view.Visibility != ViewStates.Visible) return;

@@ -41,8 +41,8 @@ namespace Android.Host
         /// <summary>Every intent handed to StartActivity, in order.</summary>
         public static IReadOnlyList<Intent> StartedIntents { get { lock (started) return started.ToList(); } }
 
-        /// <summary>The assemblies searched for the app's classes: the given ones, else every assembly
-        /// beside the program that references the Android stand-in.</summary>
+        /// <summary>The assemblies searched for the app's classes: every assembly beside the program
+        /// that references the Android stand-in.</summary>
         public static IReadOnlyList<Assembly> AppAssemblies => appAssemblies ??= FindAppAssemblies();
 
         /// <summary>Starts the app's [Application] class (the most derived one) once for the process
@@ -89,10 +89,10 @@ namespace Android.Host
         }
 
         /// <summary>Starts the application and an activity of the given class, and waits until it is resumed.</summary>
-        public static Activity Launch(Type activityType, Intent? intent = null)
+        static Activity Launch(Type activityType)
         {
             StartApplication();
-            return MainThread.RunAndWait(() => StartNow(activityType, intent ?? new Intent(Application!, activityType)));
+            return MainThread.RunAndWait(() => StartNow(activityType, new Intent(Application!, activityType)));
         }
 
         /// <summary>What StartActivity does: records the intent; one naming an activity class is started on the main thread.</summary>
@@ -202,9 +202,6 @@ namespace Android.Host
             try { return a.GetTypes(); }
             catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null)!; }
         }
-
-        /// <summary>Sets the assemblies to search for the app's classes (instead of those beside the program).</summary>
-        public static void UseAssemblies(params Assembly[] assemblies) => appAssemblies = assemblies.ToList();
 
         static List<Assembly> FindAppAssemblies()
         {

@@ -29,9 +29,6 @@ namespace Android.Host
             }
         }
 
-        /// <summary>RxApp.MainThreadScheduler as the host sets it: runs on the main looper (at once when already there).</summary>
-        public static IScheduler Scheduler { get { _ = Looper; return scheduler!; } }
-
         static void SetUp(Looper looper)
         {
             lock (setupGate) {

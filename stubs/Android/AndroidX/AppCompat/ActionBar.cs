@@ -55,11 +55,6 @@ namespace AndroidX.AppCompat.App
         public override bool IsShowing => toolbar.Visibility == ViewStates.Visible;
         public override void Show() => toolbar.Visibility = ViewStates.Visible;
         public override void Hide() => toolbar.Visibility = ViewStates.Gone;
-        public bool DisplayHomeAsUp { get; private set; }
-        public override void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) { DisplayHomeAsUp = showHomeAsUp; toolbar.NavigationIconShown = showHomeAsUp; }
-        public override void SetDisplayShowHomeEnabled(bool showHome) { }
-        public int MenuInvalidations { get; private set; }
-        public override bool InvalidateOptionsMenu() { MenuInvalidations++; return true; }
     }
 
     [Register("androidx/appcompat/app/ActionBarDrawerToggle", DoNotGenerateAcw = true)]
@@ -81,11 +76,8 @@ namespace AndroidX.AppCompat.App
 
         public View.IOnClickListener? ToolbarNavigationClickListener { get; set; }
 
-        /// <summary>Shows the hamburger while the indicator is on.</summary>
-        public void SyncState()
-        {
-            if (toolbar != null && DrawerIndicatorEnabled) toolbar.NavigationIconShown = true;
-        }
+        /// <summary>Redraws the indicator; nothing is drawn here.</summary>
+        public void SyncState() { }
 
         public virtual void OnDrawerOpened(View drawerView) { }
         public virtual void OnDrawerClosed(View drawerView) { }

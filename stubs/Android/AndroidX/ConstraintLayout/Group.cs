@@ -20,9 +20,6 @@ namespace AndroidX.ConstraintLayout.Widget
                 referencedIds = ids.Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)
                     .Select(name => XmlAttributeSet.ResourceId("@id/" + name)).ToArray();
         }
-        protected Group(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public int[] GetReferencedIds() => referencedIds.ToArray();
 
         public override ViewStates Visibility
         {

@@ -11,20 +11,20 @@ namespace AndroidX.Core.Content
     public class ContextCompat : Java.Lang.Object
     {
         /// <summary>A colour resource (values/colors.xml) as ARGB.</summary>
-        public static int GetColor(Context context, int id) => ParseColor(ResourceTable.Value("Color", id));
+        public static int GetColor(Context context, int id) => Android.Content.Res.Resources.ParseColor(ResourceTable.Value("Color", id));
 
         /// <summary>A colour resource, or a &lt;selector&gt; of colours (under color/ or drawable/).</summary>
         public static ColorStateList? GetColorStateList(Context context, int id)
         {
             if (ResourceTable.NameOf("Color", id) is { } colorName && ResourceTable.Value("Color", colorName) is { } value)
-                return ColorStateList.ValueOf(new Color(ParseColor(value)));
+                return ColorStateList.ValueOf(new Color(Android.Content.Res.Resources.ParseColor(value)));
             var name = ResourceTable.NameOf("Drawable", id) ?? throw new Android.Content.Res.Resources.NotFoundException($"Resource ID #0x{id:x}");
             var file = ResourceTable.FileOf("color", name) ?? ResourceTable.FileOf("drawable", name)
                 ?? throw new Android.Content.Res.Resources.NotFoundException($"color/{name}");
             var items = System.Xml.Linq.XDocument.Load(file).Root!.Elements().ToList();
             var states = items.Select(i => i.Attributes().Where(a => a.Name.LocalName.StartsWith("state_"))
                 .Select(a => (a.Value == "true" ? 1 : -1) * StateId(a.Name.LocalName)).ToArray()).ToArray();
-            var colors = items.Select(i => ParseColor(ResourceTable.Resolve((string?)i.Attribute(System.Xml.Linq.XName.Get("color", XmlAttributeSet.AndroidNamespace)))
+            var colors = items.Select(i => Android.Content.Res.Resources.ParseColor(ResourceTable.Resolve((string?)i.Attribute(System.Xml.Linq.XName.Get("color", XmlAttributeSet.AndroidNamespace)))
                 ?? (string?)i.Attribute(System.Xml.Linq.XName.Get("color", XmlAttributeSet.AndroidNamespace)) ?? "#000000")).ToArray();
             return new ColorStateList(states, colors);
         }
@@ -37,14 +37,6 @@ namespace AndroidX.Core.Content
             "state_pressed" => 16842919, "state_selected" => 16842913, "state_checked" => 16842912,
             "state_enabled" => 16842910, "state_focused" => 16842908, _ => 16842900,
         };
-
-        internal static int ParseColor(string value)
-        {
-            var hex = value.TrimStart('#');
-            if (hex.Length is 3 or 4) hex = string.Concat(hex.Select(c => $"{c}{c}"));
-            var argb = Convert.ToUInt32(hex, 16);
-            return (int)(hex.Length == 6 ? 0xFF000000 | argb : argb);
-        }
     }
 }
 

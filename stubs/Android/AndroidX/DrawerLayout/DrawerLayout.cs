@@ -1,6 +1,6 @@
 // Stand-in for AndroidX.DrawerLayout's DrawerLayout: a group whose drawer children (those with a
 // layout_gravity) are open or closed; opening and closing tell the drawer listeners at once, and
-// the lock mode keeps a drawer closed or open.
+// the locked-closed mode keeps the drawers closed.
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
@@ -13,18 +13,14 @@ namespace AndroidX.DrawerLayout.Widget
     {
         public const int LockModeUnlocked = 0;
         public const int LockModeLockedClosed = 1;
-        public const int LockModeLockedOpen = 2;
 
         readonly List<IDrawerListener> listeners = new();
         readonly Dictionary<View, int> gravities = new();
         readonly HashSet<View> open = new();
 
-        public DrawerLayout(Context context) : base(context) { }
         public DrawerLayout(Context context, IAttributeSet? attrs) : base(context, attrs) { }
-        public DrawerLayout(Context context, IAttributeSet? attrs, int defStyle) : base(context, attrs, defStyle) { }
-        protected DrawerLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public int LockMode { get; private set; } = LockModeUnlocked;
+        int lockMode = LockModeUnlocked;
 
         public override void AddView(View child)
         {
@@ -37,7 +33,6 @@ namespace AndroidX.DrawerLayout.Widget
         }
 
         public void AddDrawerListener(IDrawerListener listener) => listeners.Add(listener);
-        public void RemoveDrawerListener(IDrawerListener listener) => listeners.Remove(listener);
 
         View? DrawerAt(int gravity) => gravities.FirstOrDefault(p => (p.Value & gravity) == p.Value || p.Value == gravity).Key;
 
@@ -46,19 +41,19 @@ namespace AndroidX.DrawerLayout.Widget
 
         public void OpenDrawer(int gravity)
         {
-            if (LockMode == LockModeLockedClosed || DrawerAt(gravity) is not { } d || !open.Add(d)) return;
+            if (lockMode == LockModeLockedClosed || DrawerAt(gravity) is not { } d || !open.Add(d)) return;
             foreach (var l in listeners.ToList()) { l.OnDrawerStateChanged(0); l.OnDrawerSlide(d, 1f); l.OnDrawerOpened(d); }
         }
 
         public void CloseDrawer(int gravity)
         {
-            if (LockMode == LockModeLockedOpen || DrawerAt(gravity) is not { } d || !open.Remove(d)) return;
+            if (DrawerAt(gravity) is not { } d || !open.Remove(d)) return;
             foreach (var l in listeners.ToList()) { l.OnDrawerStateChanged(0); l.OnDrawerSlide(d, 0f); l.OnDrawerClosed(d); }
         }
 
         public void SetDrawerLockMode(int lockMode)
         {
-            LockMode = lockMode;
+            this.lockMode = lockMode;
             foreach (var p in gravities) {
                 if (lockMode == LockModeLockedClosed) CloseDrawerView(p.Key);
             }

@@ -22,20 +22,16 @@ namespace AndroidX.Fragment.App
         public View? View { get; internal set; }
         public FragmentActivity? Activity => ParentFragmentManager?.Activity;
         public Context? Context => Activity;
-        public Fragment? ParentFragment => ParentFragmentManager?.ParentFragment;
         public int Id { get; internal set; }
         public string? Tag { get; internal set; }
         public Bundle? Arguments { get; set; }
 
         public bool IsAdded => ParentFragmentManager != null && ParentFragmentManager.Fragments.Contains(this);
         public bool IsHidden { get; internal set; }
-        public bool IsResumed => state == State.Resumed;
         public bool IsVisible => IsAdded && !IsHidden && View != null && state >= State.Started && View.Visibility == ViewStates.Visible;
 
-        public FragmentActivity RequireActivity() => Activity ?? throw new InvalidOperationException($"Fragment {this} not attached to an activity.");
         public Context RequireContext() => Context ?? throw new InvalidOperationException($"Fragment {this} not attached to a context.");
 
-        public virtual void OnAttach(Context context) { }
         public virtual void OnCreate(Bundle? savedInstanceState) { }
         public virtual View? OnCreateView(LayoutInflater inflater, ViewGroup? container, Bundle? savedInstanceState) => null;
         public virtual void OnViewCreated(View view, Bundle? savedInstanceState) { }
@@ -46,6 +42,5 @@ namespace AndroidX.Fragment.App
         public virtual void OnDestroyView() { }
         public virtual void OnDestroy() { }
         public virtual void OnDetach() { }
-        public virtual void OnHiddenChanged(bool hidden) { }
     }
 }

@@ -1,5 +1,4 @@
 // Stand-in for AndroidX.Fragment: Fragment and FragmentManager.FragmentLifecycleCallbacks.
-using Android.Content;
 using Android.Runtime;
 
 namespace AndroidX.Fragment.App
@@ -17,22 +16,14 @@ namespace AndroidX.Fragment.App
         protected FragmentManager() { }
         protected FragmentManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        /// <summary>Told of every lifecycle step of the fragments of a manager it is registered with.</summary>
+        /// <summary>Told of the view creation and the detach of the fragments of a manager it is registered with.</summary>
         [Register("androidx/fragment/app/FragmentManager$FragmentLifecycleCallbacks", DoNotGenerateAcw = true)]
         public abstract class FragmentLifecycleCallbacks : Java.Lang.Object
         {
             protected FragmentLifecycleCallbacks() { }
             protected FragmentLifecycleCallbacks(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-            public virtual void OnFragmentAttached(FragmentManager fm, Fragment f, Context context) { }
-            public virtual void OnFragmentCreated(FragmentManager fm, Fragment f, Android.OS.Bundle? savedInstanceState) { }
             public virtual void OnFragmentViewCreated(FragmentManager fm, Fragment f, Android.Views.View v, Android.OS.Bundle? savedInstanceState) { }
-            public virtual void OnFragmentStarted(FragmentManager fm, Fragment f) { }
-            public virtual void OnFragmentResumed(FragmentManager fm, Fragment f) { }
-            public virtual void OnFragmentPaused(FragmentManager fm, Fragment f) { }
-            public virtual void OnFragmentStopped(FragmentManager fm, Fragment f) { }
-            public virtual void OnFragmentViewDestroyed(FragmentManager fm, Fragment f) { }
-            public virtual void OnFragmentDestroyed(FragmentManager fm, Fragment f) { }
             public virtual void OnFragmentDetached(FragmentManager fm, Fragment f) { }
         }
     }

@@ -18,14 +18,10 @@ namespace AndroidX.Fragment.App
 
     public partial class FragmentTransaction
     {
-        public const int TransitNone = 0;
         public const int TransitFragmentOpen = 4097;
-        public const int TransitFragmentClose = 8194;
 
-        /// <summary>Animations end at once, so the transition is only kept.</summary>
-        public int Transition { get; private set; }
-
-        public FragmentTransaction SetTransition(int transit) { Transition = transit; return this; }
+        /// <summary>Animations end at once, so the transition is only accepted.</summary>
+        public FragmentTransaction SetTransition(int transit) => this;
     }
 }
 

@@ -3,8 +3,8 @@
 // AddToBackStack) run at Commit, synchronously, moving each fragment to its host's lifecycle state
 // (attach, create, create view into its container, start, resume, and back down to pause, stop,
 // destroy view, destroy, detach); PopBackStack undoes the last transaction put on the back stack.
-// Registered FragmentLifecycleCallbacks are told of each step after the fragment's own callback
-// (recursive ones also of the steps of fragments in child managers).
+// Registered FragmentLifecycleCallbacks are told of view creation and detach after the fragment's
+// own callback (recursive ones also of those of fragments in child managers).
 using Android.Content;
 using Android.OS;
 using Android.Views;
@@ -21,8 +21,6 @@ namespace AndroidX.Fragment.App
         State hostState;
 
         public void RegisterFragmentLifecycleCallbacks(FragmentLifecycleCallbacks cb, bool recursive) => lifecycleCallbacks.Add((cb, recursive));
-
-        public void UnregisterFragmentLifecycleCallbacks(FragmentLifecycleCallbacks cb) => lifecycleCallbacks.RemoveAll(c => c.callbacks == cb);
 
         /// <summary>The callbacks told of this manager's fragments: its own, and the recursive ones of the managers above.</summary>
         IEnumerable<FragmentLifecycleCallbacks> Callbacks()
@@ -51,9 +49,6 @@ namespace AndroidX.Fragment.App
 
         public Fragment? FindFragmentById(int id) => added.LastOrDefault(f => f.Id == id);
         public Fragment? FindFragmentByTag(string? tag) => added.LastOrDefault(f => f.Tag == tag);
-
-        /// <summary>Transactions run at Commit here, so nothing is pending.</summary>
-        public bool ExecutePendingTransactions() => false;
 
         public void PopBackStack() => PopBackStackImmediate();
 
@@ -110,7 +105,6 @@ namespace AndroidX.Fragment.App
             if (f.IsHidden == hidden) return;
             f.IsHidden = hidden;
             if (f.View != null) f.View.Visibility = hidden ? ViewStates.Gone : ViewStates.Visible;
-            f.OnHiddenChanged(hidden);
         }
 
         /// <summary>Moves the host's fragments (and theirs) to the host's new state.</summary>
@@ -126,13 +120,10 @@ namespace AndroidX.Fragment.App
             while (f.state < target) {
                 switch (f.state) {
                     case State.Initializing:
-                        var host = Activity ?? throw new InvalidOperationException("Fragment host has no activity");
-                        f.OnAttach(host);
-                        Tell(c => c.OnFragmentAttached(this, f, host));
+                        if (Activity == null) throw new InvalidOperationException("Fragment host has no activity");
                         break;
                     case State.Attached:
                         f.OnCreate(null);
-                        Tell(c => c.OnFragmentCreated(this, f, null));
                         break;
                     case State.Created:
                         var container = f.Id != 0 ? FindContainer(f.Id) : null;
@@ -147,11 +138,9 @@ namespace AndroidX.Fragment.App
                         break;
                     case State.ViewCreated:
                         f.OnStart();
-                        Tell(c => c.OnFragmentStarted(this, f));
                         break;
                     case State.Started:
                         f.OnResume();
-                        Tell(c => c.OnFragmentResumed(this, f));
                         break;
                 }
                 f.state++;
@@ -161,15 +150,14 @@ namespace AndroidX.Fragment.App
                 f.state--;
                 f.ChildManagerIfAny?.DispatchState(f.state);
                 switch (f.state) {
-                    case State.Started: f.OnPause(); Tell(c => c.OnFragmentPaused(this, f)); break;
-                    case State.ViewCreated: f.OnStop(); Tell(c => c.OnFragmentStopped(this, f)); break;
+                    case State.Started: f.OnPause(); break;
+                    case State.ViewCreated: f.OnStop(); break;
                     case State.Created:
                         f.OnDestroyView();
                         if (f.View?.Parent is ViewGroup parent) parent.RemoveView(f.View);
                         f.View = null;
-                        Tell(c => c.OnFragmentViewDestroyed(this, f));
                         break;
-                    case State.Attached: f.OnDestroy(); Tell(c => c.OnFragmentDestroyed(this, f)); break;
+                    case State.Attached: f.OnDestroy(); break;
                     case State.Initializing: f.OnDetach(); Tell(c => c.OnFragmentDetached(this, f)); break;
                 }
             }
@@ -239,8 +227,6 @@ namespace AndroidX.Fragment.App
             return OnBackStack ? manager.BackStackEntryCount - 1 : -1;
         }
 
-        public int CommitAllowingStateLoss() => Commit();
-        public void CommitNow() => Commit();
         public void CommitNowAllowingStateLoss() => Commit();
     }
 

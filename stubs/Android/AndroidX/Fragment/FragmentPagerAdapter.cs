@@ -9,7 +9,6 @@ namespace AndroidX.Fragment.App
     [Android.Runtime.Register("androidx/fragment/app/FragmentPagerAdapter", DoNotGenerateAcw = true)]
     public abstract class FragmentPagerAdapter : PagerAdapter
     {
-        public const int BehaviorSetUserVisibleHint = 0;
         public const int BehaviorResumeOnlyCurrentFragment = 1;
 
         readonly FragmentManager fragmentManager;

@@ -1,5 +1,5 @@
 // Stand-in for AndroidX.Lifecycle's ILifecycleObserver, ILifecycleOwner, Lifecycle (with the
-// Lifecycle.Event.OnCreate/OnStart/... attributes Xamarin binds the annotations as) and
+// Lifecycle.Event.OnCreate/OnStart/OnStop attributes Xamarin binds the annotations as) and
 // ProcessLifecycleOwner: the process is created when first asked for, started while any activity
 // is started and stopped when the last one stops. An observer's methods carrying an event
 // attribute are called for each event, and a new observer is first brought up to the current state.
@@ -40,10 +40,7 @@ namespace AndroidX.Lifecycle
 
             [AttributeUsage(AttributeTargets.Method)] public sealed class OnCreateAttribute : EventAttribute { public OnCreateAttribute() : base(State.Created, true) { } }
             [AttributeUsage(AttributeTargets.Method)] public sealed class OnStartAttribute : EventAttribute { public OnStartAttribute() : base(State.Started, true) { } }
-            [AttributeUsage(AttributeTargets.Method)] public sealed class OnResumeAttribute : EventAttribute { public OnResumeAttribute() : base(State.Resumed, true) { } }
-            [AttributeUsage(AttributeTargets.Method)] public sealed class OnPauseAttribute : EventAttribute { public OnPauseAttribute() : base(State.Started, false) { } }
             [AttributeUsage(AttributeTargets.Method)] public sealed class OnStopAttribute : EventAttribute { public OnStopAttribute() : base(State.Created, false) { } }
-            [AttributeUsage(AttributeTargets.Method)] public sealed class OnDestroyAttribute : EventAttribute { public OnDestroyAttribute() : base(State.Destroyed, false) { } }
         }
     }
 

@@ -10,10 +10,9 @@ namespace AndroidX.RecyclerView.Widget
         public const int Horizontal = 0;
         public const int Vertical = 1;
 
-        ItemAnimator? itemAnimator = new DefaultItemAnimator();
+        readonly ItemAnimator itemAnimator = new DefaultItemAnimator();
 
         public ItemAnimator? GetItemAnimator() => itemAnimator;
-        public void SetItemAnimator(ItemAnimator? animator) => itemAnimator = animator;
 
         [Register("androidx/recyclerview/widget/RecyclerView$ItemAnimator", DoNotGenerateAcw = true)]
         public abstract class ItemAnimator : Java.Lang.Object { }

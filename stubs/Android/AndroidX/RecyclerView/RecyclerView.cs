@@ -24,8 +24,6 @@ namespace AndroidX.RecyclerView.Widget
 
         public RecyclerView(Context context) : base(context) { }
         public RecyclerView(Context context, IAttributeSet? attrs) : base(context, attrs) { }
-        public RecyclerView(Context context, IAttributeSet? attrs, int defStyle) : base(context, attrs, defStyle) { }
-        protected RecyclerView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 
         public Adapter? GetAdapter() => adapter;
@@ -48,10 +46,7 @@ namespace AndroidX.RecyclerView.Widget
         }
 
         public void AddItemDecoration(ItemDecoration decor) => decorations.Add(decor);
-        public void RemoveItemDecoration(ItemDecoration decor) => decorations.Remove(decor);
         public void AddOnScrollListener(OnScrollListener listener) => scrollListeners.Add(listener);
-        public void RemoveOnScrollListener(OnScrollListener listener) => scrollListeners.Remove(listener);
-        public void ClearOnScrollListeners() => scrollListeners.Clear();
 
         /// <summary>Makes and binds a holder for every item of the adapter (the list's layout pass).</summary>
         internal void Populate()
@@ -83,14 +78,9 @@ namespace AndroidX.RecyclerView.Widget
 
         public ViewHolder? GetChildViewHolder(View child) => holders.FirstOrDefault(h => h.ItemView == child);
         public int GetChildAdapterPosition(View child) => GetChildViewHolder(child)?.Position ?? NoPosition;
-        public int GetChildLayoutPosition(View child) => GetChildAdapterPosition(child);
-        public ViewHolder? FindViewHolderForAdapterPosition(int position) => holders.FirstOrDefault(h => h.Position == position);
-        public ViewHolder? FindViewHolderForLayoutPosition(int position) => FindViewHolderForAdapterPosition(position);
 
-        /// <summary>The first shown item (every item is shown here, so scrolling only records the position).</summary>
-        public int ScrolledToPosition { get; private set; }
-
-        public virtual void ScrollToPosition(int position) => ScrolledToPosition = position;
+        /// <summary>Every item is shown here, so scrolling to one changes nothing.</summary>
+        public virtual void ScrollToPosition(int position) { }
         public virtual void SmoothScrollToPosition(int position) => ScrollToPosition(position);
 
         public override void ScrollBy(int x, int y)
@@ -111,7 +101,6 @@ namespace AndroidX.RecyclerView.Widget
 
             public abstract int ItemCount { get; }
             public virtual int GetItemViewType(int position) => 0;
-            public virtual long GetItemId(int position) => NoPosition;
             public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
 
@@ -124,10 +113,7 @@ namespace AndroidX.RecyclerView.Widget
             public void NotifyItemChanged(int position) => Changed();
             public void NotifyItemInserted(int position) => Changed();
             public void NotifyItemRemoved(int position) => Changed();
-            public void NotifyItemMoved(int fromPosition, int toPosition) => Changed();
-            public void NotifyItemRangeChanged(int positionStart, int itemCount) => Changed();
             public void NotifyItemRangeInserted(int positionStart, int itemCount) => Changed();
-            public void NotifyItemRangeRemoved(int positionStart, int itemCount) => Changed();
         }
 
         [Register("androidx/recyclerview/widget/RecyclerView$ViewHolder", DoNotGenerateAcw = true)]
@@ -144,8 +130,6 @@ namespace AndroidX.RecyclerView.Widget
             public int ItemViewType { get; internal set; }
             public int LayoutPosition => Position;
             public int AdapterPosition => Position;
-            public int BindingAdapterPosition => Position;
-            public int AbsoluteAdapterPosition => Position;
         }
 
         [Register("androidx/recyclerview/widget/RecyclerView$LayoutManager", DoNotGenerateAcw = true)]
@@ -158,7 +142,7 @@ namespace AndroidX.RecyclerView.Widget
 
             public int ChildCount => RecyclerView?.ChildCount ?? 0;
             public View? GetChildAt(int index) => RecyclerView?.GetChildAt(index);
-            public int GetPosition(View view) => RecyclerView?.GetChildLayoutPosition(view) ?? NoPosition;
+            public int GetPosition(View view) => RecyclerView?.GetChildAdapterPosition(view) ?? NoPosition;
             public int ItemCount => RecyclerView?.GetAdapter()?.ItemCount ?? 0;
         }
 
@@ -189,7 +173,6 @@ namespace AndroidX.RecyclerView.Widget
             protected OnScrollListener(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
             public virtual void OnScrolled(RecyclerView recyclerView, int dx, int dy) { }
-            public virtual void OnScrollStateChanged(RecyclerView recyclerView, int newState) { }
         }
     }
 

@@ -20,7 +20,6 @@ namespace AndroidX.ViewPager.Widget
         PagerAdapter? adapter;
         int offscreenPageLimit = 1;
 
-        public ViewPager(Context context) : base(context) { }
         public ViewPager(Context context, IAttributeSet? attrs) : base(context, attrs) { }
 
         public event EventHandler<PageSelectedEventArgs>? PageSelected;
@@ -35,7 +34,6 @@ namespace AndroidX.ViewPager.Widget
             set
             {
                 if (adapter != null) {
-                    adapter.StartUpdate(this);
                     foreach (var (position, page) in pages) adapter.DestroyItem(this, position, page);
                     adapter.FinishUpdate(this);
                     pages.Clear();
@@ -79,7 +77,6 @@ namespace AndroidX.ViewPager.Widget
         internal void DataSetChanged()
         {
             if (adapter == null) return;
-            adapter.StartUpdate(this);
             foreach (var (position, page) in pages.ToList())
                 if (position >= adapter.Count || adapter.GetItemPosition(page) == PagerAdapter.PositionNone) {
                     adapter.DestroyItem(this, position, page);
@@ -95,14 +92,12 @@ namespace AndroidX.ViewPager.Widget
             if (adapter == null) return;
             int count = adapter.Count;
             int first = Math.Max(0, CurrentItem - offscreenPageLimit), last = Math.Min(count - 1, CurrentItem + offscreenPageLimit);
-            adapter.StartUpdate(this);
             foreach (var position in pages.Keys.Where(p => p < first || p > last).ToList()) {
                 adapter.DestroyItem(this, position, pages[position]);
                 pages.Remove(position);
             }
             for (int position = first; position <= last; position++)
                 if (!pages.ContainsKey(position)) pages[position] = adapter.InstantiateItem(this, position);
-            if (pages.TryGetValue(CurrentItem, out var primary)) adapter.SetPrimaryItem(this, CurrentItem, primary);
             adapter.FinishUpdate(this);
         }
 
@@ -118,7 +113,6 @@ namespace AndroidX.ViewPager.Widget
     {
         public const int POSITION_UNCHANGED = -1;
         public const int POSITION_NONE = -2;
-        public const int PositionUnchanged = POSITION_UNCHANGED;
         public const int PositionNone = POSITION_NONE;
 
         internal readonly List<ViewPager> Observers = new();
@@ -131,10 +125,8 @@ namespace AndroidX.ViewPager.Widget
         public abstract int Count { get; }
         public abstract bool IsViewFromObject(View view, Java.Lang.Object @object);
         public virtual int GetItemPosition(Java.Lang.Object @object) => POSITION_UNCHANGED;
-        public virtual void StartUpdate(ViewGroup container) { }
         public abstract Java.Lang.Object InstantiateItem(ViewGroup container, int position);
         public abstract void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object);
-        public virtual void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object) { }
         public virtual void FinishUpdate(ViewGroup container) { }
     }
 }
@@ -144,7 +136,6 @@ namespace AndroidX.Fragment.App
     [Register("androidx/fragment/app/FragmentStatePagerAdapter", DoNotGenerateAcw = true)]
     public abstract class FragmentStatePagerAdapter : PagerAdapter
     {
-        public const int BehaviorSetUserVisibleHint = 0;
         public const int BehaviorResumeOnlyCurrentFragment = 1;
 
         readonly FragmentManager fragmentManager;

@@ -15,23 +15,16 @@ namespace AndroidX.AppCompat.Widget
     {
         readonly SearchAutoComplete queryField;
 
-        public SearchView(Context context) : this(context, null) { }
         public SearchView(Context context, IAttributeSet? attrs) : base(context, attrs)
         {
             queryField = new SearchAutoComplete(context, this) { Id = ResourceTable.IdOf("Id", "search_src_text") };
             AddView(queryField);
         }
-        public SearchView(Context context, IAttributeSet? attrs, int defStyleAttr) : this(context, attrs) { }
-        protected SearchView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { queryField = new SearchAutoComplete(null, this); }
 
         public event EventHandler<QueryTextChangeEventArgs>? QueryTextChange;
         public event EventHandler<QueryTextSubmitEventArgs>? QueryTextSubmit;
 
         public string? Query => queryField.Text;
-
-        public string? QueryHint { get; set; }
-
-        public bool Iconified { get; set; } = true;
 
         /// <summary>Sets the query as typing does; with submit, submits it.</summary>
         public void SetQuery(string? query, bool submit)
@@ -68,10 +61,9 @@ namespace AndroidX.AppCompat.Widget
         [Register("androidx/appcompat/widget/SearchView$SearchAutoComplete", DoNotGenerateAcw = true)]
         public class SearchAutoComplete : TextView
         {
-            readonly SearchView? owner;
+            readonly SearchView owner;
 
             internal SearchAutoComplete(Context? context, SearchView owner) : base(context) { this.owner = owner; }
-            public SearchAutoComplete(Context context, IAttributeSet? attrs) : base(context, attrs) { }
 
             public override string? Text
             {
@@ -80,7 +72,7 @@ namespace AndroidX.AppCompat.Widget
                 {
                     var old = base.Text;
                     base.Text = value;
-                    if (old != base.Text) owner?.OnQueryFieldChanged(base.Text ?? string.Empty);
+                    if (old != base.Text) owner.OnQueryFieldChanged(base.Text ?? string.Empty);
                 }
             }
         }

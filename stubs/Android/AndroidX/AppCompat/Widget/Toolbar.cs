@@ -23,8 +23,6 @@ namespace AndroidX.AppCompat.Widget
                 if (a.GetAttributeValue(XmlAttributeSet.AppNamespace, "subtitle") is { } s) Subtitle = a.Text(s);
             }
         }
-        public Toolbar(Context context, IAttributeSet? attrs, int defStyleAttr) : this(context, attrs) { }
-        protected Toolbar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { titleView = new TextView(null); }
 
         public string? Title
         {
@@ -33,9 +31,6 @@ namespace AndroidX.AppCompat.Widget
         }
 
         public string? Subtitle { get; set; }
-
-        /// <summary>Whether the navigation button (hamburger or up arrow) is shown.</summary>
-        public bool NavigationIconShown { get; internal set; }
 
         public View.IOnClickListener? NavigationOnClickListener { get; private set; }
 

@@ -70,8 +70,6 @@ namespace Google.Android.Material.Navigation
                 LayoutInflater.From(context).Inflate(XmlAttributeSet.ResourceId(h), Header, true);
         }
 
-        public int HeaderCount => Header.ChildCount;
-
         public View? GetHeaderView(int index) => Header.GetChildAt(index);
 
         public void SetNavigationItemSelectedListener(IOnNavigationItemSelectedListener? listener) => this.listener = listener;
@@ -88,8 +86,6 @@ namespace Google.Android.Material.Navigation
     [Register("com/google/android/material/navigation/NavigationBarView", DoNotGenerateAcw = true)]
     public abstract class NavigationBarView : MenuHostView
     {
-        IOnItemSelectedListener? listener;
-
         protected NavigationBarView(Context context, IAttributeSet? attrs) : base(context, attrs) { }
 
         public ColorStateList? ItemIconTintList { get; set; }
@@ -105,9 +101,8 @@ namespace Google.Android.Material.Navigation
             set { if (Menu.FindItem(value) is { } item) Select(item); }
         }
 
-        public void SetOnItemSelectedListener(IOnItemSelectedListener? listener) => this.listener = listener;
-
-        private protected override bool OnSelected(IMenuItem item) => listener?.OnNavigationItemSelected(item) ?? true;
+        /// <summary>With no listener set, a tapped item becomes the checked one.</summary>
+        private protected override bool OnSelected(IMenuItem item) => true;
 
         [Register("com/google/android/material/navigation/NavigationBarView$OnItemSelectedListener", "", "Google.Android.Material.Navigation.NavigationBarView/IOnItemSelectedListenerInvoker")]
         public interface IOnItemSelectedListener : IJavaObject
@@ -130,7 +125,7 @@ namespace Google.Android.Material.BottomNavigation
 
         public bool ItemHorizontalTranslationEnabled { get; set; }
 
-        /// <summary>The older listener; it takes the place of the bar's item listener.</summary>
+        /// <summary>The older listener; it decides whether a tapped item becomes the checked one.</summary>
         public void SetOnNavigationItemSelectedListener(IOnNavigationItemSelectedListener? listener) => this.listener = listener;
 
         private protected override bool OnSelected(IMenuItem item) => listener != null ? listener.OnNavigationItemSelected(item) : base.OnSelected(item);

@@ -55,19 +55,12 @@ public sealed partial class StubServer
             lock (Store.Gate)
             {
                 IEnumerable<CaseRec> cases = Store.Data.Cases.Where(c => c.GroupId == g);
+                // The app sends one criterion: status equal to the list's status.
                 foreach (var criterion in criteria)
                 {
-                    var value = (long?)criterion?["value"] ?? 0;
-                    Func<CaseRec, long?> field = ((string)criterion?["dbHeading"]) switch
-                    {
-                        "current_status" => c => c.Status,
-                        "priority" => c => c.Priority,
-                        "owner_id" => c => c.OwnerId,
-                        _ => null,
-                    };
-                    if (field == null) return Error(400, $"Unknown criterion {(string)criterion?["dbHeading"]}");
-                    var equal = (string)criterion["expression"] != "NotEqual";
-                    cases = cases.Where(c => (field(c) == value) == equal).ToList();
+                    if ((string)criterion?["dbHeading"] != "current_status") return Error(400, $"Unknown criterion {(string)criterion?["dbHeading"]}");
+                    var value = (long?)criterion["value"] ?? 0;
+                    cases = cases.Where(c => c.Status == value).ToList();
                 }
                 var ascending = bool.TryParse(http.Request.Query["orderAscending"], out var a) && a;
                 var ordered = ascending ? cases.OrderBy(c => c.Created).ThenBy(c => c.Id) : cases.OrderByDescending(c => c.Created).ThenByDescending(c => c.Id);
@@ -112,9 +105,9 @@ public sealed partial class StubServer
 
         app.MapPost("/api/group/{g:long}/cases/new", async (HttpContext http, long g) =>
         {
-            var denied = Access(http, false, g, out var user, out var group);
+            // Sent without a token (CreateCaseServiceImp), so the case has no creator and no history.
+            var denied = Access(http, false, g, out _, out var group);
             if (denied != null) return denied;
-            if (user != null && !HasPermission(user, g, "CreateCases")) return Error(403, "Not allowed to create cases");
             var body = await Body(http.Request);
             var title = (string)body?["title"];
             var priority = (long?)body?["priority"] ?? 0;
@@ -127,21 +120,14 @@ public sealed partial class StubServer
                 var now = DateTimeOffset.UtcNow;
                 var c = new CaseRec
                 {
-                    Id = Store.Data.Cases.Select(x => x.Id).DefaultIfEmpty(1000).Max() + 1, GroupId = g, CreatorId = user?.Id ?? 0,
+                    Id = Store.Data.Cases.Select(x => x.Id).DefaultIfEmpty(1000).Max() + 1, GroupId = g,
                     OwnerId = ownerId, Source = 1, Status = (int)(long)group.Statuses["default"]!, Priority = (int)priority,
                     Created = now, Modified = now, Title = title, Description = (string)body["description"],
                     FirstName = (string)body["firstName"], LastName = (string)body["lastName"], Company = (string)body["company"],
                     Phone = (string)body["phone"], Email = (string)body["email"], Viewed = true,
                 };
-                // Events need their author; a call without a token leaves the new case without history.
-                if (user != null)
-                {
-                    c.Events.Add(new EventRec { Type = "Open", UserId = user.Id, Created = now });
-                    if (ownerId != null)
-                        c.Events.Add(new EventRec { Type = "Assign", UserId = user.Id, Created = now, Details = { new DetailRec { FieldName = "ownerId", NewValue = $"{ownerId}" } } });
-                }
                 Store.Data.Cases.Add(c);
-                return Results.Json(DetailsJson(c, group, user));
+                return Results.Json(DetailsJson(c, group, null));
             }
         });
 
@@ -218,30 +204,21 @@ public sealed partial class StubServer
         });
 
         // ---- push registration (under the environment's server root) ----
-        // Sent through RestApiClient, which always adds the bearer token.
-        app.MapPost("/platform-communication-service/communication/push/register", async (HttpContext http) =>
+        // Sent through RestApiClient, which always adds the bearer token. The app deregisters
+        // without having registered first (its TryRegister sends nothing), so an unknown instance
+        // is already deregistered: answered like a removed one.
+        app.MapPost("/platform-communication-service/communication/push/{action:regex(^(register|deregister)$)}", async (HttpContext http, string action) =>
         {
             var denied = Caller(http, true, out _);
             if (denied != null) return denied;
             var body = await Body(http.Request);
-            var instance = (string)body?["appInstanceId"] ?? (string)body?["deviceToken"];
-            if (instance == null) return Error(400, "appInstanceId or deviceToken is required");
+            var instance = (string)body?["appInstanceId"];
+            if (instance == null) return Error(400, "appInstanceId is required");
             lock (Store.Gate)
-                Store.Push[instance] = new PushRegistration((long?)body["userId"] ?? 0, (string)body["appId"], instance, (string)body["deviceToken"], body["metadata"]?.DeepClone());
-            return Results.Json(body);
-        });
-
-        app.MapPost("/platform-communication-service/communication/push/deregister", async (HttpContext http) =>
-        {
-            var denied = Caller(http, true, out _);
-            if (denied != null) return denied;
-            var body = await Body(http.Request);
-            var instance = (string)body?["appInstanceId"] ?? (string)body?["deviceToken"];
-            if (instance == null) return Error(400, "appInstanceId or deviceToken is required");
-            // The app deregisters without having registered first (its TryRegister sends nothing),
-            // so an unknown instance is already deregistered: answered like a removed one.
-            lock (Store.Gate)
-                Store.Push.Remove(instance);
+                if (action == "register")
+                    Store.Push[instance] = new PushRegistration((long?)body["userId"] ?? 0, (string)body["appId"], instance, (string)body["deviceToken"], body["metadata"]?.DeepClone());
+                else
+                    Store.Push.Remove(instance);
             return Results.Json(body);
         });
     }
@@ -350,7 +327,7 @@ public sealed partial class StubServer
     {
         ["comment"] = e.Comment, ["modified"] = e.Created, ["created"] = e.Created,
         ["eventType"] = new JsonObject { ["eventTypeId"] = Store.EventTypeId(e.Type), ["eventType"] = e.Type },
-        ["eventText"] = e.Text ?? EventText(c, e), ["groupId"] = c.GroupId, ["caseId"] = c.Id, ["userId"] = e.UserId,
+        ["eventText"] = EventText(c, e), ["groupId"] = c.GroupId, ["caseId"] = c.Id, ["userId"] = e.UserId,
         ["user"] = UserJson(Store.User(e.UserId)),
         ["eventDetails"] = new JsonArray(e.Details.Select(d => (JsonNode)new JsonObject
         {
@@ -382,8 +359,7 @@ public sealed partial class StubServer
     /// <summary>Checks one PATCH operation against the case and queues its change and event.</summary>
     IResult Operation(CaseRec c, GroupRec group, UserRec user, JsonNode operation, List<Action> apply)
     {
-        var name = operation?["operation"] is JsonValue v && v.TryGetValue<int>(out var index)
-            ? ((CaseUpdate)index).ToString() : (string)operation?["operation"];
+        var name = (string)operation?["operation"];
         var parameters = operation?["parameters"] as JsonObject ?? new JsonObject();
         string P(string key) => (string)parameters.FirstOrDefault(kv => string.Equals(kv.Key, key, StringComparison.OrdinalIgnoreCase)).Value;
         var now = DateTimeOffset.UtcNow;
@@ -505,14 +481,6 @@ public sealed partial class StubServer
             addEvent("CustomPropertyChanged", null, new[] { new DetailRec { FieldName = (string)config["name"], NewValue = shown ?? "" } });
         });
         return null;
-    }
-
-    /// <summary>The case update kinds by number, for an operation sent as a number.</summary>
-    enum CaseUpdate
-    {
-        None, ViewCaseId, ViewFirstName, ViewLastName, ViewPhone, ViewEmail, ViewBusiness, AddComment, Assign, SendEmail,
-        SetPropertyChoice, SetCaseTitle, SetCaseDescription, SetCaseProjectId, SetCaseRecordId, SetCaseStatus,
-        SetCaseContactField, ChangePriority, AddDuplicateCaseId, RemoveDuplicateCaseId
     }
 
     IResult CommentStream(GroupRec group, JsonNode body)

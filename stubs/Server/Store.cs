@@ -1,6 +1,5 @@
 // Stand-in for the app's backend data store: the in-memory records the stub server
 // (StubServer.cs) answers from, loaded from seed.json beside the assembly.
-using System.Reflection;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 
@@ -87,7 +86,6 @@ public class EventRec
     public long UserId { get; set; }
     public DateTimeOffset Created { get; set; }
     public string Comment { get; set; }
-    public string Text { get; set; }
     public List<DetailRec> Details { get; set; } = new();
 }
 
@@ -155,20 +153,9 @@ public class Store
 
     public Store(Seed data) => Data = data;
 
-    /// <summary>Reads seed.json from the given path, else beside the assembly, else the embedded copy.</summary>
-    public static Store Load(string path = null)
-    {
-        path ??= Path.Combine(Path.GetDirectoryName(typeof(Store).Assembly.Location) ?? AppContext.BaseDirectory, "seed.json");
-        string text;
-        if (File.Exists(path))
-            text = File.ReadAllText(path);
-        else
-        {
-            using var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("Server.seed.json")!;
-            text = new StreamReader(stream).ReadToEnd();
-        }
-        return new Store(JsonSerializer.Deserialize<Seed>(text, Json));
-    }
+    /// <summary>Reads seed.json beside the assembly.</summary>
+    public static Store Load() =>
+        new(JsonSerializer.Deserialize<Seed>(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Store).Assembly.Location)!, "seed.json")), Json));
 
     public UserRec User(long id) => Data.Users.FirstOrDefault(u => u.Id == id);
     public GroupRec Group(long id) => Data.Workgroups.FirstOrDefault(g => g.Id == id);

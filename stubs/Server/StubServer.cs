@@ -35,12 +35,10 @@ public sealed partial class StubServer : IAsyncDisposable
         Certificate = CreateCertificate();
     }
 
-    /// <summary>Starts a server on 127.0.0.1:port (0 = a free port), seeded from seedPath or the seed.json beside it.</summary>
-    public static StubServer Start(int port = 0, string seedPath = null) => StartAsync(port, seedPath).GetAwaiter().GetResult();
-
-    public static async Task<StubServer> StartAsync(int port = 0, string seedPath = null)
+    /// <summary>Starts a server on 127.0.0.1:port (0 = a free port), seeded from the seed.json beside it.</summary>
+    public static async Task<StubServer> StartAsync(int port = 0)
     {
-        var server = new StubServer(Store.Load(seedPath));
+        var server = new StubServer(Store.Load());
         await server.RunAsync(port);
         return server;
     }
@@ -74,21 +72,17 @@ public sealed partial class StubServer : IAsyncDisposable
         app = null;
     }
 
-    /// <summary>Port from "--port N", "--port=N", or the SERVER_PORT environment variable; 0 when unset.</summary>
+    /// <summary>Port from "--port N" or the SERVER_PORT environment variable; 0 when unset.</summary>
     public static int PortSetting(string[] args)
     {
         for (var i = 0; i < args.Length; i++)
-        {
-            if (args[i].StartsWith("--port=")) return int.Parse(args[i]["--port=".Length..]);
             if (args[i] == "--port" && i + 1 < args.Length) return int.Parse(args[i + 1]);
-        }
         return int.TryParse(Environment.GetEnvironmentVariable("SERVER_PORT"), out var port) ? port : 0;
     }
 
     public static async Task Main(string[] args)
     {
-        var seed = args.SkipWhile(a => a != "--seed").Skip(1).FirstOrDefault();
-        await using var server = await StartAsync(PortSetting(args), seed);
+        await using var server = await StartAsync(PortSetting(args));
         Console.WriteLine($"Listening on {server.BaseUrl}");
         // Ctrl+C and SIGTERM stop the host.
         await server.app.WaitForShutdownAsync();

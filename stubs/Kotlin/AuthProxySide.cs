@@ -3,8 +3,13 @@
 // the callback (token, error type, message): the access token the app stored in SetupKt's secure
 // storage under "SurveyManagementAccessTokenKey" (the JSON of its AuthResponse), or no token with
 // the error type AccessTokenNotFound (the numbering of the shared ExceptionType: None = 0,
-// AccessTokenNotFound = 1). An expired stored token is first refreshed (TokenRefreshSide).
+// AccessTokenNotFound = 1). An expired stored token is first refreshed (TokenRefreshSide). It also
+// sends the sign-in and refresh grants to the server and stores their answer (RequestToken,
+// StoreTokens).
+using System.Net.Http.Json;
 using System.Text.Json;
+using System.Text.Json.Nodes;
+using Android.Content;
 using Java.Interop;
 using Kotlin.Jvm.Functions;
 
@@ -45,6 +50,29 @@ namespace KotlinModule
             } catch (JsonException) {
             }
             return null;
+        }
+
+        /// <summary>Posts a grant to the token endpoint of the server at the app's configured address
+        /// (the "BaseURL" of the "SharedPreferencesConfigurator" preferences): its answer, or null
+        /// when the server refuses it.</summary>
+        internal static JsonNode? RequestToken(Context context, object grant)
+        {
+            var baseUrl = context.GetSharedPreferences("SharedPreferencesConfigurator", FileCreationMode.Private)!.GetString("BaseURL", null);
+            using var http = new HttpClient(new Xamarin.Android.Net.AndroidClientHandler());
+            return Task.Run(async () => {
+                using var r = await http.PostAsJsonAsync(baseUrl + "/api/access/token", grant);
+                return r.IsSuccessStatusCode ? JsonNode.Parse(await r.Content.ReadAsStringAsync()) : null;
+            }).GetAwaiter().GetResult();
+        }
+
+        /// <summary>Puts the server's answer into the stored sign-in response (the app's AuthResponse
+        /// JSON) and stores it where the proxy reads it.</summary>
+        internal static void StoreTokens(JsonObject stored, JsonNode answer)
+        {
+            stored["AccessToken"] = (string?)answer["accessToken"];
+            stored["RefreshToken"] = (string?)answer["refreshToken"];
+            stored["ExpirationDate"] = DateTimeOffset.Now.AddMinutes((long)answer["expireTimeInMinutes"]!);
+            SecureStorageSide.Open(SetupKtSide.SecureStoreName).Set(AccessTokenKey, stored.ToJsonString());
         }
     }
 }

@@ -12,7 +12,6 @@ namespace KotlinModule
             SecureStorageSide.Register();
             AuthProxySide.Register();
             PendoSide.Register();
-            MainApplicationSide.Register();
             MainActivitySide.Register();
         }
     }

@@ -70,7 +70,6 @@ namespace KotlinModule
 
             internal Shell(FragmentActivity activity) { this.activity = activity; }
 
-            public Activity Activity => activity;
             public int SelectedTab { get; private set; } = -1;
             public bool IsTabBarVisible => tabBar?.Visibility == ViewStates.Visible;
             public bool IsSideDrawerOpen { get; private set; }

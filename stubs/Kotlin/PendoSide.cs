@@ -19,9 +19,6 @@ namespace KotlinModule
         /// <summary>Every call so far, in order.</summary>
         public static IReadOnlyList<PendoRecord> Records { get { lock (records) return records.ToList(); } }
 
-        /// <summary>The events tracked so far (name and properties).</summary>
-        public static IReadOnlyList<PendoRecord> Tracked => Records.Where(r => r.Method == "track").ToList();
-
         public static void Clear() { lock (records) records.Clear(); }
 
         internal static void Register() => JavaSide.Register(ClassName, Handle);

@@ -1,7 +1,6 @@
 // Stand-in for the Kotlin module's SecureStorageImpl (com/syravex/dakshaandroid/services/
 // SecureStorageImpl): a key/value store per store name, kept in memory for the process (the
 // device's encrypted preferences would keep it across runs).
-using System.Runtime.CompilerServices;
 using Java.Interop;
 
 namespace KotlinModule
@@ -11,16 +10,11 @@ namespace KotlinModule
         public const string ClassName = "com/syravex/dakshaandroid/services/SecureStorageImpl";
 
         static readonly Dictionary<string, Store> stores = new();
-        static readonly ConditionalWeakTable<object, Store> constructed = new();
 
         /// <summary>The Java object behind a SecureStorageImpl: one named store.</summary>
         public sealed class Store
         {
             readonly Dictionary<string, string> values = new();
-
-            internal Store(string name) { Name = name; }
-
-            public string Name { get; }
 
             public string? Get(string key) { lock (values) return values.GetValueOrDefault(key); }
             public void Set(string key, string value) { lock (values) values[key] = value; }
@@ -35,23 +29,17 @@ namespace KotlinModule
         {
             lock (stores) {
                 if (!stores.TryGetValue(name, out var store))
-                    stores[name] = store = new Store(name);
+                    stores[name] = store = new Store();
                 return store;
             }
         }
 
         static object? Handle(JavaCall call)
         {
-            if (call.Kind == JavaCallKind.Constructor) {
-                constructed.AddOrUpdate(call.Target!, Open((string?)call.Arguments[1] ?? string.Empty));
-                return null;
-            }
-            var store = call.Target as Store ?? (call.Target != null && constructed.TryGetValue(call.Target, out var s) ? s : null);
-            if (store == null) return null;
+            if (call.Target is not Store store) return null;
             var key = call.Arguments.Length > 0 ? (string?)call.Arguments[0] ?? string.Empty : string.Empty;
             switch (call.Name) {
             case "get": return store.Get(key);
-            case "getOrDefault": return store.Get(key) ?? (string?)call.Arguments[1];
             case "set": store.Set(key, (string?)call.Arguments[1] ?? string.Empty); return null;
             case "remove": return store.Remove(key);
             case "removeAll": store.RemoveAll(); return null;

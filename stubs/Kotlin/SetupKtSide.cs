@@ -1,5 +1,5 @@
 // Stand-in for the Kotlin module's SetupKt (com/syravex/dakshaandroid/SetupKt): keeps the
-// LegacyViewProvider the app registers (register/set/get) and hands out the module's secure
+// LegacyViewProvider the app registers and hands out the module's secure
 // storage (one SecureStorageImpl for the process).
 using Java.Interop;
 using JalvenexAndroidBinding;
@@ -25,11 +25,8 @@ namespace KotlinModule
         {
             switch (call.Name) {
             case "registerLegacyViewProvider":
-            case "setLegacyViewProvider":
                 LegacyViewProvider = (ILegacyViewProvider?)call.Arguments[0];
                 return null;
-            case "getLegacyViewProvider":
-                return LegacyViewProvider;
             case "secureStorageImplementation":
                 lock (gate) return secureStorage ??= SecureStorageSide.Open(SecureStoreName);
             default:

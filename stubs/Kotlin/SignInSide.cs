@@ -4,8 +4,6 @@
 // "BaseURL" of the shared "SharedPreferencesConfigurator" preferences) with the credentials the
 // host gives it (Credentials, or the JALVENEX_USER / JALVENEX_PASSWORD environment variables),
 // and stores the answer where SurveyManagementAuthProxy reads it (the app's AuthResponse JSON).
-using System.Net.Http.Json;
-using System.Text.Json;
 using System.Text.Json.Nodes;
 using Android.Content;
 
@@ -24,19 +22,9 @@ namespace KotlinModule
         internal static void SignInIfNeeded(Context context)
         {
             if (AuthProxySide.StoredAccessToken() != null || Given is not var (user, password)) return;
-            var baseUrl = context.GetSharedPreferences("SharedPreferencesConfigurator", FileCreationMode.Private)!.GetString("BaseURL", null);
-            using var http = new HttpClient(new Xamarin.Android.Net.AndroidClientHandler());
-            var answer = Task.Run(async () => {
-                using var r = await http.PostAsJsonAsync(baseUrl + "/api/access/token", new { grantType = "password", username = user, password });
-                r.EnsureSuccessStatusCode();
-                return JsonNode.Parse(await r.Content.ReadAsStringAsync())!;
-            }).GetAwaiter().GetResult();
-            var stored = new JsonObject {
-                ["AccessToken"] = (string?)answer["accessToken"],
-                ["RefreshToken"] = (string?)answer["refreshToken"],
-                ["ExpirationDate"] = DateTimeOffset.Now.AddMinutes((long)answer["expireTimeInMinutes"]!),
-            };
-            SecureStorageSide.Open(SetupKtSide.SecureStoreName).Set(AuthProxySide.AccessTokenKey, stored.ToJsonString());
+            var answer = AuthProxySide.RequestToken(context, new { grantType = "password", username = user, password })
+                ?? throw new HttpRequestException("The server refused the sign-in");
+            AuthProxySide.StoreTokens(new JsonObject(), answer);
         }
     }
 }

@@ -4,9 +4,7 @@
 // refresh grant and stores the answer where the proxy reads it. When the server refuses the
 // refresh token it drops the stored tokens and reports RefreshTokenExpired (6 in the shared
 // ExceptionType numbering).
-using System.Net.Http.Json;
 using System.Text.Json.Nodes;
-using Android.Content;
 
 namespace KotlinModule
 {
@@ -22,21 +20,13 @@ namespace KotlinModule
             if (token == null || JsonNode.Parse(json!) is not JsonObject stored
                 || !DateTimeOffset.TryParse((string?)stored["ExpirationDate"], out var expires) || expires > DateTimeOffset.Now)
                 return (token, 0);
-            var baseUrl = Android.App.Application.Context.GetSharedPreferences("SharedPreferencesConfigurator", FileCreationMode.Private)!.GetString("BaseURL", null);
-            using var http = new HttpClient(new Xamarin.Android.Net.AndroidClientHandler());
-            var answer = Task.Run(async () => {
-                using var r = await http.PostAsJsonAsync(baseUrl + "/api/access/token", new { grantType = "refresh_token", refreshToken = (string?)stored["RefreshToken"] });
-                return r.IsSuccessStatusCode ? JsonNode.Parse(await r.Content.ReadAsStringAsync()) : null;
-            }).GetAwaiter().GetResult();
-            var storage = SecureStorageSide.Open(SetupKtSide.SecureStoreName);
+            var answer = AuthProxySide.RequestToken(Android.App.Application.Context,
+                new { grantType = "refresh_token", refreshToken = (string?)stored["RefreshToken"] });
             if (answer == null) {
-                storage.Remove(AuthProxySide.AccessTokenKey);
+                SecureStorageSide.Open(SetupKtSide.SecureStoreName).Remove(AuthProxySide.AccessTokenKey);
                 return (null, RefreshTokenExpired);
             }
-            stored["AccessToken"] = (string?)answer["accessToken"];
-            stored["RefreshToken"] = (string?)answer["refreshToken"];
-            stored["ExpirationDate"] = DateTimeOffset.Now.AddMinutes((long)answer["expireTimeInMinutes"]!);
-            storage.Set(AuthProxySide.AccessTokenKey, stored.ToJsonString());
+            AuthProxySide.StoreTokens(stored, answer);
             return ((string?)answer["accessToken"], 0);
         }
     }

@@ -10,22 +10,8 @@ namespace GlueToolsBinding {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.gluetools']/class[@name='GlueNative']"
 	[global::Android.Runtime.Register ("com/gluetools/GlueNative", DoNotGenerateAcw=true)]
 	public sealed class GlueNative : global::Java.Lang.Object {
-		internal new static IntPtr class_ref {
-			get {
-				return _members.JniPeerType.PeerReference.Handle;
-			}
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
 		}
 
 		internal GlueNative (IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer) {}
@@ -43,17 +29,8 @@ namespace GlueToolsBinding {
 			}
 		}
 
+		// Write-only: 021_Glue only sets it (the Kotlin getter is left out).
 		public unsafe global::Kotlin.Jvm.Functions.IFunction1? GlueViewModelOnClearedCallback {
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.gluetools']/class[@name='GlueNative']/method[@name='getGlueViewModelOnClearedCallback' and count(parameter)=0]"
-			[global::Android.Runtime.Register ("getGlueViewModelOnClearedCallback", "()Lkotlin/jvm/functions/Function1;", "")]
-			get {
-				const string __id = "getGlueViewModelOnClearedCallback.()Lkotlin/jvm/functions/Function1;";
-				try {
-					var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Kotlin.Jvm.Functions.IFunction1> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
-			}
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.gluetools']/class[@name='GlueNative']/method[@name='setGlueViewModelOnClearedCallback' and count(parameter)=1 and parameter[1][@type='kotlin.jvm.functions.Function1&lt;? super androidx.lifecycle.ViewModel, kotlin.Unit&gt;']]"
 			[global::Android.Runtime.Register ("setGlueViewModelOnClearedCallback", "(Lkotlin/jvm/functions/Function1;)V", "")]
 			set {

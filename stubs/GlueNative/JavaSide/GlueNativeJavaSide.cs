@@ -34,8 +34,6 @@ public static class GlueNativeJavaSide
         case "registerGlueViewModelFactoryFunction.(Lkotlin/jvm/functions/Function2;)V":
             instance.FactoryFunction = (IFunction2?)call.Arguments[0];
             return null;
-        case "getGlueViewModelOnClearedCallback.()Lkotlin/jvm/functions/Function1;":
-            return instance.OnClearedCallback;
         case "setGlueViewModelOnClearedCallback.(Lkotlin/jvm/functions/Function1;)V":
             instance.OnClearedCallback = (IFunction1?)call.Arguments[0];
             return null;

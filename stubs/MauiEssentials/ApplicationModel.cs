@@ -7,10 +7,8 @@ namespace Microsoft.Maui.ApplicationModel;
 
 public static class Platform
 {
-    private static object application;
-
-    /// <summary>Keeps the application that Essentials works for.</summary>
-    public static void Init(object application) => Platform.application = application;
+    /// <summary>The application that Essentials works for: nothing here needs it.</summary>
+    public static void Init(object application) { }
 
     /// <summary>Essentials asks for no permission here, so there is no pending request to complete.</summary>
     public static void OnRequestPermissionsResult(int requestCode, string[] permissions, Array grantResults) { }

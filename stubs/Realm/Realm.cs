@@ -11,17 +11,11 @@ public class Realm
 
     private readonly Store store;
 
-    public RealmConfiguration Config { get; }
-
-    private Realm(RealmConfiguration config, Store store)
-    {
-        Config = config;
-        this.store = store;
-    }
+    private Realm(Store store) => this.store = store;
 
     /// <summary>A new store starts empty at the configuration's schema version, so no migration runs.</summary>
     public static Realm GetInstance(RealmConfiguration config) =>
-        new(config, Stores.GetOrAdd(config.DatabasePath, _ => new Store()));
+        new(Stores.GetOrAdd(config.DatabasePath, _ => new Store()));
 
     public IQueryable<T> All<T>() where T : RealmObject
     {

@@ -3,14 +3,9 @@ namespace Realms.Schema
 {
     public class RealmSchema
     {
-        private static readonly HashSet<Type> DefaultTypes = new();
-
-        /// <summary>Adds the types a module stores to the default schema.</summary>
-        public static void AddDefaultTypes(IEnumerable<Type> types)
-        {
-            lock (DefaultTypes)
-                foreach (var type in types) DefaultTypes.Add(type);
-        }
+        /// <summary>Adds the types a module stores to the default schema: the in-memory store keeps
+        /// any RealmObject, so it needs no schema.</summary>
+        public static void AddDefaultTypes(IEnumerable<Type> types) { }
     }
 }
 

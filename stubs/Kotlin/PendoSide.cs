@@ -25,26 +25,12 @@ namespace KotlinModule
 
         static object? Handle(JavaCall call)
         {
-            var types = ParameterTypes(call.Signature);
+            var types = JavaSide.ParameterTypes(call.Signature);
             var strings = call.Arguments.Where((a, i) => types[i] == "Ljava/lang/String;").Select(a => (string?)a).ToList();
             var maps = call.Arguments.Where((a, i) => types[i] == "Ljava/util/Map;")
                 .Select(a => a is IDictionary d ? ToText(d) : new Dictionary<string, string?>()).ToList();
             lock (records) records.Add(new PendoRecord(call.Name, strings, maps));
             return null;
-        }
-
-        /// <summary>The descriptors of a method signature's parameters ("I", "Ljava/lang/String;" ...).</summary>
-        static List<string> ParameterTypes(string signature)
-        {
-            var list = new List<string>();
-            int i = signature.IndexOf('(') + 1;
-            while (i > 0 && i < signature.Length && signature[i] != ')') {
-                int start = i;
-                while (signature[i] == '[') i++;
-                i = signature[i] == 'L' ? signature.IndexOf(';', i) + 1 : i + 1;
-                list.Add(signature.Substring(start, i - start));
-            }
-            return list;
         }
 
         static IReadOnlyDictionary<string, string?> ToText(IDictionary map)

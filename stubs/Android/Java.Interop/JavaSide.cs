@@ -68,30 +68,23 @@ namespace Java.Interop
                 signature = encodedMember.Substring(dot + 1);
             }
             var types = kind is JavaCallKind.Instance or JavaCallKind.Static or JavaCallKind.Constructor
-                ? ParameterTypes(signature) : new List<char>();
+                ? ParameterTypes(signature).Select(d => d[0] == '[' ? 'L' : d[0]).ToList() : new List<char>();
             var args = new object?[types.Count];
             for (int i = 0; i < types.Count; i++)
                 args[i] = argument(i, types[i]);
             return Invoke(kind, className, name, signature, target, args);
         }
 
-        /// <summary>The kind letter of each parameter of a method signature ('L' for objects and arrays).</summary>
-        internal static List<char> ParameterTypes(string signature)
+        /// <summary>The descriptors of a method signature's parameters ("I", "Ljava/lang/String;", "[B" ...).</summary>
+        public static List<string> ParameterTypes(string signature)
         {
-            var list = new List<char>();
+            var list = new List<string>();
             int i = signature.IndexOf('(') + 1;
-            if (i == 0) return list;
-            while (i < signature.Length && signature[i] != ')') {
-                char c = signature[i];
-                if (c == '[') {
-                    while (signature[i] == '[') i++;
-                    if (signature[i] == 'L') i = signature.IndexOf(';', i);
-                    list.Add('L');
-                } else if (c == 'L') {
-                    i = signature.IndexOf(';', i);
-                    list.Add('L');
-                } else list.Add(c);
-                i++;
+            while (i > 0 && i < signature.Length && signature[i] != ')') {
+                int start = i;
+                while (signature[i] == '[') i++;
+                i = signature[i] == 'L' ? signature.IndexOf(';', i) + 1 : i + 1;
+                list.Add(signature.Substring(start, i - start));
             }
             return list;
         }

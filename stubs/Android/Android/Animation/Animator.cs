@@ -113,7 +113,7 @@ namespace Android.Animation
             this.target = target;
             var name = "set" + char.ToUpperInvariant(propertyName[0]) + propertyName.Substring(1);
             setter = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                .FirstOrDefault(m => (m.Name == name || m.GetCustomAttribute<ExportAttribute>()?.Name == name)
+                .FirstOrDefault(m => m.Name == name
                     && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == valueType)
                 ?? throw new MissingMethodException(target.GetType().FullName, name);
         }

@@ -111,8 +111,5 @@ namespace Java.Interop
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor)]
     public sealed class ExportAttribute : Attribute
     {
-        public ExportAttribute() { }
-        public ExportAttribute(string name) { Name = name; }
-        public string? Name { get; }
     }
 }

@@ -33,10 +33,8 @@ static class AppDriver
     /// <summary>Presses the shown view of the top activity whose text is the given one (a tab, a menu entry).</summary>
     public static void PressText(string text)
     {
-        View? Find(View v) => v.IsShown && v is TextView t && t.Text == text ? v
-            : v is ViewGroup g ? Enumerable.Range(0, g.ChildCount).Select(i => Find(g.GetChildAt(i)!)).FirstOrDefault(f => f != null) : null;
         View? view = null;
-        WaitFor(() => (view = MainThread.RunAndWait(() => Launcher.Top is global::Android.App.Activity a ? Find(a.DecorView) : null)) != null);
+        WaitFor(() => (view = MainThread.RunAndWait(() => Launcher.Top is global::Android.App.Activity a ? TextViews(a.DecorView).FirstOrDefault(t => t.Text == text) : null)) != null);
         Press(view!);
     }
 
@@ -89,23 +87,9 @@ static class AppDriver
     }
 
     /// <summary>Taps the client row whose text is the given name on the client list.</summary>
-    public static void PickClient(string name)
-    {
-        var list = WaitShown<ClientsListFragment>().View!.FindViewById<RecyclerView>(R.Id.clients_list_recycler_view)!;
-        View? row = null;
-        WaitFor(() => (row = MainThread.RunAndWait(() => Enumerable.Range(0, list.ChildCount).Select(list.GetChildAt)
-            .FirstOrDefault(r => r!.FindViewById<TextView>(R.Id.common_item_text_view)?.Text == name))) != null);
-        Press(row!);
-    }
+    public static void PickClient(string name) =>
+        TapRow(WaitShown<ClientsListFragment>().View!.FindViewById<RecyclerView>(R.Id.clients_list_recycler_view)!, name);
 
-    /// <summary>The shown row of a list holding a text view with the given text (null when none).</summary>
-    public static View? Row(RecyclerView list, string text) => MainThread.RunAndWait(() =>
-        Enumerable.Range(0, list.ChildCount).Select(list.GetChildAt).FirstOrDefault(r => WithText(r!, text) != null));
-
-    static TextView? WithText(View v, string text) => v.Visibility != ViewStates.Visible ? null : v is TextView t && t.Text == text ? t
-        : v is ViewGroup g ? Enumerable.Range(0, g.ChildCount).Select(i => WithText(g.GetChildAt(i)!, text)).FirstOrDefault(f => f != null) : null;
-
-    /// <summary>Presses the shown view with the given text on the top activity (a menu or tab button).</summary>
     /// <summary>After picking a client the shell shows the module chosen last (comment stream at first);
     /// a person taps Cases in the menu to get the case list.</summary>
     public static Feature.Cases.Droid.List.CasesFragment OpenCases()
@@ -164,27 +148,19 @@ static class AppDriver
     static IEnumerable<TextView> TextViews(View v) =>
         !v.IsShown ? [] : v is ViewGroup g ? Enumerable.Range(0, g.ChildCount).SelectMany(i => TextViews(g.GetChildAt(i)!)) : v is TextView t ? [t] : [];
 
+    /// <summary>The list row (the child of a RecyclerView) under root that shows the given text (null when none).</summary>
+    public static View? Row(View root, string text) => MainThread.RunAndWait(() =>
+    {
+        View? row = TextViews(root).FirstOrDefault(t => t.Text == text);
+        while (row != null && row.Parent is not RecyclerView) row = row.Parent as View;
+        return row;
+    });
+
     /// <summary>Taps the list row (the child of a RecyclerView) that shows the given text.</summary>
     public static void TapRow(View root, string text)
     {
         View? row = null;
-        WaitFor(() => (row = MainThread.RunAndWait(() => TextViews(root).FirstOrDefault(t => t.Text == text))) != null);
-        MainThread.RunAndWait(() => { while (row!.Parent is not RecyclerView) row = (View)row.Parent!; });
+        WaitFor(() => (row = Row(root, text)) != null);
         Press(row!);
     }
-
-}
-
-static class ScreenText
-{
-    public static IEnumerable<View> Descendants(View v) => v is ViewGroup g
-        ? Enumerable.Range(0, g.ChildCount).SelectMany(i => Descendants(g.GetChildAt(i)!)).Prepend(v) : new[] { v };
-
-    public static bool Shows(View root, string text) =>
-        MainThread.RunAndWait(() => Descendants(root).Any(v => v.IsShown && v is TextView t && t.Text == text));
-
-    /// <summary>The shown list row (a RecyclerView's child) holding a view with the given text.</summary>
-    public static View? Row(View root, string text) => MainThread.RunAndWait(() => Descendants(root).OfType<RecyclerView>()
-        .SelectMany(l => Enumerable.Range(0, l.ChildCount).Select(i => l.GetChildAt(i)!))
-        .FirstOrDefault(r => r.IsShown && Descendants(r).Any(v => v is TextView t && t.Text == text)));
 }

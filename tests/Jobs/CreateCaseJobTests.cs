@@ -1,6 +1,5 @@
 using Android.Content;
 using Android.Host;
-using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using Feature.Cases.Droid.CreateCase;
@@ -20,13 +19,6 @@ namespace Tests.Jobs;
 public class CreateCaseJobTests
 {
     static RecyclerView Form() => AppDriver.WaitShown<CreateCaseFragment>().View!.FindViewById<RecyclerView>(R.Id.create_case_recycler_view)!;
-
-    static void Tap(RecyclerView list, string text)
-    {
-        View? row = null;
-        AppDriver.WaitFor(() => (row = AppDriver.Row(list, text)) != null);
-        AppDriver.Press(row!);
-    }
 
     [Fact]
     public async Task An_incomplete_form_is_refused_then_a_new_case_is_posted_and_listed()
@@ -50,7 +42,7 @@ public class CreateCaseJobTests
         Assert.Equal(before, Sent());
 
         // Title through the text editor, priority through the option list, assignee through the assignee list.
-        Tap(form, "Title");
+        AppDriver.TapRow(form, "Title");
         var editor = AppDriver.WaitShown<EditTextFragment>();
         AppDriver.PressMenu(R.Id.edit_text_edit_menu_item);
         AppDriver.Type(editor.View!, R.Id.edit_text_body_text_view, "Broken freezer door");
@@ -63,14 +55,14 @@ public class CreateCaseJobTests
         Assert.Equal("Discard this new case?", ask!.Message);
         AppDriver.Press(ask.GetButton((int)DialogButtonType.Negative)!);
         form = Form();
-        Tap(form, "Medium");
+        AppDriver.TapRow(form, "Medium");
         var options = AppDriver.WaitShown<OptionSelectionFragment>().View!.FindViewById<RecyclerView>(R.Id.common_options_selection_recycler_view)!;
-        Tap(options, "High");
+        AppDriver.TapRow(options, "High");
         form = Form();
         AppDriver.WaitFor(() => AppDriver.Row(form, "High") != null && AppDriver.Row(form, "Broken freezer door") != null);
-        Tap(form, "Unassigned");
+        AppDriver.TapRow(form, "Unassigned");
         var assignees = AppDriver.WaitShown<AssigneesListFragment>().View!.FindViewById<RecyclerView>(R.Id.assignees_list_recycler_view)!;
-        Tap(assignees, "Ben Okafor");
+        AppDriver.TapRow(assignees, "Ben Okafor");
 
         AppDriver.PressMenu(R.Id.case_details_save_new_case_item);
         cases = AppDriver.WaitShown<CasesFragment>();

@@ -70,7 +70,7 @@ public class QaJobTests
             MainThread.RunAndWait(() => ((RefreshableContent)pager.PageAt(pager.CurrentItem)!).RefreshContent());
             var error = cases.View!.FindViewById(R.Id.cases_tab_host_error_view)!;
             AppDriver.WaitFor(() => MainThread.RunAndWait(() => error.IsShown) && CasesJobTests.Tabs(cases).Length == 0
-                && ScreenText.Shows(error, Jalvenex.Shared.Strings.unrecoverable_error_title));
+                && AppDriver.Texts(error).Contains(Jalvenex.Shared.Strings.unrecoverable_error_title));
 
             LongPressToolbar();
             PressItem("Clear Errors");

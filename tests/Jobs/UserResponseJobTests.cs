@@ -3,7 +3,6 @@ using Android.Views;
 using Jalvenex.LegacyUI.Droid.UserResponse;
 using Xunit;
 using static Tests.Jobs.AppDriver;
-using static Tests.Jobs.ScreenText;
 using R = _Microsoft.Android.Resource.Designer.Resource;
 
 namespace Tests.Jobs;
@@ -13,13 +12,6 @@ public class UserResponseJobTests
 {
     static View Screen => MainThread.RunAndWait(() => ((global::Android.App.Activity)Launcher.Top!).Window!.DecorView);
 
-    static void Tap(string text)
-    {
-        View? row = null;
-        WaitFor(() => (row = Row(Screen, text)) != null);
-        Press(row!);
-    }
-
     static void TapId(int id)
     {
         View? view = null;
@@ -27,7 +19,7 @@ public class UserResponseJobTests
         Press(view!);
     }
 
-    static void WaitText(params string[] texts) => WaitFor(() => texts.All(t => Shows(Screen, t)));
+    static void WaitText(params string[] texts) => WaitFor(() => texts.All(Texts(Screen).Contains));
 
     [Fact]
     public async Task ResponseOpensFromCaseAndFromCommentStreamRecord_UnknownShowsNoData()
@@ -38,8 +30,8 @@ public class UserResponseJobTests
         PickClient("Northwind Retail");
 
         TapId(R.Id.menu_home);
-        Tap("#1001:Damaged parcel on delivery");
-        Tap("View Response");
+        TapRow(Screen, "#1001:Damaged parcel on delivery");
+        TapRow(Screen, "View Response");
         WaitShown<UserResponseFragment>();
         WaitText("May 01, 2025 • 6:12 PM", "Store Experience Survey", "90001", "May receipts", "Contact List",
             "How satisfied are you with your visit?", "The parcel arrived crushed.");
@@ -47,14 +39,14 @@ public class UserResponseJobTests
         Launcher.Back();
         Launcher.Back();
         TapId(R.Id.menu_comment_stream);
-        Tap("The parcel arrived crushed.");
+        TapRow(Screen, "The parcel arrived crushed.");
         TapId(R.Id.surveyResponse_button);
         WaitShown<UserResponseFragment>();
         WaitText("May 01, 2025 • 6:12 PM", "90001", "What could we do better?", "2");
 
         Launcher.Back();
         Launcher.Back();
-        Tap("Prices are fine, choice is small.");
+        TapRow(Screen, "Prices are fine, choice is small.");
         TapId(R.Id.surveyResponse_button);
         WaitShown<UserResponseFragment>();
         WaitText("No User Responses", "No user responses found for this case.");

@@ -116,6 +116,10 @@ static class AppDriver
         MainThread.WaitIdle();
     }
 
+    /// <summary>The text of the given view in each row of a list (rows without it left out; none without a list).</summary>
+    public static string[] RowTexts(RecyclerView? list, int id) => list == null ? [] : MainThread.RunAndWait(() =>
+        Enumerable.Range(0, list.ChildCount).Select(i => list.GetChildAt(i)!.FindViewById<TextView>(id)?.Text).Where(t => t != null).ToArray())!;
+
     /// <summary>The rows of a list (its shown children).</summary>
     public static List<View> Rows(RecyclerView list) =>
         MainThread.RunAndWait(() => Enumerable.Range(0, list.ChildCount).Select(i => list.GetChildAt(i)!).ToList());

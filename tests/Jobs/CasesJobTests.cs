@@ -1,6 +1,5 @@
 using Android.Host;
 using Android.Views;
-using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using PlatformSDK.Droid.CustomViews;
 using Feature.Cases.Droid.Details;
@@ -17,14 +16,11 @@ public class CasesJobTests
 {
     static CasesResourcesIntegrator Ids => CasesResourcesIntegrator.Instance;
 
-    internal static string[] Texts(RecyclerView? list, int id) => list == null ? [] : MainThread.RunAndWait(() =>
-        Enumerable.Range(0, list.ChildCount).Select(i => list.GetChildAt(i)!.FindViewById<TextView>(id)?.Text).Where(t => t != null).ToArray())!;
-
     internal static string[] Tabs(CasesFragment f)
     {
         var tabs = f.View!.FindViewById<RecyclerView>(Ids.id_cases_tab_host_action_bar)!;
-        var titles = Texts(tabs, Ids.id_cases_tab_host_action_bar_item_title_tv);
-        var counts = Texts(tabs, Ids.id_cases_tab_host_action_bar_item_count_tv);
+        var titles = AppDriver.RowTexts(tabs, Ids.id_cases_tab_host_action_bar_item_title_tv);
+        var counts = AppDriver.RowTexts(tabs, Ids.id_cases_tab_host_action_bar_item_count_tv);
         return titles.Zip(counts, (t, c) => $"{t} {c}").ToArray();
     }
 
@@ -52,16 +48,16 @@ public class CasesJobTests
             .OrderByDescending(c => c.Created).ThenByDescending(c => c.Id).Select(c => $"#{c.Id}:{c.Title}").ToArray(); }
         var title = Ids.id_cases_tab_section_list_item_title_tv;
         RecyclerView? list = null;
-        AppDriver.WaitFor(() => Texts(list = SectionList(cases), title).SequenceEqual(Expected().Take(10)));
+        AppDriver.WaitFor(() => AppDriver.RowTexts(list = SectionList(cases), title).SequenceEqual(Expected().Take(10)));
         MainThread.RunAndWait(() => list!.ScrollBy(0, 500));
-        AppDriver.WaitFor(() => Texts(list = SectionList(cases), title).SequenceEqual(Expected()));
+        AppDriver.WaitFor(() => AppDriver.RowTexts(list = SectionList(cases), title).SequenceEqual(Expected()));
 
         // The server's data changes; a pull-to-refresh reloads page one and the counts.
         lock (s.Store.Gate) s.Store.Case(10, 1001).Status = 2;
         var pager = cases.View!.FindViewById<AndroidX.ViewPager.Widget.ViewPager>(Ids.id_cases_tab_host_content)!;
         MainThread.RunAndWait(() => ((RefreshableContent)pager.PageAt(pager.CurrentItem)!).RefreshContent());
         AppDriver.WaitFor(() => Tabs(cases).SequenceEqual(new[] { "OPEN 2", "CLOSED 2", "ON HOLD 13" })
-            && Texts(list = SectionList(cases), title).SequenceEqual(Expected().Take(10)));
+            && AppDriver.RowTexts(list = SectionList(cases), title).SequenceEqual(Expected().Take(10)));
 
         // Tapping a row opens that case's details.
         AppDriver.Press(MainThread.RunAndWait(() => list!.GetChildAt(0))!);

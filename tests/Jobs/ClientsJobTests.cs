@@ -81,9 +81,6 @@ public class ClientsJobTests
         Assert.Equal((20L, "Harbor Health"), (session.WorkgroupId, session.WorkgroupName));
     }
 
-    static string[] Rows(ClientsListFragment f) => MainThread.RunAndWait(() =>
-    {
-        var list = f.View!.FindViewById<RecyclerView>(R.Id.clients_list_recycler_view)!;
-        return Enumerable.Range(0, list.ChildCount).Select(i => list.GetChildAt(i)!.FindViewById<TextView>(R.Id.common_item_text_view)?.Text ?? "").ToArray();
-    });
+    static string[] Rows(ClientsListFragment f) =>
+        RowTexts(f.View!.FindViewById<RecyclerView>(R.Id.clients_list_recycler_view), R.Id.common_item_text_view);
 }

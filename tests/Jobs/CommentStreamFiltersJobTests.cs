@@ -49,8 +49,8 @@ public class CommentStreamFiltersJobTests
             ((CommentStreamPagerAdapter)container.View!.FindViewById<ViewPager>(R.Id.comment_stream_content)!.Adapter!).CommentStreamFragments[0]);
         var expected = s.Store.Data.CommentStream.Where(f => f.GroupId == 10 && f.ProjectId == 501 && f.MeasureId == 11)
             .OrderByDescending(f => f.RecordId).Select(f => f.Essay).ToList();
-        AppDriver.WaitFor(() => AppDriver.Rows(MainThread.RunAndWait(() => all.View!.FindViewById<RecyclerView>(R.Id.comment_stream_feedback_recyclerview)!))
-            .Select(r => AppDriver.Text(r, R.Id.answer_textView)).Where(t => t != null).SequenceEqual(expected));
+        AppDriver.WaitFor(() => AppDriver.RowTexts(MainThread.RunAndWait(() => all.View!.FindViewById<RecyclerView>(R.Id.comment_stream_feedback_recyclerview)), R.Id.answer_textView)
+            .SequenceEqual(expected));
 
         // Reset to default selects everything in the draft; going back asks, and discarding keeps the saved filters.
         filters = OpenFilters();

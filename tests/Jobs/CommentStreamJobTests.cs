@@ -39,7 +39,7 @@ public class CommentStreamJobTests
         var positive = pages[3];
         var list = List(positive);
         MainThread.RunAndWait(() => list.ScrollBy(0, 500));
-        AppDriver.WaitFor(() => Answers(positive).Count == 21 && Answers(positive)[20] == "Nothing, staff were great.");
+        AppDriver.WaitFor(() => Answers(positive).Length == 21 && Answers(positive)[20] == "Nothing, staff were great.");
         Assert.Contains(s.Store.CommentStreamRequests, b => b?["lastRecordId"]?.ToString() == "90005");
 
         // A record's details (one from the second page), then its survey response; back returns to the list.
@@ -59,6 +59,5 @@ public class CommentStreamJobTests
     static RecyclerView List(CommentStreamFragment page) =>
         MainThread.RunAndWait(() => page.View!.FindViewById<RecyclerView>(R.Id.comment_stream_feedback_recyclerview)!);
 
-    static List<string?> Answers(CommentStreamFragment page) =>
-        AppDriver.Rows(List(page)).Select(r => AppDriver.Text(r, R.Id.answer_textView)).Where(t => t != null).ToList();
+    static string[] Answers(CommentStreamFragment page) => AppDriver.RowTexts(List(page), R.Id.answer_textView);
 }

@@ -46,8 +46,7 @@ public class AnalyticsJobTests
         InOrder(pendo.Where(r => r.Method == "track").Select(r => r.Strings[0]!).ToList(), "Shell_OpenSideMenu_Start", "screen_view");
 
         // Signed out through the side menu, as the user leaves.
-        AppDriver.Press(MainThread.RunAndWait(() => drawer.FindViewById(R.Id.menu_logout)!));
-        AppDriver.WaitShown<Jalvenex.LegacyUI.Droid.Auth.LoginFragment>();
+        AppDriver.LogOut();
     }
 
     /// <summary>The expected entries appear in that order (others may come between).</summary>

@@ -51,8 +51,7 @@ public class NotificationsTests
         Assert.Equal(new[] { notification }, opened);
         Assert.Equal(new[] { 1, 0 }, counts);
 
-        AppDriver.Press(MainThread.RunAndWait(() => Launcher.Top!.FindViewById(R.Id.menu_logout)!));
+        AppDriver.LogOut();
         AppDriver.WaitFor(() => server.Store.Push.Count == 0 && !instance.FBInstanceIdRegistered);
-        AppDriver.WaitShown<Jalvenex.LegacyUI.Droid.Auth.LoginFragment>();
     }
 }

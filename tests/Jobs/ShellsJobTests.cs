@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.Host;
 using Android.Views;
-using Android.Widget;
 using AndroidX.AppCompat.App;
 using Feature.Cases.Droid.List;
 using Feature.CommentsStream.Droid.List;
@@ -24,7 +23,6 @@ public class ShellsJobTests
 {
     static string? Title() => MainThread.RunAndWait(() => ((AppCompatActivity)Launcher.Top!).SupportActionBar!.Title);
     static View Find(int id) => MainThread.RunAndWait(() => Launcher.Top!.FindViewById(id)!);
-    static string? Text(View root, int id) => MainThread.RunAndWait(() => root.FindViewById<TextView>(id)!.Text);
 
     [Fact]
     public async Task Both_shells_switch_modules_set_titles_and_tab_bar_open_legal_and_log_out_to_login()
@@ -42,11 +40,11 @@ public class ShellsJobTests
         var bottom = Find(R.Id.shell_bottom_tab_bar);
         Assert.True(MainThread.RunAndWait(() => bottom.IsShown));
         var drawer = Find(R.Id.button_open_menu);
-        Assert.Equal("Anna Berg", Text(drawer, R.Id.shell_nav_header_title_text_view));
-        Assert.Equal("Northwind Retail", Text(drawer, R.Id.shell_nav_header_subtitle_text_view));
-        Assert.Equal("AB", Text(drawer, R.Id.shell_nav_header_initials_tv));
-        AppDriver.WaitFor(() => Text(drawer, R.Id.shell_nav_footer_version_number) == $"{Strings.Version} 1.0.0 (1)");
-        Assert.StartsWith("\u00a9 ", Text(drawer, R.Id.shell_nav_footer_copyright));
+        Assert.Equal("Anna Berg", AppDriver.Text(drawer, R.Id.shell_nav_header_title_text_view));
+        Assert.Equal("Northwind Retail", AppDriver.Text(drawer, R.Id.shell_nav_header_subtitle_text_view));
+        Assert.Equal("AB", AppDriver.Text(drawer, R.Id.shell_nav_header_initials_tv));
+        AppDriver.WaitFor(() => AppDriver.Text(drawer, R.Id.shell_nav_footer_version_number) == $"{Strings.Version} 1.0.0 (1)");
+        Assert.StartsWith("\u00a9 ", AppDriver.Text(drawer, R.Id.shell_nav_footer_copyright));
 
         // Module switch in the bottom bar: cases, its title, the comment stream gone.
         AppDriver.Press(MainThread.RunAndWait(() => bottom.FindViewById(R.Id.menu_home)!));
@@ -84,5 +82,6 @@ public class ShellsJobTests
         var toolbar = MainThread.RunAndWait(() => (AndroidX.AppCompat.Widget.Toolbar)((ViewGroup)content.GetChildAt(0)!).GetChildAt(0)!);
         MainThread.RunAndWait(() => toolbar.PerformNavigationClick());
         Assert.True(MainActivitySide.Current!.IsSideDrawerOpen);
+        AppDriver.LeaveLoggedOut();
     }
 }

@@ -51,7 +51,6 @@ public class UserResponseJobTests
         WaitShown<UserResponseFragment>();
         WaitText("No User Responses", "No user responses found for this case.");
 
-        Press(MainThread.RunAndWait(() => Screen.FindViewById(R.Id.menu_logout)!)); // later tests start from a log-out
-        WaitShown<Jalvenex.LegacyUI.Droid.Auth.LoginFragment>();
+        LogOut(); // later tests start from a log-out
     }
 }

@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Reactive.Concurrency;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
@@ -9,9 +8,10 @@ using Feature.Cases.Integration;
 using Feature.Cases.List.Serializable;
 using Feature.Cases.List.Services;
 using Feature.Cases.List.ViewModels;
+using Jalvenex.Shared.Analytics;
 using Newtonsoft.Json;
-using PlatformSDK.Core.Analytics;
 using PlatformSDK.Core.Refactor;
+using Tests.Shared;
 using Xunit;
 
 namespace Tests.Cases;
@@ -28,10 +28,10 @@ public class CaseListViewModelTests
         var dataSource = new CasesDataSourceImp(service, new ConfigurationService());
         var status = new CaseStatusViewModelImp(0, 15, "On Hold", "2");
 
-        using var list = new CaseListViewModelImp(status, dataSource, new MessageHub(), new NoAnalytics(), new NoLoader());
-        WaitUntil(() => list.Cases.Value.Count == 10 && !list.IsLoadingCases.Value);
+        using var list = new CaseListViewModelImp(status, dataSource, new MessageHub(), new ConsoleAnalytics(new AnalyticsBuilderImp()), new NoLoader());
+        Wait.Until(() => list.Cases.Value.Count == 10 && !list.IsLoadingCases.Value);
         list.LoadNextPage();
-        WaitUntil(() => list.Cases.Value.Count == 15);
+        Wait.Until(() => list.Cases.Value.Count == 15);
 
         Assert.Equal(new[] { 0, 1 }, service.RequestedPages);
         Assert.Equal(Enumerable.Range(1, 15).Select(i => (long)i), list.Cases.Value.Select(c => c.CaseId));
@@ -40,16 +40,6 @@ public class CaseListViewModelTests
         Assert.Equal("On Hold", list.Cases.Value[0].Status);
         Assert.Equal("High", list.Cases.Value[0].Priority);
         Assert.Null(list.CasesFetchError.Value);
-    }
-
-    private static void WaitUntil(Func<bool> condition)
-    {
-        var clock = Stopwatch.StartNew();
-        while (!condition())
-        {
-            Assert.True(clock.Elapsed < TimeSpan.FromSeconds(10), "timed out");
-            Thread.Sleep(10);
-        }
     }
 
     private sealed class PagedCaseListService(int total) : CaseListService
@@ -78,16 +68,6 @@ public class CaseListViewModelTests
     private sealed class NoLoader : CasesLoader
     {
         public void LoadCasesData(bool silently) { }
-    }
-
-    private sealed class NoAnalytics : Analytics
-    {
-        public IDictionary<string, string> Start(string sourceNamespace, string sourceClass, string sourceFunction, IDictionary<string, string> eventParams = null) => eventParams;
-        public IDictionary<string, string> Finish(string sourceNamespace, string sourceClass, string sourceFunction, IDictionary<string, string> eventParams = null) => eventParams;
-        public IDictionary<string, string> Error(string sourceNamespace, string sourceClass, string sourceFunction, IDictionary<string, string> eventParams = null, Exception exception = null) => eventParams;
-        public void SendEvent(string eventId) { }
-        public void SendEvent(string eventId, string paramName, string value) { }
-        public void SendEvent(string eventId, IDictionary<string, string> parameters) { }
     }
 
     // The app's integrator lives in JalvenexShared; this one gives the few hooks the list uses.

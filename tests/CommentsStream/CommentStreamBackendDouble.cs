@@ -80,7 +80,7 @@ internal class CommentStreamBackendDouble : RestApiService
     public CommentStreamDataSourceImp CreateDataSource()
     {
         CommentStreamIntegrator.Instance ??= new TestIntegrator();
-        var settings = new Settings();
+        var settings = new Tests.Shared.MemoryPreferences();
         settings.SetSetting(ConfigKeys.BaseUrlKey, "https://backend.test");
         Func<IFlurlRequest, Exception, Task> rethrow = (_, e) => Task.FromException(e);
         var realm = new RealmWrapperImp(new RealmConfiguration($"comments-{Guid.NewGuid()}.realm"), 1);
@@ -88,16 +88,6 @@ internal class CommentStreamBackendDouble : RestApiService
             new FilterServiceImp(settings, this, () => 7, rethrow),
             new CustomerFeedbackServiceImp(settings, this, () => 7, rethrow),
             realm);
-    }
-
-    private class Settings : RuntimeConfigurator
-    {
-        private readonly Dictionary<string, string> values = new();
-        public Task SetupAsync() => Task.CompletedTask;
-        public string GetSetting(string key) => values.GetValueOrDefault(key);
-        public void SetSetting(string key, string value) => values[key] = value;
-        public long GetLong(string key) => long.TryParse(GetSetting(key), out var v) ? v : 0;
-        public void SetLong(string key, long value) => SetSetting(key, value.ToString());
     }
 
     private class TestIntegrator : CommentStreamIntegrator

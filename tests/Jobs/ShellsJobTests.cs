@@ -31,6 +31,8 @@ public class ShellsJobTests
 
         // Legacy shell: login, client, cases with drawer, bottom bar and footer.
         AppDriver.StartShellLoggedOut();
+        // A new install's stored module (other job tests leave their own choice stored).
+        Dependency.Resolve<PreferencesService>().SelectedModule = PrimaryModule.CommentStream;
         AppDriver.LogIn(s.BaseUrl);
         AppDriver.PickClient("Northwind Retail");
         // The startup module (the stored choice, else the comment stream), with the bottom bar.

@@ -1,5 +1,4 @@
 using System.Net.Http;
-using System.Net.Security;
 using Autofac;
 using Feature.Cases.Details.Serializable;
 using Feature.Cases.Details.Services;
@@ -25,13 +24,10 @@ namespace Tests.ServerCalls;
 [Collection(nameof(SharedContainer))]
 public class ServicesAgainstServerTests : IAsyncLifetime
 {
-    // The platform's one HTTP handler (as the Android stand-in's): trusts the loopback server's
+    // The platform's one HTTP handler (the Android stand-in's): trusts the loopback server's
     // self-signed certificate, nothing else beyond the usual checks. Flurl caches clients per
     // host and port, so it outlives each test's container.
-    private static readonly HttpClientHandler Handler = new()
-    {
-        ServerCertificateCustomValidationCallback = (message, _, _, errors) => errors == SslPolicyErrors.None || message.RequestUri!.IsLoopback,
-    };
+    private static readonly HttpClientHandler Handler = new Xamarin.Android.Net.AndroidClientHandler();
 
     private StubServer server;
     private IContainer container;

@@ -18,24 +18,4 @@ namespace Feature.Cases.Comments.Serializable
         [JsonProperty("pageIndex")]
         public int PageIndex;
     }
-    /// <summary>
-    /// A comment or email entry; EventType tells them apart, matching the CommentType values.
-    /// </summary>
-    public class CommentDto
-    {
-        [JsonProperty("eventData")]
-        public string EventData;
-        [JsonProperty("messageText")]
-        public string MessageText;
-        [JsonProperty("enteredDate")]
-        public DateTime EnteredDate;
-        [JsonProperty("enteredBy")]
-        public long EnteredBy;
-        [JsonProperty("enteredByDisplayName")]
-        public string EnteredByDisplayName;
-        [JsonProperty("eventType")]
-        public int EventType;
-        [JsonProperty("id")]
-        public long Id;
-    }
 }

@@ -7,7 +7,7 @@ namespace Feature.Cases.List.Serializable
     /// <summary>
     /// List settings; the page sizes default to 25, or 50 on launch, and have no setters.
     /// </summary>
-    public class CaseListConfiguration
+    public partial class CaseListConfiguration
     {
         #region Constants
         private const int kDefaultDaksaPageSize = 25;

@@ -7,7 +7,7 @@ namespace Feature.Cases.List.Serializable
     /// <summary>
     /// Group settings that map numeric status and priority codes to labels.
     /// </summary>
-    public class CaseListConfiguration
+    public partial class CaseListConfiguration
     {
         [JsonProperty("priorities")]
         public CaseOptionsDto Priorities { get; set; }

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using PlatformSDK.Core.Model;
 using Realms;
 using System;
 using System.Collections.Generic;
@@ -13,7 +12,7 @@ namespace Feature.Cases.List.Serializable
     /// Stored in Realm, so the fields form the stored schema; changing them changes the schema.
     /// </summary>
     [System.Serializable]
-    public class CaseStatusCounts : RealmObject
+    public partial class CaseStatusCounts : RealmObject
     {
         [JsonProperty("notStarted")]
         public int NotStarted;

@@ -11,7 +11,7 @@ namespace Feature.Cases.List.Serializable
     /// Persisted with Realm; the Id default gives each new instance its own primary key.
     /// </summary>
     [JsonObject, Preserve(AllMembers = true)]
-    public class CaseStatusCounts : RealmObject
+    public partial class CaseStatusCounts : RealmObject
     {
         [PrimaryKey]
         public string Id { get; set; } = Guid.NewGuid().ToString();

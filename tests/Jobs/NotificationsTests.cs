@@ -29,7 +29,7 @@ public class NotificationsTests
         var instance = Dependency.Resolve<AppInstanceService>();
         AppDriver.WaitFor(() => server.Store.Push.Count == 1 && instance.FBInstanceIdRegistered);
         var registration = server.Store.Push.Values.Single();
-        Assert.Equal((1L, instance.DeviceId, FirebaseInstanceId.Instance.Token), (registration.UserId, registration.AppInstanceId, registration.DeviceToken));
+        Assert.Equal((1L, instance.DeviceId, FirebaseInstanceId.Instance.Token, "10"), (registration.UserId, registration.AppInstanceId, registration.DeviceToken, (string?)registration.Metadata?["clientId"]));
         Assert.True(Dependency.Resolve<NotificationService>().Active);
 
         var hub = Dependency.Resolve<IMessageHub>();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Jalvenex.Shared.Extensions;
 using Jalvenex.Shared.User;
 using Jalvenex.Shared.User.Session;
 
@@ -58,6 +59,9 @@ public class ClientsDataSourceImp : ClientsDataSource
         // The workgroup is stored before the app config is fetched. If that fetch fails, the
         // session has the new workgroup but the old database name.
         userSession.SetWorkgroup(clientId, workgroup.Name);
+        // The app state keeps the picked client too: push registration reads its client id.
+        var realm = Realms.Realm.GetInstance(Constants.Realm.Configuration);
+        realm.Write(() => realm.Add(realm.AppState(), update: true).ClientId = clientId);
 
         var appConfig = await userService.AppConfigAsync(clientId);
         userSession.SetDatabaseName(appConfig.DatabaseName);

@@ -39,16 +39,19 @@ public class NotificationsTests
         hub.Subscribe<NotificationOpenedMessage>(m => opened.Add(m.Notification));
         hub.Publish(new FirebaseNotificationRequestMessage("Case 1002 updated", "Status changed", new CaseNotificationPayload("1002", "p-7", "42")));
 
-        var stored = Realms.Realm.GetInstance(Jalvenex.Shared.Constants.Realm.Configuration).All<CaseNotificationFinal>().Single();
+        var realm = Realms.Realm.GetInstance(Jalvenex.Shared.Constants.Realm.Configuration);
+        var stored = realm.All<CaseNotificationFinal>().Single();
         Assert.Equal((1002L, "p-7", 42L), (stored.CaseId, stored.PartitionId, stored.TenantId));
         Assert.Equal(new[] { 1 }, counts);
         var shown = ((global::Android.App.NotificationManager)app.GetSystemService(global::Android.Content.Context.NotificationService)!).Posted[1002];
         Assert.Equal(("Case 1002 updated", "Status changed", typeof(ShellActivity), "1002"),
             (shown.Title, shown.Text, shown.ContentIntent!.Intent!.ComponentType, shown.ContentIntent.Intent.GetStringExtra("caseId")));
 
-        var notification = new Notification(Feature.Cases.Integration.CasesIntegrator.Instance.GetCasesNotificationChannel(), stored);
-        Dependency.Resolve<NotificationService>().NotificationOpened(notification);
-        Assert.Equal(new[] { notification }, opened);
+        // Tapped: the system sends its intent, which the shell (single top, on top) gets as a new intent.
+        shown.ContentIntent.Send();
+        AppDriver.WaitFor(() => counts.Count == 2);
+        Assert.Equal(1002, ((CaseNotification)opened.Single()).CaseId);
+        Assert.Empty(realm.All<CaseNotificationFinal>());
         Assert.Equal(new[] { 1, 0 }, counts);
 
         AppDriver.LogOut();

@@ -41,6 +41,7 @@ using System.Reactive.Linq;
 using System.Reactive.Concurrency;
 
 using Jalvenex.Shared.Extensions;
+using Jalvenex.Shared.Notifications;
 using Jalvenex.Shared.Models;
 
 namespace Jalvenex.LegacyUI.Droid.Shell
@@ -165,6 +166,8 @@ namespace Jalvenex.LegacyUI.Droid.Shell
             // base.OnCreate, so that views inflated afterwards use the app theme.
             this.SetTheme(Resource.Style.AnswersTheme);
             base.OnCreate(savedInstanceState);
+            if (savedInstanceState == null)
+                OpenNotification(Intent);
 
             // Set our view from the "shell_activity" layout resource
             SetContentView(Resource.Layout.shell_activity);
@@ -239,6 +242,23 @@ namespace Jalvenex.LegacyUI.Droid.Shell
                     .Replace(Resource.Id.shell_container, hostFragment)
                     .SetPrimaryNavigationFragment(hostFragment)
                     .Commit();
+        }
+
+        protected override void OnNewIntent(Android.Content.Intent intent)
+        {
+            base.OnNewIntent(intent);
+            OpenNotification(intent);
+        }
+
+        /// <summary>
+        /// A tapped case notification starts the shell with its payload as extras; it is reported
+        /// opened, which removes its stored log and updates the unread count.
+        /// </summary>
+        void OpenNotification(Android.Content.Intent intent)
+        {
+            var extras = intent?.Extras;
+            if (extras != null && NotificationParser.TryParse(extras.KeySet().ToDictionary(key => key, key => extras.GetString(key)), out var notification))
+                Dependency.Resolve<PlatformSDK.Core.Notifications.NotificationService>().NotificationOpened(notification);
         }
 
         protected override void OnDestroy()

@@ -40,11 +40,15 @@ namespace Jalvenex.Shared.Notifications
             }
         }
 
+        /// <summary>
+        /// Removes the stored logs of the notification's case: an opened notification is parsed
+        /// again from its payload, so its extras are not the stored object.
+        /// </summary>
         public void RemoveLog(Notification notification)
         {
-            if (notification.Extras is RealmObject entity)
+            if (notification.Extras is CaseNotificationFinal entity)
             {
-                Connection.Write(() => Connection.Remove(entity));
+                Connection.Write(() => Connection.RemoveRange(Connection.All<CaseNotificationFinal>().Where(item => item.CaseId == entity.CaseId)));
             }
         }
 

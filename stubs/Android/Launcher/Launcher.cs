@@ -2,7 +2,8 @@
 // [Application] class (through its (IntPtr, JniHandleOwnership) constructor, as the Java side
 // does) and runs its OnCreate, then starts activities (the MainLauncher one, one named by its
 // registered Java name, or the class an intent names), moving them through OnCreate / OnStart /
-// OnResume and, when another comes on top or one finishes, OnPause / OnStop / OnDestroy. Where an
+// OnResume and, when another comes on top or one finishes, OnPause / OnStop / OnDestroy; a
+// LaunchMode.SingleTop activity already on top is handed the intent in OnNewIntent instead. Where an
 // activity or application derives from a bound Java class whose Java side is registered
 // (JavaSide.Register), that Java side gets the lifecycle call too ("onCreate", ... with the object
 // as target), right after the managed one, as the Java superclass would run it. Everything runs on
@@ -108,6 +109,11 @@ namespace Android.Host
         {
             var previous = Top;
             if (previous != null) Step(previous, "OnPause", "onPause", "()V");
+            if (previous?.GetType() == type && type.GetCustomAttribute<ActivityAttribute>(false)?.LaunchMode == Android.Content.PM.LaunchMode.SingleTop) {
+                Step(previous, "OnNewIntent", "onNewIntent", "(Landroid/content/Intent;)V", intent);
+                Step(previous, "OnResume", "onResume", "()V");
+                return previous;
+            }
             var activity = (Activity)Activator.CreateInstance(type)!;
             activity.Attach();
             activity.Intent = intent;

@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's Android.App.Activity (continued), ActivityAttribute and Result: an
-// activity's intent, lifecycle callbacks, content view (a decor frame holding the content frame
+// activity's intent, lifecycle callbacks (and OnNewIntent), content view (a decor frame holding the content frame
 // android.R.id.content), result and finishing. The host drives the lifecycle callbacks.
 using Android.Content;
 using Android.Content.PM;
@@ -67,6 +67,7 @@ namespace Android.App
         protected virtual void OnPause() { }
         protected virtual void OnStop() => AndroidX.Lifecycle.ProcessLifecycleOwner.ActivityStopped();
         protected virtual void OnDestroy() { }
+        protected virtual void OnNewIntent(Intent? intent) { }
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent? data) { }
 
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults) { }

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android's Android.Content.Intent: the activity to start and its extras.
+// Stand-in for Mono.Android's Android.Content.Intent: the activity to start and its extras (also as
+// a Bundle, null when there are none).
 using Android.Runtime;
 
 namespace Android.Content
@@ -17,5 +18,6 @@ namespace Android.Content
 
         public Intent PutExtra(string name, string? value) { extras[name] = value; return this; }
         public string? GetStringExtra(string name) => extras.TryGetValue(name, out var v) ? v as string : null;
+        public Android.OS.Bundle? Extras => extras.Count == 0 ? null : extras.Aggregate(new Android.OS.Bundle(), (b, e) => { b.PutString(e.Key, e.Value as string); return b; });
     }
 }

@@ -1,5 +1,6 @@
 using Android.Host;
 using Android.Widget;
+using Calrofen.UltraPullToRefresh;
 using Feature.Cases.Droid.Comments;
 using Feature.Cases.Droid.Details;
 using Jalvenex.LegacyUI.Droid.OptionSelection;
@@ -50,9 +51,9 @@ public class CaseCommentsJobTests
         var history = historyPage.View!;
         WaitFor(() => Texts(history).Contains("Assigned to Ben Okafor"));
         Assert.DoesNotContain("Replacement shipped today.", Texts(history));
-        // A pull on the list (the pull-to-refresh layout hands the pull to the page).
-        MainThread.RunAndWait(historyPage.RefreshContent);
-        WaitFor(() => Texts(history).Contains("Status changed to On Hold"));
+        // A pull on the list reloads it and closes the pull's indicator.
+        Launcher.Pull(history.FindViewById(R.Id.cases_detail_history_recycler_view)!);
+        WaitFor(() => Texts(history).Contains("Status changed to On Hold") && !MainThread.RunAndWait(() => history.FindViewById<PtrFrameLayout>(R.Id.history_list_ptrframelayout)!.IsRefreshing));
         LogOut();
     }
 }

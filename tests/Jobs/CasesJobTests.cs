@@ -1,7 +1,7 @@
 using Android.Host;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
-using PlatformSDK.Droid.CustomViews;
+using Calrofen.UltraPullToRefresh;
 using Feature.Cases.Droid.Details;
 using Feature.Cases.Droid.Integration;
 using Feature.Cases.Droid.List;
@@ -52,12 +52,12 @@ public class CasesJobTests
         MainThread.RunAndWait(() => list!.ScrollBy(0, 500));
         AppDriver.WaitFor(() => AppDriver.RowTexts(list = SectionList(cases), title).SequenceEqual(Expected()));
 
-        // The server's data changes; a pull-to-refresh reloads page one and the counts.
+        // The server's data changes; back at the top, a pull on the list reloads page one and the counts.
         lock (s.Store.Gate) s.Store.Case(10, 1001).Status = 2;
-        var pager = cases.View!.FindViewById<AndroidX.ViewPager.Widget.ViewPager>(Ids.id_cases_tab_host_content)!;
-        MainThread.RunAndWait(() => ((RefreshableContent)pager.PageAt(pager.CurrentItem)!).RefreshContent());
+        MainThread.RunAndWait(() => list!.ScrollBy(0, -500));
+        Launcher.Pull(list!);
         AppDriver.WaitFor(() => Tabs(cases).SequenceEqual(new[] { "OPEN 2", "CLOSED 2", "ON HOLD 13" })
-            && AppDriver.RowTexts(list = SectionList(cases), title).SequenceEqual(Expected().Take(10)));
+            && AppDriver.RowTexts(list = SectionList(cases), title).SequenceEqual(Expected().Take(10)) && !MainThread.RunAndWait(() => ((PtrFrameLayout)list!.Parent!).IsRefreshing));
 
         // Tapping a row opens that case's details.
         AppDriver.Press(MainThread.RunAndWait(() => list!.GetChildAt(0))!);

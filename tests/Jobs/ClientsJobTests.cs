@@ -3,6 +3,7 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using AndroidX.RecyclerView.Widget;
+using Calrofen.UltraPullToRefresh;
 using Easy.MessageHub;
 using Feature.Cases.Droid.List;
 using Firebase.Analytics;
@@ -42,9 +43,9 @@ public class ClientsJobTests
         WaitFor(() => Rows(fragment).SequenceEqual(new[] { "Northwind Retail", "Harbor Health" }));
         Assert.False(MainThread.RunAndWait(() => View(R.Id.clients_list_error_view).IsShown));
 
-        // Pull to refresh (its handler's call) reloads the two rows (from the stored user, as the code does).
-        MainThread.RunAndWait(fragment.RefreshContent);
-        WaitFor(() => Rows(fragment).Length == 2);
+        // A pull on the list reloads the two rows (from the stored user, as the code does) and closes its indicator.
+        Launcher.Pull(View(R.Id.clients_list_recycler_view));
+        WaitFor(() => Rows(fragment).Length == 2 && !MainThread.RunAndWait(() => ((PtrFrameLayout)View(R.Id.clients_list_ptrframelayout)).IsRefreshing));
 
         // Search narrows (case-insensitive); no match: an empty list.
         var search = MainThread.RunAndWait(() => (SearchView)((global::Android.App.Activity)Launcher.Top!).OptionsMenu!.FindItem(R.Id.clients_list_search)!.ActionView!);

@@ -7,7 +7,6 @@ using Jalvenex.Shared.Debug;
 using Jalvenex.Shared.DependencyInjection;
 using Jalvenex.Shared.Utils;
 using PlatformSDK.Core.Config;
-using PlatformSDK.Droid.CustomViews;
 using Xunit;
 using AlertDialog = AndroidX.AppCompat.App.AlertDialog;
 using R = _Microsoft.Android.Resource.Designer.Resource;
@@ -65,9 +64,9 @@ public class QaJobTests
             LongPressToolbar();
             PressItem("Error Preset");
             PressItem("Fetch error");
-            var pager = cases.View!.FindViewById<AndroidX.ViewPager.Widget.ViewPager>(R.Id.cases_tab_host_content)!;
-            AppDriver.WaitFor(() => CasesJobTests.SectionList(cases) != null);
-            MainThread.RunAndWait(() => ((RefreshableContent)pager.PageAt(pager.CurrentItem)!).RefreshContent());
+            AndroidX.RecyclerView.Widget.RecyclerView? list = null;
+            AppDriver.WaitFor(() => (list = CasesJobTests.SectionList(cases)) != null && MainThread.RunAndWait(() => list.IsShown));
+            Launcher.Pull(list!);
             var error = cases.View!.FindViewById(R.Id.cases_tab_host_error_view)!;
             AppDriver.WaitFor(() => MainThread.RunAndWait(() => error.IsShown) && CasesJobTests.Tabs(cases).Length == 0
                 && AppDriver.Texts(error).Contains(Jalvenex.Shared.Strings.unrecoverable_error_title));

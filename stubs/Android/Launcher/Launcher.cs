@@ -7,7 +7,7 @@
 // (JavaSide.Register), that Java side gets the lifecycle call too ("onCreate", ... with the object
 // as target), right after the managed one, as the Java superclass would run it. Everything runs on
 // the stand-in main thread. Back goes to the top activity's OnBackPressed; a finished activity is
-// taken off and the one below resumes.
+// taken off and the one below resumes. Pull is a person's pull down on a shown view.
 using System.Reflection;
 using System.Reflection.Metadata;
 using System.Reflection.PortableExecutable;
@@ -124,6 +124,17 @@ namespace Android.Host
         public static void Back()
         {
             MainThread.RunAndWait(() => Top?.OnBackPressed());
+            MainThread.WaitIdle();
+        }
+
+        /// <summary>A person's pull down on a shown view: the nearest pull-to-refresh layout holding it
+        /// takes the gesture (see UltraPullToRefresh/PtrJavaSide.cs).</summary>
+        public static void Pull(Android.Views.View view)
+        {
+            MainThread.RunAndWait(() => {
+                if (!view.IsShown) return;
+                for (var v = view; v != null && !UltraPullToRefresh.PtrJavaSide.Pull(v); v = v.Parent as Android.Views.View) { }
+            });
             MainThread.WaitIdle();
         }
 

@@ -38,7 +38,8 @@ static class AppDriver
         Press(view!);
     }
 
-    public static void Type(View root, int id, string text) => MainThread.RunAndWait(() => root.FindViewById<EditText>(id)!.Text = text);
+    /// <summary>Taps the field (it takes the focus) and types.</summary>
+    public static void Type(View root, int id, string text) => MainThread.RunAndWait(() => { var e = root.FindViewById<EditText>(id)!; e.RequestFocus(); e.Text = text; });
 
     public static void WaitFor(Func<bool> condition, int seconds = 30) =>
         Assert.True(MainThread.WaitUntil(condition, TimeSpan.FromSeconds(seconds)), Launcher.Describe());
@@ -76,6 +77,7 @@ static class AppDriver
         Jalvenex.Shared.Constants.DebugPresetRemotes.SelectedEnvironment = new PlatformSDK.Core.Environment("Local", serverUrl);
         var login = WaitShown<LoginFragment>().View!;
         var button = login.FindViewById<Button>(R.Id.login_action_button)!;
+        WaitFor(() => MainThread.RunAndWait(() => login.FindViewById<ViewGroup>(R.Id.login_content_view)!.LayoutTransition) != null); // a person's pace
         Type(login, R.Id.login_base_url_edit_text, serverUrl);
         Press(button);
         WaitFor(() => login.FindViewById(R.Id.login_username_edit_text)!.IsShown);

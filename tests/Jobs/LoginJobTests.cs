@@ -38,6 +38,7 @@ public class LoginJobTests
 
         // First screen: no password step (the address step, with the user name step when an address is stored).
         WaitFor(() => !Visible(R.Id.login_password_edit_text));
+        WaitFor(() => MainThread.RunAndWait(() => login().FindViewById<ViewGroup>(R.Id.login_content_view)!.LayoutTransition) != null); // a person's pace
         Assert.Equal(Strings.button_next, Text(R.Id.login_action_button));
 
         // The person goes to the address field and empties it: only the address step.

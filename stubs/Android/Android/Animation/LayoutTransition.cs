@@ -1,6 +1,7 @@
 // Stand-in for Mono.Android's Android.Animation.LayoutTransition: which layout changes a group
-// animates; animations end at once here, so a child shown, hidden, added or removed in the group
-// tells the EndTransition listeners straight away (the view and the kind of change).
+// animates; animations end at once here, so a child shown or hidden in the group tells the
+// EndTransition listeners straight away (the view and the kind of change), in the order the
+// default timings end them.
 using Android.Runtime;
 
 namespace Android.Animation

@@ -16,7 +16,10 @@ namespace Android.Views
 
         ViewStates visibility = ViewStates.Visible;
 
-        /// <summary>A change tells the parent's layout transition (if it has one).</summary>
+        /// <summary>A change tells the parent's layout transition (if it has one): the view appears or
+        /// disappears and, when it comes from or goes to Gone, its visible siblings move
+        /// (ChangeAppearing / ChangeDisappearing), told in the order of the default timings: the
+        /// siblings' moves end before an appearing view's animation and after a disappearing one's.</summary>
         public virtual ViewStates Visibility
         {
             get => visibility;
@@ -27,11 +30,17 @@ namespace Android.Views
                 visibility = value;
                 if (Parent is ViewGroup group && group.LayoutTransition is { } transition) {
                     var shown = value == ViewStates.Visible;
+                    void Siblings(Android.Animation.LayoutTransitionType type)
+                    {
+                        if (was != ViewStates.Gone && value != ViewStates.Gone) return;
+                        for (int i = 0; i < group.ChildCount; i++)
+                            if (group.GetChildAt(i) is { } sibling && sibling != this && sibling.Visibility == ViewStates.Visible)
+                                transition.Changed(group, sibling, type);
+                    }
+                    if (shown) Siblings(Android.Animation.LayoutTransitionType.ChangeAppearing);
                     if (shown || was == ViewStates.Visible)
                         transition.Changed(group, this, shown ? Android.Animation.LayoutTransitionType.Appearing : Android.Animation.LayoutTransitionType.Disappearing);
-                    for (int i = 0; i < group.ChildCount; i++)
-                        if (group.GetChildAt(i) is { } sibling && sibling != this && sibling.Visibility == ViewStates.Visible)
-                            transition.Changed(group, sibling, Android.Animation.LayoutTransitionType.Changing);
+                    if (!shown) Siblings(Android.Animation.LayoutTransitionType.ChangeDisappearing);
                 }
             }
         }

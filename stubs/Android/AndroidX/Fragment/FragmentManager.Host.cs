@@ -2,7 +2,8 @@
 // FragmentActivity's SupportFragmentManager: transactions (Add, Replace, Remove, Hide, Show,
 // AddToBackStack) run at Commit, synchronously, moving each fragment to its host's lifecycle state
 // (attach, create, create view into its container, start, resume, and back down to pause, stop,
-// destroy view, destroy, detach); PopBackStack undoes the last transaction put on the back stack.
+// destroy view, destroy, detach; a removed fragment leaves Fragments before it moves down);
+// PopBackStack undoes the last transaction put on the back stack.
 // Registered FragmentLifecycleCallbacks are told of view creation and detach after the fragment's
 // own callback (recursive ones also of those of fragments in child managers).
 using Android.Content;
@@ -95,8 +96,8 @@ namespace AndroidX.Fragment.App
 
         void RemoveFragment(Fragment f, State target)
         {
-            Move(f, target);
             added.Remove(f);
+            Move(f, target);
             if (target == State.Initializing) f.ParentFragmentManager = null;
         }
 

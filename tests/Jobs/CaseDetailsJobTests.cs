@@ -28,10 +28,25 @@ public class CaseDetailsJobTests
         WaitFor(() => Texts(details).Contains("Status"));
         var c = server.Store.Data.Cases.Single(x => x.Id == 1001);
         Assert.Contains("#1001:Damaged parcel on delivery", Launcher.Describe());
+        var title = Title();
+
+        // Description: Back while editing first ends the editing and asks about the unsaved text;
+        // Discard stays on the screen, the next Back leaves it, with the case's title back.
+        TapRow(details, "Customer reports the parcel arrived crushed.");
+        var edit = WaitShown<EditTextFragment>();
+        PressMenu(R.Id.edit_text_edit_menu_item);
+        Type(edit.View!, R.Id.edit_text_body_text_view, "Points added by hand.");
+        Launcher.Back();
+        var ask = AndroidX.AppCompat.App.AlertDialog.Showing.Last(d => d.IsShowing);
+        Assert.Equal(Jalvenex.Shared.Strings.edit_text_confirmation_message, ask.Message);
+        Press(ask.GetButton((int)global::Android.Content.DialogButtonType.Negative)!);
+        Assert.Same(edit, Shown<EditTextFragment>());
+        Launcher.Back();
+        WaitFor(() => Shown<EditTextFragment>() == null && Title() == title);
 
         // Description: edit, apply.
         TapRow(details, "Customer reports the parcel arrived crushed.");
-        var edit = WaitShown<EditTextFragment>();
+        edit = WaitShown<EditTextFragment>();
         PressMenu(R.Id.edit_text_edit_menu_item);
         Type(edit.View!, R.Id.edit_text_body_text_view, "Points added by hand.");
         MainThread.RunAndWait(() => { var mode = Launcher.Top!.ActionMode!; ((ActionMode.ICallback)edit).OnActionItemClicked(mode, mode.Menu.FindItem(R.Id.edit_text_action_mode_apply_menu_item)!); });
@@ -41,7 +56,7 @@ public class CaseDetailsJobTests
         // Status and priority: a choice from the option list.
         TapRow(details, "Status");
         TapRow(WaitShown<OptionSelectionFragment>().View!, "On Hold");
-        WaitFor(() => Texts(details).Contains("On Hold") && c.Status == 2);
+        WaitFor(() => Texts(details).Contains("On Hold") && c.Status == 2 && Title() == title);
         TapRow(details, "Priority");
         TapRow(WaitShown<OptionSelectionFragment>().View!, "Urgent");
         WaitFor(() => Texts(details).Contains("Urgent") && c.Priority == 4);
@@ -66,4 +81,6 @@ public class CaseDetailsJobTests
         Assert.Equal(["Case #1001 Closed", "#1001:Damaged parcel on delivery", "Back to Cases"], Texts(confirmation));
         LogOut();
     }
+
+    static string? Title() => MainThread.RunAndWait(() => ((AndroidX.AppCompat.App.AppCompatActivity)Launcher.Top!).SupportActionBar!.Title);
 }

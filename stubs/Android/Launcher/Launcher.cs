@@ -6,8 +6,8 @@
 // activity or application derives from a bound Java class whose Java side is registered
 // (JavaSide.Register), that Java side gets the lifecycle call too ("onCreate", ... with the object
 // as target), right after the managed one, as the Java superclass would run it. Everything runs on
-// the stand-in main thread. Back goes to the top activity's OnBackPressed; a finished activity is
-// taken off and the one below resumes.
+// the stand-in main thread. Back finishes the top activity's action mode, else goes to its
+// OnBackPressed; a finished activity is taken off and the one below resumes.
 using System.Reflection;
 using System.Reflection.Metadata;
 using System.Reflection.PortableExecutable;
@@ -119,11 +119,11 @@ namespace Android.Host
             return activity;
         }
 
-        /// <summary>Presses back: the top activity's OnBackPressed on the main thread (finishing it
-        /// brings the one below back).</summary>
+        /// <summary>Presses back: a shown action mode is finished first, as the window does; else the
+        /// top activity's OnBackPressed on the main thread (finishing it brings the one below back).</summary>
         public static void Back()
         {
-            MainThread.RunAndWait(() => Top?.OnBackPressed());
+            MainThread.RunAndWait(() => { if (Top?.ActionMode is { } mode) mode.Finish(); else Top?.OnBackPressed(); });
             MainThread.WaitIdle();
         }
 

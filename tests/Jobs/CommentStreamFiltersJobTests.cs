@@ -63,6 +63,12 @@ public class CommentStreamFiltersJobTests
         AppDriver.WaitShown<CommentStreamContainerFragment>();
         filters = OpenFilters();
         AppDriver.WaitFor(() => Summary(filters) == "Store Experience Survey|Surveys");
+
+        // The server now refuses the person (out of the workgroup): the app catches it, and Crashlytics has it.
+        var crashes = Firebase.Crashlytics.FirebaseCrashlytics.Instance.RecordedExceptions.Count;
+        lock (s.Store.Gate) s.Store.Data.Users.Single(u => u.Id == 1).Workgroups.RemoveAll(w => w.Id == 10);
+        AppDriver.Press(filters.FindViewById(R.Id.btnApplyFilters)!);
+        AppDriver.WaitFor(() => Firebase.Crashlytics.FirebaseCrashlytics.Instance.RecordedExceptions.Skip(crashes).Any(r => r.exception.Message!.Contains("403 (Forbidden): POST " + s.BaseUrl + "/api/group/10/commentStream/filter")));
         AppDriver.LogOut();
     }
 

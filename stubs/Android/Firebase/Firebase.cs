@@ -1,7 +1,7 @@
 // Stand-in for the Firebase bindings (Xamarin.Firebase.*): FirebaseApp and FirebaseOptions (apps
 // kept per name for the process), Analytics (records the events, user id and user properties it
-// is given), Crashlytics (accepts the exceptions and custom keys) and the instance id (a token
-// made once per process).
+// is given), Crashlytics (records the exceptions, each with the custom keys set by then) and the
+// instance id (a token made once per process).
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -121,15 +121,27 @@ namespace Firebase.Crashlytics
     [Register("com/google/firebase/crashlytics/FirebaseCrashlytics", DoNotGenerateAcw = true)]
     public sealed class FirebaseCrashlytics : Java.Lang.Object
     {
+        readonly Dictionary<string, string?> customKeys = new();
+        readonly List<(Java.Lang.Throwable exception, IReadOnlyDictionary<string, string?> keys)> exceptions = new();
+
         FirebaseCrashlytics() { }
 
         public static FirebaseCrashlytics Instance { get; } = new();
 
-        /// <summary>Nothing reads the reports here, so these are only accepted.</summary>
+        /// <summary>The exceptions recorded so far, oldest first, each with the custom keys set when it came.</summary>
+        public IReadOnlyList<(Java.Lang.Throwable exception, IReadOnlyDictionary<string, string?> keys)> RecordedExceptions { get { lock (exceptions) return exceptions.ToList(); } }
+
+        /// <summary>Nothing is sent from here, so this is only accepted.</summary>
         public void SetCrashlyticsCollectionEnabled(bool enabled) { }
 
-        public void SetCustomKey(string key, string? value) { }
+        public void SetCustomKey(string key, string? value)
+        {
+            lock (exceptions) customKeys[key] = value;
+        }
 
-        public void RecordException(Java.Lang.Throwable throwable) { }
+        public void RecordException(Java.Lang.Throwable throwable)
+        {
+            lock (exceptions) exceptions.Add((throwable, new Dictionary<string, string?>(customKeys)));
+        }
     }
 }

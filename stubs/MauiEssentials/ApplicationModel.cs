@@ -1,7 +1,9 @@
 // Stands in for Microsoft.Maui.Essentials' ApplicationModel (Platform, AppInfo, Browser); the
 // package's plain .NET build has no Platform.Init(Application). Takes the Android host's types as
-// object/Array so that it needs no Android stand-in.
+// object/Array so that it needs no Android stand-in; AppInfo reads the package's version from the
+// AndroidManifest.xml beside the program, as Android reports it.
 using System.Reflection;
+using System.Xml.Linq;
 
 namespace Microsoft.Maui.ApplicationModel;
 
@@ -19,11 +21,18 @@ public static class AppInfo
     private static Version Version =>
         (Assembly.GetEntryAssembly() ?? typeof(AppInfo).Assembly).GetName().Version ?? new Version(1, 0);
 
-    /// <summary>The app's version (the entry assembly's major.minor.build).</summary>
-    public static string VersionString => Version.ToString(3);
+    /// <summary>The installed package's AndroidManifest.xml beside the program, as Android reads it (null when none).</summary>
+    private static readonly XElement? Manifest = File.Exists(Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml"))
+        ? XDocument.Load(Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml")).Root : null;
 
-    /// <summary>The app's build number (the entry assembly's revision).</summary>
-    public static string BuildString => Math.Max(Version.Revision, 0).ToString();
+    private static string? FromManifest(string name) =>
+        (string?)Manifest?.Attribute(XName.Get(name, "http://schemas.android.com/apk/res/android"));
+
+    /// <summary>The app's version: the manifest's android:versionName, else the entry assembly's major.minor.build.</summary>
+    public static string VersionString => FromManifest("versionName") ?? Version.ToString(3);
+
+    /// <summary>The app's build number: the manifest's android:versionCode, else the entry assembly's revision.</summary>
+    public static string BuildString => FromManifest("versionCode") ?? Math.Max(Version.Revision, 0).ToString();
 }
 
 public enum BrowserLaunchMode { SystemPreferred = 0, External = 1 }

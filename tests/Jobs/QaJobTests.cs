@@ -5,7 +5,6 @@ using Jalvenex.LegacyUI.Droid.TestCode;
 using Jalvenex.Shared.Constants;
 using Jalvenex.Shared.Debug;
 using Jalvenex.Shared.DependencyInjection;
-using Jalvenex.Shared.Utils;
 using PlatformSDK.Core.Config;
 using PlatformSDK.Droid.CustomViews;
 using Xunit;
@@ -42,7 +41,7 @@ public class QaJobTests
             AppDriver.StartShellLoggedOut();
             var qa = AppDriver.WaitShown<QaFragment>().View!;
             MainThread.WaitIdle();
-            Assert.Contains(AppVersionUtil.AppVersionHistory, AppDriver.Texts(qa));
+            Assert.Contains(AppDriver.Texts(qa), t => t.StartsWith("1.0.0 (1)")); // the manifest's version, as the drawer footer shows
             MainThread.RunAndWait(() => qa.FindViewById<Spinner>(R.Id.spinner_environment_selection)!.SetSelection(1));
             AppDriver.WaitFor(() => settings.GetSetting(ConfigKeys.BaseServiceNameKey) == DebugPresetRemotes.StagingName
                 && settings.GetSetting(ConfigKeys.BaseUrlKey) == DebugPresetRemotes.StagingServerRoot);

@@ -49,7 +49,7 @@ public class CaseDetailsJobTests
         edit = WaitShown<EditTextFragment>();
         PressMenu(R.Id.edit_text_edit_menu_item);
         Type(edit.View!, R.Id.edit_text_body_text_view, "Points added by hand.");
-        MainThread.RunAndWait(() => { var mode = Launcher.Top!.ActionMode!; ((ActionMode.ICallback)edit).OnActionItemClicked(mode, mode.Menu.FindItem(R.Id.edit_text_action_mode_apply_menu_item)!); });
+        Launcher.PressActionItem(R.Id.edit_text_action_mode_apply_menu_item);
         WaitFor(() => Texts(details).Contains("Points added by hand."));
         Assert.Equal("Points added by hand.", c.Description);
 

@@ -46,7 +46,7 @@ public class CreateCaseJobTests
         var editor = AppDriver.WaitShown<EditTextFragment>();
         AppDriver.PressMenu(R.Id.edit_text_edit_menu_item);
         AppDriver.Type(editor.View!, R.Id.edit_text_body_text_view, "Broken freezer door");
-        MainThread.RunAndWait(() => { var mode = Launcher.Top!.ActionMode!; editor.OnActionItemClicked(mode, mode.Menu.FindItem(R.Id.edit_text_action_mode_apply_menu_item)!); });
+        Launcher.PressActionItem(R.Id.edit_text_action_mode_apply_menu_item);
         // Leaving with changes asks to discard first; cancelling stays on the form.
         form = Form();
         Launcher.Back();

@@ -9,7 +9,7 @@
 // as target), right after the managed one, as the Java superclass would run it. Everything runs on
 // the stand-in main thread. Back finishes the top activity's action mode, else goes to its
 // OnBackPressed; a finished activity is taken off and the one below resumes. Pull is a person's
-// pull down on a shown view.
+// pull down on a shown view; PressActionItem a tap on the action mode bar.
 using System.Reflection;
 using System.Reflection.Metadata;
 using System.Reflection.PortableExecutable;
@@ -131,6 +131,13 @@ namespace Android.Host
         public static void Back()
         {
             MainThread.RunAndWait(() => { if (Top?.ActionMode is { } mode) mode.Finish(); else Top?.OnBackPressed(); });
+            MainThread.WaitIdle();
+        }
+
+        /// <summary>A person's tap on an item of the top activity's action mode bar.</summary>
+        public static void PressActionItem(int itemId)
+        {
+            MainThread.RunAndWait(() => (Top?.ActionMode as Android.Views.ActionModeImpl)?.Click(itemId));
             MainThread.WaitIdle();
         }
 

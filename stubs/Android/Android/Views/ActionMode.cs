@@ -1,6 +1,6 @@
 // Stand-in for Mono.Android's Android.Views.ActionMode (and Activity.StartActionMode): the
 // contextual bar an activity shows over its toolbar. Starting one has the callback fill and
-// prepare its menu; Finish ends it and tells the callback.
+// prepare its menu; a tap on an item goes to the callback; Finish ends it and tells the callback.
 using Android.Runtime;
 
 namespace Android.Views
@@ -41,6 +41,12 @@ namespace Android.Views
             finished = true;
             if (activity.ActionMode == this) activity.ActionMode = null;
             callback.OnDestroyActionMode(this);
+        }
+
+        /// <summary>A tap on a shown, enabled item of the bar: the callback's OnActionItemClicked.</summary>
+        internal void Click(int itemId)
+        {
+            if (Menu.FindItem(itemId) is { IsVisible: true, IsEnabled: true } item) callback.OnActionItemClicked(this, item);
         }
     }
 }

@@ -18,6 +18,7 @@ public class CommentStreamJobTests
     public async Task Each_tab_lists_its_sentiment_pages_on_and_a_record_opens_its_details_and_response()
     {
         await using var s = await Server.StubServer.StartAsync(0);
+        s.Store.Data.CommentStream.Single(f => f.RecordId == 90003).ModifiedDate = DateTimeOffset.Now.AddDays(-3);
         AppDriver.StartShellLoggedOut();
         AppDriver.LogIn(s.BaseUrl);
         AppDriver.PickClient("Northwind Retail");
@@ -43,9 +44,11 @@ public class CommentStreamJobTests
         Assert.Contains(s.Store.CommentStreamRequests, b => b?["lastRecordId"]?.ToString() == "90005");
 
         // A record's details (one from the second page), then its survey response; back returns to the list.
+        Assert.Equal("3 days ago", AppDriver.RowTexts(list, R.Id.date_textView)[20]);
         AppDriver.Press(AppDriver.Rows(list)[20]);
         var details = AppDriver.WaitShown<CustomerFeedbackDetailFragment>().View!;
         Assert.Equal("\"Nothing, staff were great.\"", AppDriver.Text(details, R.Id.answer_textView));
+        Assert.Equal("3 days ago", AppDriver.Text(details, R.Id.friendlyTime_textView));
         AppDriver.Press(details.FindViewById(R.Id.surveyResponse_button)!);
         AppDriver.WaitShown<UserResponseFragment>();
         AppDriver.WaitFor(() => Launcher.Describe().Contains("How satisfied are you with your visit?"));

@@ -78,7 +78,7 @@ public static class DateUtil
         if (compareDate.AddHours(-1) < dateTime)
         {
             // Gives 2 to 59, e.g. 45 minutes 30 seconds ago shows 45.
-            return diff.Minutes + StringProvider.GetString("relative_date_minutes");
+            return string.Format(StringProvider.GetString("relative_date_minutes"), diff.Minutes);
         }
 
         // Less than 2 hours
@@ -91,7 +91,7 @@ public static class DateUtil
         DateTime today = DateTime.Today;
         if (today < dateTime)
         {
-            return diff.Hours + StringProvider.GetString("relative_date_hours");
+            return string.Format(StringProvider.GetString("relative_date_hours"), diff.Hours);
         }
 
         // Yesterday
@@ -106,7 +106,7 @@ public static class DateUtil
             // At least 2 so the plural text is kept, since a day ago is already shown as
             // yesterday.
             int numDays = Math.Max(diff.Days, 2);
-            return numDays + StringProvider.GetString("relative_date_days");
+            return string.Format(StringProvider.GetString("relative_date_days"), numDays);
         }
 
         // Less than 14 days (2 weeks)
@@ -120,7 +120,7 @@ public static class DateUtil
         {
             // Weeks round down, e.g. 20 days gives 2.
             int numWeeks = (int)Math.Floor(diff.TotalDays / 7);
-            return numWeeks + StringProvider.GetString("relative_date_weeks");
+            return string.Format(StringProvider.GetString("relative_date_weeks"), numWeeks);
         }
 
         // Less than 2 months
@@ -134,7 +134,7 @@ public static class DateUtil
         {
             // Divides by the average month length in days, e.g. 100 days gives 3.
             int numMonths = Convert.ToInt32(Math.Floor(diff.Days / 30.436875));
-            return numMonths + StringProvider.GetString("relative_date_months");
+            return string.Format(StringProvider.GetString("relative_date_months"), numMonths);
         }
 
         // Less than 2 years
@@ -145,6 +145,6 @@ public static class DateUtil
 
         // More than 2 years ago
         int numYears = Convert.ToInt32(Math.Floor((double)diff.Days / 365));
-        return numYears + StringProvider.GetString("relative_date_years");
+        return string.Format(StringProvider.GetString("relative_date_years"), numYears);
     }
 }

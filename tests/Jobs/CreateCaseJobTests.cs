@@ -45,6 +45,14 @@ public class CreateCaseJobTests
         AppDriver.TapRow(form, "Title");
         var editor = AppDriver.WaitShown<EditTextFragment>();
         AppDriver.PressMenu(R.Id.edit_text_edit_menu_item);
+        Assert.Equal("Edit Title", MainThread.RunAndWait(() => Launcher.Top!.ActionMode!.Title));
+        // Closing the edit bar with a change asks first; discarding keeps the field as it was.
+        AppDriver.Type(editor.View!, R.Id.edit_text_body_text_view, "Freezer");
+        MainThread.RunAndWait(() => Launcher.Top!.ActionMode!.Finish());
+        var discard = AndroidX.AppCompat.App.AlertDialog.Showing.Last(d => d.IsShowing);
+        Assert.Equal("Would you like to discard your changes to Title?", discard.Message);
+        AppDriver.Press(discard.GetButton((int)DialogButtonType.Negative)!);
+        AppDriver.PressMenu(R.Id.edit_text_edit_menu_item);
         AppDriver.Type(editor.View!, R.Id.edit_text_body_text_view, "Broken freezer door");
         MainThread.RunAndWait(() => { var mode = Launcher.Top!.ActionMode!; editor.OnActionItemClicked(mode, mode.Menu.FindItem(R.Id.edit_text_action_mode_apply_menu_item)!); });
         // Leaving with changes asks to discard first; cancelling stays on the form.

@@ -107,7 +107,7 @@ namespace Jalvenex.LegacyUI.Droid.Edit.Text
             if (item.ItemId == Resource.Id.edit_text_edit_menu_item)
             {
                 actionMode = Activity.StartActionMode(this);
-                actionMode.Title = Strings.edit_text_action_mode_title;
+                actionMode.Title = string.Format(Strings.edit_text_action_mode_title, title);
 
                 // Reset on each edit session, so closing the action mode any way other than the
                 // apply item counts as not saving.
@@ -179,7 +179,7 @@ namespace Jalvenex.LegacyUI.Droid.Edit.Text
         {
             // Not cancelable, so the user must pick save or discard before going on.
             new Builder(Activity)
-                .SetMessage(Strings.edit_text_confirmation_message)
+                .SetMessage(string.Format(Strings.edit_text_confirmation_message, title))
                 .SetCancelable(false)
                 .SetNegativeButton(Strings.edit_text_confirmation_discard, (sender, args) => DiscardChanges())
                 .SetPositiveButton(Strings.edit_text_confirmation_save, (sender, args) => SaveChanges())

@@ -3,6 +3,7 @@ using Android.Host;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using Feature.Cases.Droid.CreateCase;
+using Feature.Cases.Droid.Details;
 using Feature.Cases.Droid.Integration;
 using Feature.Cases.Droid.List;
 using Jalvenex.LegacyUI.Droid.Assignees;
@@ -79,6 +80,11 @@ public class CreateCaseJobTests
         lock (s.Store.Gate) created = s.Store.Data.Cases.Single(c => c.Title == "Broken freezer door");
         Assert.Equal((10L, 0, 3, 2L), (created.GroupId, created.Status, created.Priority, created.OwnerId ?? 0));
         AppDriver.WaitFor(() => CasesJobTests.SectionList(cases) is { } list && AppDriver.Row(list, $"#{created.Id}:Broken freezer door") != null);
+        // The new case has no history yet: its history tab shows its own empty state.
+        AppDriver.TapRow(CasesJobTests.SectionList(cases)!, $"#{created.Id}:Broken freezer door");
+        AppDriver.Press(AppDriver.WaitShown<CaseDetailContainerFragment>().View!.FindViewById(R.Id.cases_detail_tab_history_btn)!);
+        var history = AppDriver.WaitShown<CaseDetailHistoryFragment>().View!;
+        AppDriver.WaitFor(() => AppDriver.Texts(history).Contains("No History") && AppDriver.Texts(history).Contains("There’s currently no history to display for this case."));
         AppDriver.LogOut();
     }
 }

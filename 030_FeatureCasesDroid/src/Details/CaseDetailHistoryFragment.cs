@@ -167,7 +167,7 @@ namespace Feature.Cases.Droid.Details
             viewGroupManager.Show(ErrorViewGroupId, () =>
             {
                 loadingIndicator.SetLoading(false);
-                errorViewManager.ShowError(ex);
+                errorViewManager.ShowError(ex, true);
                 
                 if (pullToRefreshLayout.IsRefreshing)
                 {

@@ -41,6 +41,11 @@ public class TokenRefreshJobTests
             var login = WaitShown<LoginFragment>().View!;
             WaitFor(() => Text(login, R.Id.login_error_text_view) == Jalvenex.Shared.Strings.RefreshTokenExpired);
             Assert.Equal(grants + 2, Grants());
+            // The session has ended: the shell started again shows login, not the old modules over it.
+            global::Android.Host.Launcher.FinishAll();
+            global::Android.Host.Launcher.Launch("com.syravex.xm.jalvenex.ShellActivity");
+            WaitShown<LoginFragment>();
+            Assert.DoesNotContain("Something has gone wrong.", global::Android.Host.Launcher.Describe());
         } finally { LeaveLoggedOut(); if (module is { } m) Preferences.SelectedModule = m; }
     }
 

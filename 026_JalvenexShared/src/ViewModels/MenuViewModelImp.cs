@@ -51,8 +51,9 @@ public class MenuViewModelImp : MenuViewModel
 
         messageHub.Subscribe<UserSessionMessage>(message =>
         {
-            // A logout leaves the signed-out menu (Legal and Logout), not the last user's modules.
-            if (message.Event == UserSessionEvent.Authorized || message.Event == UserSessionEvent.LoggingOut)
+            // A logout or an expired refresh token ends the session: it leaves the signed-out menu
+            // (Legal and Logout), not the last user's modules.
+            if (message.Event == UserSessionEvent.Authorized || message.Event == UserSessionEvent.LoggingOut || message.Event == UserSessionEvent.RefreshTokenExpired)
             {
                 // A null or wrongly typed Extras still yields a menu holding just Legal and
                 // Logout.

@@ -34,9 +34,17 @@ public class QaJobTests
     public async Task Qa_panel_sets_the_environment_and_autofill_and_the_fetch_error_preset_fails_the_cases_screen_until_cleared()
     {
         await using var s = await Server.StubServer.StartAsync(0);
+        // Every request the process starts must go to this machine (the environments' hosts are placeholders).
+        var requests = new System.Collections.Concurrent.ConcurrentQueue<System.Diagnostics.Activity>();
+        using var http = new System.Diagnostics.ActivityListener { ShouldListenTo = a => a.Name == "System.Net.Http", ActivityStarted = requests.Enqueue,
+            Sample = (ref System.Diagnostics.ActivityCreationOptions<System.Diagnostics.ActivityContext> _) => System.Diagnostics.ActivitySamplingResult.AllData };
+        System.Diagnostics.ActivitySource.AddActivityListener(http);
         Tests.Start.AppProcess.Start();
         var settings = Dependency.Resolve<RuntimeConfigurator>();
         var serviceName = settings.GetSetting(ConfigKeys.BaseServiceNameKey);
+        // The configured environment is the local server: the panel resets the selection to it each time login shows.
+        var local = new PlatformSDK.Core.Environment(serviceName, s.BaseUrl);
+        DebugPresetRemotes.EnvironmentsList.Add(local);
         try
         {
             AppDriver.StartShellLoggedOut();
@@ -46,6 +54,9 @@ public class QaJobTests
             MainThread.RunAndWait(() => qa.FindViewById<Spinner>(R.Id.spinner_environment_selection)!.SetSelection(1));
             AppDriver.WaitFor(() => settings.GetSetting(ConfigKeys.BaseServiceNameKey) == DebugPresetRemotes.StagingName
                 && settings.GetSetting(ConfigKeys.BaseUrlKey) == DebugPresetRemotes.StagingServerRoot);
+            // Picked back, so the reset when login shows again (the logout's push deregistration) stays local.
+            MainThread.RunAndWait(() => qa.FindViewById<Spinner>(R.Id.spinner_environment_selection)!.SetSelection(DebugPresetRemotes.EnvironmentsList.IndexOf(local)));
+            AppDriver.WaitFor(() => settings.GetSetting(ConfigKeys.BaseUrlKey) == s.BaseUrl);
 
             // Autofill: the login screen no longer waits for a filled field; the choice is kept.
             var next = AppDriver.Shown<Jalvenex.LegacyUI.Droid.Auth.LoginFragment>()!.View!.FindViewById<Button>(R.Id.login_action_button)!;
@@ -89,9 +100,12 @@ public class QaJobTests
             Launcher.Back();
             AppDriver.WaitShown<Feature.Cases.Droid.List.CasesFragment>();
             AppDriver.LogOut();
+            AppDriver.WaitFor(() => s.Requests.Contains("POST /platform-communication-service/communication/push/deregister"));
+            Assert.All(requests, r => Assert.Equal(new Uri(s.BaseUrl).Host, r.GetTagItem("server.address")));
         }
         finally
         {
+            DebugPresetRemotes.EnvironmentsList.Remove(local);
             ChaosMonkey.DebugPreset = ChaosMonkey.Preset.None;
             settings.SetSetting(ConfigKeys.BaseServiceNameKey, serviceName);
         }

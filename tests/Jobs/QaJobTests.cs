@@ -64,6 +64,10 @@ public class QaJobTests
             Assert.False(MainThread.RunAndWait(() => next.Enabled));
             AppDriver.Press(autofill);
             Assert.True(MainThread.RunAndWait(() => next.Enabled) && QaConfigurationPreferences.From(next.Context).ShouldAutofillCredentials());
+            // Next fills the empty address from the selected environment.
+            AppDriver.Press(next);
+            var login = AppDriver.Shown<Jalvenex.LegacyUI.Droid.Auth.LoginFragment>()!.View!;
+            AppDriver.WaitFor(() => AppDriver.Text(login, R.Id.login_base_url_edit_text) == s.BaseUrl && login.FindViewById(R.Id.login_username_edit_text)!.IsShown);
             AppDriver.Press(autofill);
             Assert.False(MainThread.RunAndWait(() => next.Enabled));
 

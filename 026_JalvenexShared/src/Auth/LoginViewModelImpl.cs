@@ -189,6 +189,8 @@ namespace Jalvenex.Shared.Auth
                 return;
             }
 
+            TryAutoFill();
+
             var (currentState, currentError) = State.Value;
             // Loading is added while the existing error stays in place. Validate clears Error, and
             // OnError clears Loading.

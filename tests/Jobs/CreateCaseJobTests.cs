@@ -3,6 +3,7 @@ using Android.Host;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using Feature.Cases.Droid.CreateCase;
+using Feature.Cases.Droid.Details;
 using Feature.Cases.Droid.Integration;
 using Feature.Cases.Droid.List;
 using Jalvenex.LegacyUI.Droid.Assignees;
@@ -45,6 +46,14 @@ public class CreateCaseJobTests
         AppDriver.TapRow(form, "Title");
         var editor = AppDriver.WaitShown<EditTextFragment>();
         AppDriver.PressMenu(R.Id.edit_text_edit_menu_item);
+        Assert.Equal("Edit Title", MainThread.RunAndWait(() => Launcher.Top!.ActionMode!.Title));
+        // Closing the edit bar with a change asks first; discarding keeps the field as it was.
+        AppDriver.Type(editor.View!, R.Id.edit_text_body_text_view, "Freezer");
+        MainThread.RunAndWait(() => Launcher.Top!.ActionMode!.Finish());
+        var discard = AndroidX.AppCompat.App.AlertDialog.Showing.Last(d => d.IsShowing);
+        Assert.Equal("Would you like to discard your changes to Title?", discard.Message);
+        AppDriver.Press(discard.GetButton((int)DialogButtonType.Negative)!);
+        AppDriver.PressMenu(R.Id.edit_text_edit_menu_item);
         AppDriver.Type(editor.View!, R.Id.edit_text_body_text_view, "Broken freezer door");
         Launcher.PressActionItem(R.Id.edit_text_action_mode_apply_menu_item);
         // Leaving with changes asks to discard first; cancelling stays on the form.
@@ -71,6 +80,11 @@ public class CreateCaseJobTests
         lock (s.Store.Gate) created = s.Store.Data.Cases.Single(c => c.Title == "Broken freezer door");
         Assert.Equal((10L, 0, 3, 2L), (created.GroupId, created.Status, created.Priority, created.OwnerId ?? 0));
         AppDriver.WaitFor(() => CasesJobTests.SectionList(cases) is { } list && AppDriver.Row(list, $"#{created.Id}:Broken freezer door") != null);
+        // The new case has no history yet: its history tab shows its own empty state.
+        AppDriver.TapRow(CasesJobTests.SectionList(cases)!, $"#{created.Id}:Broken freezer door");
+        AppDriver.Press(AppDriver.WaitShown<CaseDetailContainerFragment>().View!.FindViewById(R.Id.cases_detail_tab_history_btn)!);
+        var history = AppDriver.WaitShown<CaseDetailHistoryFragment>().View!;
+        AppDriver.WaitFor(() => AppDriver.Texts(history).Contains("No History") && AppDriver.Texts(history).Contains("There’s currently no history to display for this case."));
         AppDriver.LogOut();
     }
 }

@@ -38,7 +38,7 @@ public class CaseDetailsJobTests
         Type(edit.View!, R.Id.edit_text_body_text_view, "Points added by hand.");
         Launcher.Back();
         var ask = AndroidX.AppCompat.App.AlertDialog.Showing.Last(d => d.IsShowing);
-        Assert.Equal(Jalvenex.Shared.Strings.edit_text_confirmation_message, ask.Message);
+        Assert.Equal(string.Format(Jalvenex.Shared.Strings.edit_text_confirmation_message, "Description"), ask.Message);
         Press(ask.GetButton((int)global::Android.Content.DialogButtonType.Negative)!);
         Assert.Same(edit, Shown<EditTextFragment>());
         Launcher.Back();

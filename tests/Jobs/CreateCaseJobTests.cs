@@ -47,9 +47,9 @@ public class CreateCaseJobTests
         var editor = AppDriver.WaitShown<EditTextFragment>();
         AppDriver.PressMenu(R.Id.edit_text_edit_menu_item);
         Assert.Equal("Edit Title", MainThread.RunAndWait(() => Launcher.Top!.ActionMode!.Title));
-        // Closing the edit bar with a change asks first; discarding keeps the field as it was.
+        // Back with a change in the edit bar asks first; discarding keeps the field as it was.
         AppDriver.Type(editor.View!, R.Id.edit_text_body_text_view, "Freezer");
-        MainThread.RunAndWait(() => Launcher.Top!.ActionMode!.Finish());
+        Launcher.Back();
         var discard = AndroidX.AppCompat.App.AlertDialog.Showing.Last(d => d.IsShowing);
         Assert.Equal("Would you like to discard your changes to Title?", discard.Message);
         AppDriver.Press(discard.GetButton((int)DialogButtonType.Negative)!);

@@ -23,8 +23,9 @@ namespace KotlinModule
     {
         public const string ClassName = "com/syravex/dakshaandroid/MainActivity";
 
-        /// <summary>The id of the view the tab's fragment is shown in.</summary>
-        public const int ContainerId = 0x00ff0001;
+        /// <summary>The id of the view the tab's fragment is shown in: the app's common_fragment_container,
+        /// where its screens (details, create case, filters) go too.</summary>
+        public const int ContainerId = _Microsoft.Android.Resource.Designer.Resource.Id.common_fragment_container;
 
         /// <summary>The tabs, by index: the index is the module reported to OnModuleSelected.</summary>
         public static readonly IReadOnlyList<string> TabTitles = new[] { "Cases", "Comment stream" };

@@ -2,7 +2,10 @@ using Android.Content;
 using Android.Host;
 using Android.Views;
 using AndroidX.AppCompat.App;
+using AndroidX.RecyclerView.Widget;
+using Feature.Cases.Droid.Details;
 using Feature.Cases.Droid.List;
+using Feature.CommentsStream.Droid.Details;
 using Feature.CommentsStream.Droid.List;
 using Jalvenex.Droid;
 using Jalvenex.LegacyUI.Droid.Auth;
@@ -84,6 +87,30 @@ public class ShellsJobTests
         var toolbar = MainThread.RunAndWait(() => (AndroidX.AppCompat.Widget.Toolbar)((ViewGroup)content.GetChildAt(0)!).GetChildAt(0)!);
         MainThread.RunAndWait(() => toolbar.PerformNavigationClick());
         Assert.True(MainActivitySide.Current!.IsSideDrawerOpen);
+        AppDriver.LeaveLoggedOut();
+    }
+
+    [Fact]
+    public async Task Launcher_shell_opens_a_case_and_a_records_details_and_Back_returns()
+    {
+        await using var s = await Server.StubServer.StartAsync(0);
+        // A client is picked on the legacy shell (the launcher shell picks none); the launcher icon then
+        // opens the launcher shell on that session.
+        AppDriver.StartShellLoggedOut();
+        AppDriver.LogIn(s.BaseUrl);
+        AppDriver.PickClient("Northwind Retail");
+        AppDriver.OpenCases();
+        Launcher.FinishAll();
+        Launcher.LaunchMain();
+        AppDriver.TapRow(AppDriver.WaitShown<CasesSection>().View!.FindViewById<RecyclerView>(R.Id.cases_tab_section_recycler_view)!, "#1001:Damaged parcel on delivery");
+        AppDriver.WaitFor(() => MainActivitySide.Current!.Shown is CaseDetailContainerFragment && Title() == "#1001:Damaged parcel on delivery");
+        Launcher.Back();
+        AppDriver.WaitFor(() => MainActivitySide.Current!.Shown is CasesFragment);
+        MainActivitySide.SelectTab(1);
+        AppDriver.TapRow(AppDriver.WaitShown<CommentStreamContainerFragment>().View!, "Happy visit number 16.");
+        Assert.Equal("\"Happy visit number 16.\"", AppDriver.Text(AppDriver.WaitShown<CustomerFeedbackDetailFragment>().View!, R.Id.answer_textView));
+        Launcher.Back();
+        AppDriver.WaitFor(() => MainActivitySide.Current!.Shown is CommentStreamContainerFragment);
         AppDriver.LeaveLoggedOut();
     }
 }

@@ -1,4 +1,7 @@
+using Android.Host;
 using Feature.Cases.Droid.Details;
+using Feature.CommentsStream.Droid.Details;
+using Feature.CommentsStream.Droid.List;
 using Jalvenex.LegacyUI.Droid.Auth;
 using Jalvenex.Shared.Auth;
 using Jalvenex.Shared.DependencyInjection;
@@ -9,7 +12,8 @@ using R = _Microsoft.Android.Resource.Designer.Resource;
 namespace Tests.Jobs;
 
 // Issue 14, last part: calls take their token from the Kotlin auth proxy; an expired access token is
-// refreshed with the refresh grant, an expired refresh token sends the person back to login.
+// refreshed with the refresh grant (once for overlapping requests), an expired refresh token sends the
+// person back to one login.
 [Collection(nameof(Tests.Shared.SharedContainer))]
 public class TokenRefreshJobTests
 {
@@ -34,13 +38,25 @@ public class TokenRefreshJobTests
             WaitFor(() => Texts(details).Contains("Customer reports the parcel arrived crushed."));
             Assert.Equal(grants + 1, Grants());
 
-            // The refresh token runs out too: the next call sends the person to login.
+            // Again, and the comment stream sends its requests at once: one refresh, the person stays in.
+            Launcher.Back();
+            await ExpireStoredAccessToken(s);
+            PressBottomBarItem(R.Id.menu_comment_stream);
+            TapRow(WaitShown<CommentStreamContainerFragment>().View!, "Happy visit number 16.");
+            WaitShown<CustomerFeedbackDetailFragment>();
+            Assert.Equal(grants + 2, Grants());
+
+            // The refresh token runs out too: the comment stream's requests send the person to one login.
+            Launcher.Back();
+            OpenCases();
             s.ExpireRefreshTokens();
             await ExpireStoredAccessToken(s);
-            TapRow(details, "View Response"); // the response loads from the server
+            PressBottomBarItem(R.Id.menu_comment_stream);
             var login = WaitShown<LoginFragment>().View!;
             WaitFor(() => Text(login, R.Id.login_error_text_view) == Jalvenex.Shared.Strings.RefreshTokenExpired);
-            Assert.Equal(grants + 2, Grants());
+            Thread.Sleep(1000); // the other requests' answers come in
+            Assert.Single(Texts(MainThread.RunAndWait(() => Launcher.Top!.FindViewById(global::Android.Resource.Id.Content)!)), t => t == Jalvenex.Shared.Strings.RefreshTokenExpired);
+            Assert.Equal(grants + 3, Grants());
         } finally { LeaveLoggedOut(); if (module is { } m) Preferences.SelectedModule = m; }
     }
 

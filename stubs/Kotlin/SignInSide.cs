@@ -4,6 +4,7 @@
 // "BaseURL" of the shared "SharedPreferencesConfigurator" preferences) with the credentials the
 // host gives it (Credentials, or the JALVENEX_USER / JALVENEX_PASSWORD environment variables),
 // and stores the answer where SurveyManagementAuthProxy reads it (the app's AuthResponse JSON).
+// A refused sign-in is reported on the console and leaves the shell not signed in.
 using System.Text.Json.Nodes;
 using Android.Content;
 
@@ -22,9 +23,9 @@ namespace KotlinModule
         internal static void SignInIfNeeded(Context context)
         {
             if (AuthProxySide.StoredAccessToken() != null || Given is not var (user, password)) return;
-            var answer = AuthProxySide.RequestToken(context, new { grantType = "password", username = user, password })
-                ?? throw new HttpRequestException("The server refused the sign-in");
-            AuthProxySide.StoreTokens(new JsonObject(), answer);
+            var answer = AuthProxySide.RequestToken(context, new { grantType = "password", username = user, password });
+            if (answer == null) Console.Error.WriteLine("The server refused the sign-in of " + user);
+            else AuthProxySide.StoreTokens(new JsonObject(), answer);
         }
     }
 }

@@ -111,6 +111,11 @@ public class ShellsJobTests
         Assert.Equal("\"Happy visit number 16.\"", AppDriver.Text(AppDriver.WaitShown<CustomerFeedbackDetailFragment>().View!, R.Id.answer_textView));
         Launcher.Back();
         AppDriver.WaitFor(() => MainActivitySide.Current!.Shown is CommentStreamContainerFragment);
+        // Logged out on the legacy shell (which deregisters push, as other jobs expect).
+        Launcher.FinishAll();
+        Launcher.Launch("com.syravex.xm.jalvenex.ShellActivity");
+        AppDriver.LogOut();
+        AppDriver.WaitFor(() => SetupKtSide.SecureValue(AuthManagerImp.SurveyManagementAccessTokenKey) == null);
         AppDriver.LeaveLoggedOut();
     }
 }

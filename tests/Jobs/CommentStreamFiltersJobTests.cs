@@ -28,6 +28,7 @@ public class CommentStreamFiltersJobTests
         AppDriver.WaitFor(() => Summary(filters) == "All Projects|All Types");
         AppDriver.Press(filters.FindViewById(R.Id.containerProjects)!);
         var projects = AppDriver.WaitShown<ProjectsFragment>().View!.FindViewById<RecyclerView>(R.Id.comment_stream_projects_recycler_view)!;
+        AppDriver.WaitFor(() => AppDriver.Rows(projects).Count > 0); // the projects list fills after it shows
         View Project(string name) => AppDriver.Rows(projects).First(r => AppDriver.Text(r, R.Id.comment_stream_project_title_text_view) == name);
         AppDriver.Press(Project("Checkout Poll").FindViewById(R.Id.comment_stream_project_selected_switch)!);
         AppDriver.Press(Project("Store Experience Survey").FindViewById(R.Id.chevron)!);

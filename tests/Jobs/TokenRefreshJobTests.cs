@@ -40,6 +40,7 @@ public class TokenRefreshJobTests
 
             // Again, and the comment stream sends its requests at once: one refresh, the person stays in.
             Launcher.Back();
+            CaseListShown();
             await ExpireStoredAccessToken(s);
             PressBottomBarItem(R.Id.menu_comment_stream);
             TapRow(WaitShown<CommentStreamContainerFragment>().View!, "Happy visit number 16.");
@@ -49,6 +50,7 @@ public class TokenRefreshJobTests
             // The refresh token runs out too: the comment stream's requests send the person to one login.
             Launcher.Back();
             OpenCases();
+            CaseListShown();
             s.ExpireRefreshTokens();
             await ExpireStoredAccessToken(s);
             PressBottomBarItem(R.Id.menu_comment_stream);
@@ -58,6 +60,12 @@ public class TokenRefreshJobTests
             Assert.Single(Texts(MainThread.RunAndWait(() => Launcher.Top!.FindViewById(global::Android.Resource.Id.Content)!)), t => t == Jalvenex.Shared.Strings.RefreshTokenExpired);
             Assert.Equal(grants + 3, Grants());
         } finally { LeaveLoggedOut(); if (module is { } m) Preferences.SelectedModule = m; }
+    }
+
+    static void CaseListShown()
+    {
+        var list = WaitShown<Feature.Cases.Droid.List.CasesFragment>().View!;
+        WaitFor(() => Row(list, "#1001:Damaged parcel on delivery") != null);
     }
 
     static Jalvenex.Shared.Services.PreferencesService Preferences => Dependency.Resolve<Jalvenex.Shared.Services.PreferencesService>();

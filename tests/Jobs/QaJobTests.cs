@@ -74,6 +74,9 @@ public class QaJobTests
             AppDriver.PickClient("Northwind Retail");
             var cases = AppDriver.OpenCases();
             AppDriver.WaitFor(() => CasesJobTests.Tabs(cases).Length == 3);
+            // The tester waits for the shown status page's cases before picking a preset.
+            var rowTitle = Feature.Cases.Droid.Integration.CasesResourcesIntegrator.Instance.id_cases_tab_section_list_item_title_tv;
+            AppDriver.WaitFor(() => AppDriver.RowTexts(CasesJobTests.SectionList(cases), rowTitle).Length > 0);
 
             LongPressToolbar();
             PressItem("Error Preset");

@@ -1,7 +1,8 @@
 // Stand-in for the Firebase bindings (Xamarin.Firebase.*): FirebaseApp and FirebaseOptions (apps
 // kept per name for the process), Analytics (records the events, user id and user properties it
 // is given), Crashlytics (records the exceptions, each with the custom keys set by then) and the
-// instance id (a token made once per process).
+// instance id (a token made once per process); Messaging's service and the messages the host hands
+// it (Launcher.DeliverPush).
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -80,6 +81,42 @@ namespace Firebase.Iid
 
         /// <summary>The messaging token of this installation (one per process).</summary>
         public string Token { get; } = Guid.NewGuid().ToString("N");
+    }
+}
+
+namespace Firebase.Messaging
+{
+    [Register("com/google/firebase/messaging/FirebaseMessagingService", DoNotGenerateAcw = true)]
+    public class FirebaseMessagingService : Android.App.Service
+    {
+        /// <summary>Called off the main thread for each message the host delivers.</summary>
+        public virtual void OnMessageReceived(RemoteMessage message) { }
+    }
+
+    [Register("com/google/firebase/messaging/RemoteMessage", DoNotGenerateAcw = true)]
+    public sealed class RemoteMessage : Java.Lang.Object
+    {
+        readonly Notification? notification;
+
+        /// <summary>With no title and no body it is a data-only message (no notification part).</summary>
+        internal RemoteMessage(string? title, string? body, IDictionary<string, string> data)
+        {
+            notification = title == null && body == null ? null : new Notification(title, body);
+            Data = new Dictionary<string, string>(data);
+        }
+
+        public IDictionary<string, string> Data { get; }
+
+        public Notification? GetNotification() => notification;
+
+        [Register("com/google/firebase/messaging/RemoteMessage$Notification", DoNotGenerateAcw = true)]
+        public sealed class Notification : Java.Lang.Object
+        {
+            internal Notification(string? title, string? body) { Title = title; Body = body; }
+
+            public string? Title { get; }
+            public string? Body { get; }
+        }
     }
 }
 

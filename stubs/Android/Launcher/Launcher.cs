@@ -9,7 +9,8 @@
 // as target), right after the managed one, as the Java superclass would run it. Everything runs on
 // the stand-in main thread. Back finishes the top activity's action mode, else goes to its
 // OnBackPressed; a finished activity is taken off and the one below resumes. Pull is a person's
-// pull down on a shown view; PressActionItem a tap on the action mode bar.
+// pull down on a shown view; PressActionItem a tap on the action mode bar. DeliverPush hands a push
+// message to the app's messaging service (Launcher.Push.cs).
 using System.Reflection;
 using System.Reflection.Metadata;
 using System.Reflection.PortableExecutable;

@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android's Android.App.Application / Activity.
+// Stand-in for Mono.Android's Android.App.Application / Activity / Service.
 using Android.Content;
 using Android.Runtime;
 
@@ -18,5 +18,13 @@ namespace Android.App
     {
         public Activity() : base((Context?)null) { }
         protected Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    [Register("android/app/Service", DoNotGenerateAcw = true)]
+    public abstract class Service : ContextWrapper
+    {
+        public Service() : base((Context?)null) { }
+
+        public virtual void OnCreate() { }
     }
 }

@@ -1,6 +1,7 @@
-// Stand-in for Mono.Android's ApplicationAttribute and the manifest values of [Activity] /
-// [Application] (Android.Content.PM.LaunchMode, Android.Views.SoftInput): what the build would
-// write into AndroidManifest.xml; the launcher reads Name to find a class.
+// Stand-in for Mono.Android's ApplicationAttribute, ServiceAttribute, IntentFilterAttribute and the
+// manifest values of [Activity] / [Application] (Android.Content.PM.LaunchMode, Android.Views.SoftInput):
+// what the build would write into AndroidManifest.xml; the launcher reads Name to find a class, and
+// a service's intent filter actions to find the service for a message.
 using Android.Content.PM;
 using Android.Views;
 
@@ -12,6 +13,19 @@ namespace Android.App
         public string? Name { get; set; }
         public string? Label { get; set; }
         public LaunchMode LaunchMode { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
+    public sealed class ServiceAttribute : Attribute
+    {
+        public bool Exported { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = false)]
+    public sealed class IntentFilterAttribute : Attribute
+    {
+        public IntentFilterAttribute(string[] actions) { Actions = actions; }
+        public string[] Actions { get; }
     }
 
     public sealed partial class ActivityAttribute

@@ -43,14 +43,15 @@ public class ClientsJobTests
         WaitFor(() => Rows(fragment).SequenceEqual(new[] { "Northwind Retail", "Harbor Health" }));
         Assert.False(MainThread.RunAndWait(() => View(R.Id.clients_list_error_view).IsShown));
 
-        // A pull on the list reloads the two rows (from the stored user, as the code does) and closes its indicator.
+        // A pull on the list fetches the user again: a workgroup renamed on the server shows its new name; the indicator closes.
+        lock (s.Store.Gate) s.Store.Group(20).Name = "Harbor Health Care";
         Launcher.Pull(View(R.Id.clients_list_recycler_view));
-        WaitFor(() => Rows(fragment).Length == 2 && !MainThread.RunAndWait(() => ((PtrFrameLayout)View(R.Id.clients_list_ptrframelayout)).IsRefreshing));
+        WaitFor(() => Rows(fragment).SequenceEqual(new[] { "Northwind Retail", "Harbor Health Care" }) && !MainThread.RunAndWait(() => ((PtrFrameLayout)View(R.Id.clients_list_ptrframelayout)).IsRefreshing));
 
         // Search narrows (case-insensitive); no match: an empty list.
         var search = MainThread.RunAndWait(() => (SearchView)((global::Android.App.Activity)Launcher.Top!).OptionsMenu!.FindItem(R.Id.clients_list_search)!.ActionView!);
         MainThread.RunAndWait(() => search.SetQuery("hARBOR", false));
-        WaitFor(() => Rows(fragment).SequenceEqual(new[] { "Harbor Health" }));
+        WaitFor(() => Rows(fragment).SequenceEqual(new[] { "Harbor Health Care" }));
         MainThread.RunAndWait(() => search.SetQuery("zzz", false));
         WaitFor(() => Rows(fragment).Length == 0);
         MainThread.RunAndWait(() => search.SetQuery("harbor", false));
@@ -75,11 +76,11 @@ public class ClientsJobTests
         Assert.Equal(("10", "Northwind Retail"), (analytics.UserProperties["WorkgroupId"], analytics.UserProperties["WorkgroupName"]));
         Assert.DoesNotContain(s.Requests, r => r.StartsWith("POST /api/group/20/"));
 
-        // Switching client from the drawer header: Harbor Health (comment stream only); the next list request is for it.
+        // Switching client from the drawer header: Harbor Health Care (comment stream only); the next list request is for it.
         Press(MainThread.RunAndWait(() => ((global::Android.App.Activity)Launcher.Top!).FindViewById(R.Id.shell_nav_header_subtitle_clickable_area)!));
-        PickClient("Harbor Health");
+        PickClient("Harbor Health Care");
         WaitFor(() => s.Requests.Any(r => r.StartsWith("POST /api/group/20/commentStream/filter")));
-        Assert.Equal((20L, "Harbor Health"), (session.WorkgroupId, session.WorkgroupName));
+        Assert.Equal((20L, "Harbor Health Care"), (session.WorkgroupId, session.WorkgroupName));
     }
 
     static string[] Rows(ClientsListFragment f) =>

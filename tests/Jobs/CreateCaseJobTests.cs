@@ -45,6 +45,8 @@ public class CreateCaseJobTests
         // Title through the text editor, priority through the option list, assignee through the assignee list.
         AppDriver.TapRow(form, "Title");
         var editor = AppDriver.WaitShown<EditTextFragment>();
+        // The empty field's hint names the field.
+        Assert.Contains("(hint) Edit Title", Launcher.Describe());
         AppDriver.PressMenu(R.Id.edit_text_edit_menu_item);
         Assert.Equal("Edit Title", MainThread.RunAndWait(() => Launcher.Top!.ActionMode!.Title));
         // Back with a change in the edit bar asks first; discarding keeps the field as it was.

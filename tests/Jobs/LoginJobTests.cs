@@ -27,7 +27,13 @@ public class LoginJobTests
 
     static async Task Run(Server.StubServer s)
     {
+        // Ben logs in and leaves the app at the client list; on the next start the login shows.
         StartShellLoggedOut();
+        LogIn(s.BaseUrl, "ben.okafor@example.com", "Secret#2");
+        var bens = WaitShown<ClientsListFragment>().View!;
+        WaitFor(() => Row(bens, "Northwind Retail") != null);
+        Launcher.FinishAll();
+        Launcher.Launch("com.syravex.xm.jalvenex.ShellActivity");
         // The login screen shown now (the shell may put up a new one, e.g. on a session message).
         View login() => (Shown<LoginFragment>() ?? WaitShown<LoginFragment>()).View!;
         var session = Dependency.Resolve<UserSession>();
@@ -81,9 +87,12 @@ public class LoginJobTests
         Assert.NotNull(Shown<LoginFragment>());
 
         Type(login(), R.Id.login_password_edit_text, "Passw0rd!");
+        var sent = s.Requests.Count;
         Press(button());
-        // Two workgroups: the client list.
-        WaitShown<ClientsListFragment>();
+        // Two workgroups: the client list, Anna's (her user is asked for).
+        var clients = WaitShown<ClientsListFragment>().View!;
+        WaitFor(() => Row(clients, "Harbor Health") != null);
+        Assert.Contains("GET /api/users/current", s.Requests.Skip(sent));
         var stored = await Dependency.Resolve<SecureStorage>().GetAsync<AuthResponse>(AuthProxyKey);
         Assert.False(string.IsNullOrEmpty(stored.AccessToken));
         WaitFor(() => session.UserEmail == "anna.berg@example.com");
@@ -92,6 +101,8 @@ public class LoginJobTests
         PickClient("Northwind Retail");
         PressText("Cases");
         WaitShown<CasesFragment>();
+        var shell = (global::Android.App.Activity)Launcher.Top!; // the side menu's header is hers
+        Assert.Equal(("AB", "Anna Berg"), (AppDriver.Text(shell.DecorView, R.Id.shell_nav_header_initials_tv), AppDriver.Text(shell.DecorView, R.Id.shell_nav_header_title_text_view)));
 
         // A second start of the app with the stored session (user and workgroup): no login, the cases.
         Launcher.FinishAll();

@@ -264,7 +264,7 @@ namespace Jalvenex.LegacyUI.Droid.Client
         {
             // searchView.Query keeps the current filter on refresh; throws if the search view has
             // not been created.
-            viewModel.Reload(searchView.Query);
+            viewModel.Reload(searchView.Query, true);
         }
 
 

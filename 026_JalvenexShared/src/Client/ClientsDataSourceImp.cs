@@ -30,10 +30,9 @@ public class ClientsDataSourceImp : ClientsDataSource
         // load everything into Session is it is nod contains expected informatoion
         if (reload || cachedUser?.Workgroups == null)
         {
-            // Refreshes the user and the session identity. The list below still comes from the
-            // first read.
-            var user = await userService.CurrentUserAsync(reload);
-            userSession.SetUser(user.Id, user.DisplayName, user.Email);
+            // Refreshes the user and the session identity; the list below comes from this user.
+            cachedUser = await userService.CurrentUserAsync(reload);
+            userSession.SetUser(cachedUser.Id, cachedUser.DisplayName, cachedUser.Email);
         }
 
         // The match is case-insensitive and skips workgroups with a null name. A null workgroup

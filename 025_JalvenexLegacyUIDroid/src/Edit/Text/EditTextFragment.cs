@@ -66,12 +66,12 @@ namespace Jalvenex.LegacyUI.Droid.Edit.Text
             titleTextView.Text = title;
             // Both fields stay disabled until the edit menu item starts the action mode.
             titleTextView.Enabled = false;
-            titleTextView.Hint = Strings.edit_text_title_placeholder;
+            titleTextView.Hint = string.Format(Strings.edit_text_title_placeholder, title);
 
             bodyTextView = view.FindViewById<EditText>(Resource.Id.edit_text_body_text_view);
             bodyTextView.Text = body;
             bodyTextView.Enabled = false;
-            bodyTextView.Hint = bodyIsEditable ? Strings.edit_text_body_placeholder : Strings.edit_text_body_non_editable_placeholder;
+            bodyTextView.Hint = string.Format(bodyIsEditable ? Strings.edit_text_body_placeholder : Strings.edit_text_body_non_editable_placeholder, title);
         }
 
         public override void OnResume()

@@ -15,7 +15,8 @@ namespace Jalvenex.Shared.User.Session
     public interface UserSession
     {
         /// <summary>
-        /// Start takes the token; user, workgroup and database are set separately afterwards.
+        /// Start begins a new session with the token, none of the previous one's user, workgroup or
+        /// database; these are set separately afterwards.
         /// </summary>
         void Start(string token);
         void Reset();

@@ -35,6 +35,7 @@ namespace Jalvenex.Shared.User.Session
 
         public void Start(string token)
         {
+            Reset();
             configurator.SetSetting(SessionTokenKey, token ?? string.Empty);
         }
 

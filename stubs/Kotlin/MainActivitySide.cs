@@ -4,7 +4,8 @@
 // and a tab bar (one button per tab: cases, comment stream), sets
 // itself as the MainTabsInteractor of the LegacyViewProvider that SetupKt holds, registers the
 // provider's FragmentLifecycleCallbacks with the activity's fragment manager, and selects the first
-// tab (signing in first, see SignInSide, when no token is stored). Selecting a tab reports
+// tab (signing in first, see SignInSide, when no token is stored; with still no token it builds no
+// tab bar and shows no module). Selecting a tab reports
 // OnModuleSelected(tab) and shows in the container the fragment the provider constructs for it (ConstructCasesContainer / ConstructCommentStreamContainer).
 // ChangeTabBarVisibility shows or hides the tab bar; ToggleSideDrawer opens or closes the side menu.
 using System.Runtime.CompilerServices;
@@ -86,6 +87,10 @@ namespace KotlinModule
                 var root = new LinearLayout(activity) { Orientation = Orientation.Vertical };
                 AddActionBar(root);
                 root.AddView(new FrameLayout(activity) { Id = ContainerId });
+                activity.SetContentView(root);
+                SignInSide.SignInIfNeeded(activity);
+                // Still no token: the module's sign-in step stays on screen, with no tabs and no module.
+                if (AuthProxySide.StoredAccessToken() == null) return;
                 tabBar = new LinearLayout(activity) { Orientation = Orientation.Horizontal };
                 for (int i = 0; i < TabTitles.Count; i++) {
                     int tab = i;
@@ -94,9 +99,7 @@ namespace KotlinModule
                     tabBar.AddView(button);
                 }
                 root.AddView(tabBar);
-                activity.SetContentView(root);
 
-                SignInSide.SignInIfNeeded(activity);
                 var provider = Provider;
                 provider.MainTabsInteractor = this;
                 var callbacks = provider.FragmentLifecycleCallbacks(activity);

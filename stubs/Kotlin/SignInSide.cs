@@ -4,7 +4,7 @@
 // "BaseURL" of the shared "SharedPreferencesConfigurator" preferences) with the credentials the
 // host gives it (Credentials, or the JALVENEX_USER / JALVENEX_PASSWORD environment variables),
 // and stores the answer where SurveyManagementAuthProxy reads it (the app's AuthResponse JSON).
-// A refused sign-in is reported on the console and leaves the shell not signed in.
+// A refused sign-in is reported on the console and leaves the shell not signed in (no module shown).
 using System.Text.Json.Nodes;
 using Android.Content;
 

@@ -28,7 +28,18 @@ static class AppDriver
         return Shown<T>()!;
     }
 
-    public static void Press(View view) { MainThread.RunAndWait(() => view.PerformClick()); MainThread.WaitIdle(); }
+    /// <summary>A finger's tap: it reaches only a shown, enabled view (the test fails otherwise).</summary>
+    public static void Press(View view)
+    {
+        var missed = MainThread.RunAndWait<string?>(() =>
+        {
+            if (!view.IsShown || !view.Enabled) return view.IsShown ? "disabled" : "hidden";
+            view.PerformClick();
+            return null;
+        });
+        if (missed != null) Assert.Fail($"Tapped a {missed} {view.GetType().Name} (id {view.Id}):\n{Launcher.Describe()}");
+        MainThread.WaitIdle();
+    }
 
     /// <summary>Presses the shown view of the top activity whose text is the given one (a tab, a menu entry).</summary>
     public static void PressText(string text)

@@ -32,14 +32,18 @@ public class ClientsJobTests
         StartShellLoggedOut();
         LogIn(s.BaseUrl);
 
-        // The first load fails (the server is down): the error view; Try again once it is back shows the list.
+        // The first load fails (the server is down): the error view (with no Try again for this error); once
+        // the server is back, the app opened again and a new login show the list.
         var fragment = WaitShown<ClientsListFragment>();
         await s.StopAsync();
         View View(int id) => fragment.View!.FindViewById(id)!;
         WaitFor(() => MainThread.RunAndWait(() => View(R.Id.clients_list_error_view).IsShown));
         await s.RestartAsync();
         Assert.NotEmpty(MainThread.RunAndWait(() => ((TextView)View(R.Id.tv_genericerror_title)).Text!));
-        Press(View(R.Id.btn_genericerror_tryagain));
+        Launcher.FinishAll();
+        Launcher.Launch("com.syravex.xm.jalvenex.ShellActivity");
+        LogIn(s.BaseUrl);
+        fragment = WaitShown<ClientsListFragment>();
         WaitFor(() => Rows(fragment).SequenceEqual(new[] { "Northwind Retail", "Harbor Health" }));
         Assert.False(MainThread.RunAndWait(() => View(R.Id.clients_list_error_view).IsShown));
 

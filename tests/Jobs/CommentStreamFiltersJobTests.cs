@@ -37,7 +37,7 @@ public class CommentStreamFiltersJobTests
         Launcher.Back();
 
         filters = AppDriver.WaitShown<CommentStreamFilterFragment>().View!;
-        AppDriver.WaitFor(() => Summary(filters) == "Store Experience Survey|Surveys");
+        AppDriver.WaitFor(() => Summary(filters) == "Store Experience Survey|Surveys" && ApplyEnabled(filters)); // Apply is enabled by the change
         var sent = s.Store.CommentStreamRequests.Count;
         AppDriver.Press(filters.FindViewById(R.Id.btnApplyFilters)!);
 
@@ -65,7 +65,15 @@ public class CommentStreamFiltersJobTests
         filters = OpenFilters();
         AppDriver.WaitFor(() => Summary(filters) == "Store Experience Survey|Surveys");
 
-        // The server now refuses the person (out of the workgroup): the app catches it, and Crashlytics has it.
+        // A project added back, then the server refuses the person (out of the workgroup): the app catches
+        // it, and Crashlytics has it.
+        AppDriver.Press(filters.FindViewById(R.Id.containerProjects)!);
+        projects = AppDriver.WaitShown<ProjectsFragment>().View!.FindViewById<RecyclerView>(R.Id.comment_stream_projects_recycler_view)!;
+        AppDriver.WaitFor(() => AppDriver.Rows(projects).Count > 0);
+        AppDriver.Press(Project("Checkout Poll").FindViewById(R.Id.comment_stream_project_selected_switch)!);
+        Launcher.Back();
+        filters = AppDriver.WaitShown<CommentStreamFilterFragment>().View!;
+        AppDriver.WaitFor(() => Summary(filters) == "All Projects|All Types" && ApplyEnabled(filters)); // Apply is enabled by the change
         var crashes = Firebase.Crashlytics.FirebaseCrashlytics.Instance.RecordedExceptions.Count;
         lock (s.Store.Gate) s.Store.Data.Users.Single(u => u.Id == 1).Workgroups.RemoveAll(w => w.Id == 10);
         AppDriver.Press(filters.FindViewById(R.Id.btnApplyFilters)!);
@@ -78,6 +86,8 @@ public class CommentStreamFiltersJobTests
         AppDriver.PressMenu(R.Id.comment_stream_filter_menu_item);
         return AppDriver.WaitShown<CommentStreamFilterFragment>().View!;
     }
+
+    static bool ApplyEnabled(View filters) => MainThread.RunAndWait(() => filters.FindViewById(R.Id.btnApplyFilters)!.Enabled);
 
     static string Summary(View filters) =>
         $"{AppDriver.Text(filters, R.Id.lblProjectsSelected)}|{AppDriver.Text(filters, R.Id.lblChannelsSelected)}";

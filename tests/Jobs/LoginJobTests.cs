@@ -47,7 +47,7 @@ public class LoginJobTests
         Type(login(), R.Id.login_base_url_edit_text, "x"); // the field may show nothing while the model holds the stored address
         Type(login(), R.Id.login_base_url_edit_text, "");
         WaitFor(() => !Visible(R.Id.login_username_edit_text));
-        Press(button()); // Next does nothing while the field is empty: no message, same step
+        WaitFor(() => !Enabled()); // Next is disabled while the field is empty: no message, same step
         Assert.False(Visible(R.Id.login_error_text_view));
         Assert.False(Visible(R.Id.login_username_edit_text));
         Assert.True(Visible(R.Id.login_base_url_help_text));

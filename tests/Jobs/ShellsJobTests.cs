@@ -69,8 +69,13 @@ public class ShellsJobTests
 
         // Launcher activity on the Kotlin shell: signs in itself, cases then comment stream tabs.
         Launcher.FinishAll();
-        SignInSide.Credentials = ("anna.berg@example.com", "Passw0rd!");
+        SignInSide.Credentials = ("anna.berg@example.com", "wrong");
         try {
+            // A refused sign-in: the shell shows no tab bar and no module (and the process goes on).
+            Launcher.LaunchMain();
+            Assert.True(MainActivitySide.Current is { Shown: null, IsTabBarVisible: false });
+            Launcher.FinishAll();
+            SignInSide.Credentials = ("anna.berg@example.com", "Passw0rd!");
             Assert.IsType<MainJalvenexActivity>(Launcher.LaunchMain());
         } finally {
             SignInSide.Credentials = null;

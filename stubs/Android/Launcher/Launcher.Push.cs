@@ -1,8 +1,7 @@
 // Stand-in for Firebase Cloud Messaging handing a push message to the app, as Android does: the
 // app's service whose [IntentFilter] names com.google.firebase.MESSAGING_EVENT is made once (the
 // application started first; the service attached and created on the main thread) and gets each
-// message in OnMessageReceived off the main thread, one message after another. With no such
-// service the message is dropped.
+// message in OnMessageReceived off the main thread. With no such service the message is dropped.
 using System.Reflection;
 using Android.App;
 using Firebase.Messaging;
@@ -12,9 +11,7 @@ namespace Android.Host
     public static partial class Launcher
     {
         const string MessagingEvent = "com.google.firebase.MESSAGING_EVENT";
-        static readonly object pushGate = new();
         static FirebaseMessagingService? messagingService;
-        static Task pushes = Task.CompletedTask;
 
         /// <summary>Delivers a push message (notification title and body, data) to the app's messaging
         /// service; the task ends once the service has handled it.</summary>
@@ -34,7 +31,7 @@ namespace Android.Host
                 return messagingService;
             });
             var message = new RemoteMessage(title, body, data);
-            lock (pushGate) return pushes = pushes.ContinueWith(_ => service.OnMessageReceived(message), TaskScheduler.Default);
+            return Task.Run(() => service.OnMessageReceived(message));
         }
     }
 }

@@ -56,9 +56,9 @@ namespace Jalvenex.LegacyUI.Droid.Firebase
             var intent = new Intent(Context, typeof(Shell.ShellActivity));
             foreach (var item in message.Payload)
                 intent.PutExtra(item.Key, item.Value);
-            var pendingIntent = PendingIntent.GetActivity(Context, 0, intent, PendingIntentFlags.UpdateCurrent | PendingIntentFlags.Immutable);
-
+            // The case id as request code: one PendingIntent (and payload) per case's notification.
             var caseId = ((Jalvenex.Shared.Cases.Notifications.CaseNotification)notification).CaseId;
+            var pendingIntent = PendingIntent.GetActivity(Context, caseId, intent, PendingIntentFlags.UpdateCurrent | PendingIntentFlags.Immutable);
             SendAndroidNotification(CaseChannelIdRes, caseId, message.Title, message.Body, pendingIntent);
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for Mono.Android's notification pieces (Android.App.Notification, NotificationManager,
-// NotificationChannel, NotificationImportance, PendingIntent (GetActivity, Send);
+// NotificationChannel, NotificationImportance, PendingIntent (GetActivity, handing back the one
+// already made for the same request code and an equal intent, as Android does; Send);
 // Android.Media.RingtoneManager; AndroidX.Core.App NotificationCompat.Builder and
 // NotificationManagerCompat): the one
 // notification manager of the device keeps the notifications posted (by id, a newer one replacing
@@ -31,11 +32,28 @@ namespace Android.App
     [Register("android/app/PendingIntent", DoNotGenerateAcw = true)]
     public sealed class PendingIntent : Java.Lang.Object
     {
+        static readonly List<PendingIntent> made = new();
+        int requestCode;
+
         PendingIntent() { }
         public Context? Context { get; private set; }
         public Intent? Intent { get; private set; }
-        public static PendingIntent GetActivity(Context? context, int requestCode, Intent? intent, PendingIntentFlags flags) =>
-            new() { Context = context, Intent = intent };
+
+        /// <summary>The same request code and an equal intent (component, action, data; not extras) give
+        /// back the one already made; with UpdateCurrent its intent becomes the new one.</summary>
+        public static PendingIntent GetActivity(Context? context, int requestCode, Intent? intent, PendingIntentFlags flags)
+        {
+            lock (made)
+            {
+                var existing = made.Find(p => p.requestCode == requestCode && p.Intent?.ComponentType == intent?.ComponentType
+                    && p.Intent?.Action == intent?.Action && p.Intent?.Data?.ToString() == intent?.Data?.ToString());
+                if (existing == null)
+                    made.Add(existing = new() { Context = context, Intent = intent, requestCode = requestCode });
+                else if (flags.HasFlag(PendingIntentFlags.UpdateCurrent))
+                    existing.Intent = intent;
+                return existing;
+            }
+        }
         public void Send() => Context?.StartActivity(Intent!);
     }
 

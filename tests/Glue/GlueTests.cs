@@ -3,7 +3,6 @@
 using System.Reactive.Subjects;
 using System.Runtime.CompilerServices;
 using Android.Runtime;
-using AndroidX.Arch.Core.Executor;
 using AndroidX.Lifecycle;
 using Glue.Droid.Setup;
 using Glue.Registrar;
@@ -88,7 +87,8 @@ namespace Tests.Glue
                 => builder.Register<Native.NoteViewModel, Shared.NoteViewModel>();
         }
 
-        static void RunMainLooper() => ArchTaskExecutor.Instance.RunPendingMainThreadTasks();
+        // On the main looper's thread: once an app test has started it, its idle handler takes posted tasks too.
+        static void RunMainLooper() => global::Android.Host.MainThread.WaitIdle();
 
         [Fact]
         public void GluedViewModelsShareTheirPropertyAndFunction()

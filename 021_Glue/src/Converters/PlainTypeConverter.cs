@@ -46,9 +46,10 @@ public class PlainTypeConverter : IConverter
 
     private object? GetNativePropertyValue((PropertyInfo nativePropertyInfo, PropertyInfo managedPropertyInfo) propInfos, object managedObject)
     {
-        // The null-forgiving operator does not stop a null property value; GetType would throw on
-        // it.
-        object managedPropertyValue = (propInfos.managedPropertyInfo.GetValue(managedObject)!);
+        // A null property value is passed through as null, since it has no runtime type.
+        object? managedPropertyValue = propInfos.managedPropertyInfo.GetValue(managedObject);
+        if (managedPropertyValue == null)
+            return null;
         // The converter is chosen by the runtime type of the value, unlike ConvertNativeToManaged,
         // which uses the declared types.
         return Setup.ConverterFactory.Create(propInfos.nativePropertyInfo.PropertyType, managedPropertyValue.GetType()).ConvertManagedToNative(managedPropertyValue);

@@ -81,7 +81,8 @@ public class LiveDataObservingStrategy : INativeObservingStrategy
 	/// </summary>
 	public void Dispose()
 	{
-		LiveDataValue?.RemoveObserver(javaObserver);
+		if (viewModelWeak.TryGetTarget(out var vm))
+			((MutableLiveData?)property.GetValue(vm))?.RemoveObserver(javaObserver);
 		javaObserver?.Dispose();
 		javaObserver = null;
 	}

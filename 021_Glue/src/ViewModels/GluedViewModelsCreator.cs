@@ -43,7 +43,7 @@ public class GluedViewModelsCreator : IGluedViewModelsCreator
         //create managed view model with constructor params
         Dictionary<string, object> managedParams = parameters
             .Select((pair, index) =>
-                new KeyValuePair<string, object>(pair.Key, setup.ConverterFactory.Create(pair.Value.Item2, setup.TypesRegistrar.GetManagedType(pair.Value.Item2)).ConvertNativeToManaged(pair.Value.Item1)))
+                new KeyValuePair<string, object>(pair.Key, pair.Value.Item1 == null ? null! : setup.ConverterFactory.Create(pair.Value.Item2, setup.TypesRegistrar.GetManagedType(pair.Value.Item2)).ConvertNativeToManaged(pair.Value.Item1)))
             .ToDictionary(p => p.Key, p => p.Value);
         // The shared model is built first so that a constructor mismatch throws before any native
         // instance exists.

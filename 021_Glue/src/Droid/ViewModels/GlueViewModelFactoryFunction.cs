@@ -25,7 +25,7 @@ public class GlueViewModelFactoryFunction : Object, IFunction2
 			handle?.Keys()
 				.Where(k => !k.Contains("android-support-nav"))
 				.ToDictionary(key => key, key => handle.Get(key)
-					.To(p => (parameter: p, type: p.GetType())))
+					.To(p => (parameter: p, type: p?.GetType())))
 			??
 			new();
 

@@ -34,6 +34,11 @@ public class GluedObservableCollection : GluedProperties
         // Drops the previous list's subscription so events from a replaced list stop reaching the
         // native side.
         collectionChangedSubscription?.Dispose();
+        collectionChangedSubscription = null;
+        if (managedList == null)
+        {
+            return;
+        }
         collectionChangedSubscription = Observable.FromEventPattern<NotifyCollectionChangedEventHandler, NotifyCollectionChangedEventArgs>(x => managedList.CollectionChanged += x, x => managedList.CollectionChanged -= x)
                                         .Subscribe(x => OnObservableCollectionChanged(x.EventArgs));
     }

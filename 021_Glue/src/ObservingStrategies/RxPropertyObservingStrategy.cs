@@ -50,13 +50,19 @@ public class RxPropertyObservingStrategy : IObservingStrategy
         
         // The flag suppresses the echo that the property's observable emits for this write.
         // Without it, the value would flow back to the other side and loop.
-        manuallyUpdated = true;
-        
         var genericType = typeof(IObserver<>).MakeGenericType(property.PropertyType.GenericTypeArguments);
         var onNextMethod = genericType.GetMethod("OnNext")!;
         var propertyValue = property.GetValue(ViewModel)!;
         // OnNext is invoked through reflection because T is only known at runtime.
-        onNextMethod.Invoke(propertyValue, new[] { newValue });
+        manuallyUpdated = true;
+        try
+        {
+            onNextMethod.Invoke(propertyValue, new[] { newValue });
+        }
+        finally
+        {
+            manuallyUpdated = false;
+        }
     }
     
     public void Observe(Action<object>? onUpdate)
@@ -77,8 +83,8 @@ public class RxPropertyObservingStrategy : IObservingStrategy
         subscription = sharedProp
             .Subscribe(val =>
             {
-                // Only the first emission after an Update is skipped. If the subject does not
-                // echo, the next real change is swallowed instead.
+                // Only the emission echoed while an Update is writing is skipped. If the subject
+                // does not echo, the flag is cleared once the write returns.
                 if (manuallyUpdated)
                 {
                     manuallyUpdated = false;

@@ -353,7 +353,7 @@ namespace Jalvenex.LegacyUI.Droid.Assignees
 
         private void OnSearchQueryTextSubmitted(object s, QueryTextSubmitEventArgs e)
         {
-            FilterList(e.NewText);
+            FilterList(e.Query);
             HideKeyboard(searchView);
             e.Handled = true;
         }

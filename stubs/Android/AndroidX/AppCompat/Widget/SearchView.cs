@@ -52,9 +52,9 @@ namespace AndroidX.AppCompat.Widget
 
         public sealed class QueryTextSubmitEventArgs : EventArgs
         {
-            public QueryTextSubmitEventArgs(bool handled, string newText) { Handled = handled; NewText = newText; }
+            public QueryTextSubmitEventArgs(bool handled, string query) { Handled = handled; Query = query; }
             public bool Handled { get; set; }
-            public string NewText { get; }
+            public string Query { get; }
         }
 
         /// <summary>The query text field; each new text is a query text change.</summary>

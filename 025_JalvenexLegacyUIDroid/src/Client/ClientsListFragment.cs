@@ -277,7 +277,7 @@ namespace Jalvenex.LegacyUI.Droid.Client
 
 		void OnSearchQueryTextSubmit(object s, SearchView.QueryTextSubmitEventArgs e)
 		{
-			viewModel.Reload(e.NewText, false);
+			viewModel.Reload(e.Query, false);
 			HideKeyboard(searchView);
 			// Marked handled so the SearchView does not also run its default submit action.
 			e.Handled = true;

@@ -43,31 +43,32 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews.GlobalUI
         /// </summary>
         public override void SetBlockingActivityIndicatorEnabled(bool shouldShowIndicator, bool animated)
         {
-            if (CurrentActivity != null)
+            var activity = _currentActivity;
+            if (activity != null)
             {
-                _currentActivity.RunOnUiThread(() =>
+                activity.RunOnUiThread(() =>
                 {
-                    var theCurrentIndicator = blockingLoadingIndicators.TryGetValue(_currentActivity, out var indicator) ?
+                    var theCurrentIndicator = blockingLoadingIndicators.TryGetValue(activity, out var indicator) ?
                         indicator :
                         null;
 
                     if (shouldShowIndicator)
                     {
-                        var inputManager = (InputMethodManager)_currentActivity.GetSystemService(Context.InputMethodService);
+                        var inputManager = (InputMethodManager)activity.GetSystemService(Context.InputMethodService);
                         // Check if no view has focus
-                        if (_currentActivity.CurrentFocus != null)
-                            inputManager.HideSoftInputFromWindow(_currentActivity.CurrentFocus.WindowToken, 0);
+                        if (activity.CurrentFocus != null)
+                            inputManager.HideSoftInputFromWindow(activity.CurrentFocus.WindowToken, 0);
 
                         // Overlays are created only when showing; hiding with no overlay for this
                         // activity is a no-op.
                         if (theCurrentIndicator == null)
                         {
-                            theCurrentIndicator = new AndroidActivityIndicator(_currentActivity.BaseContext);
-                            blockingLoadingIndicators.Add(_currentActivity, theCurrentIndicator);
+                            theCurrentIndicator = new AndroidActivityIndicator(activity.BaseContext);
+                            blockingLoadingIndicators.Add(activity, theCurrentIndicator);
                         }
                         if (theCurrentIndicator.Parent == null)
                         {
-                            _rootView.AddView(theCurrentIndicator);
+                            (activity.Window.DecorView.RootView as Android.Views.ViewGroup)?.AddView(theCurrentIndicator);
                         }
                     }
 

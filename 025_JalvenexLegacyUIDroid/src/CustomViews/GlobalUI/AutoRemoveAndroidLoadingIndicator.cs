@@ -18,6 +18,7 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews.GlobalUI
     {
         private const int loadingIndicatorMinHeightDp = 100;
         public ValueAnimator fadeAnimator;
+        private bool fadingIn;
         private const int animationLength = 500;
 
         public AutoRemoveAndroidLoadingIndicator(Context context) : base(context)
@@ -88,7 +89,11 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews.GlobalUI
                 if (fadeAnimator.IsRunning)
                 {
                     // We are already running but now the animation is inverted
-                    fadeAnimator.Reverse();
+                    if (fadingIn != showing)
+                    {
+                        fadeAnimator.Reverse();
+                        fadingIn = showing;
+                    }
                     return;
                 }
 
@@ -102,6 +107,7 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews.GlobalUI
                     fadeAnimator.SetFloatValues(0, 1);
                 }
 
+                fadingIn = showing;
                 fadeAnimator.Start();
             }
             else

@@ -52,7 +52,10 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews.LoadingIndicator
             fadeAnimator.Update += (sender, e) =>
             {
                 // Each frame makes the view visible, so a fade-out stays visible until it ends.
-                Visibility = ViewStates.Visible;
+                if (Visibility != ViewStates.Visible)
+                {
+                    Visibility = ViewStates.Visible;
+                }
                 Alpha = (float)e.Animation.AnimatedValue;
             };
             fadeAnimator.AnimationEnd += (sender, e) =>

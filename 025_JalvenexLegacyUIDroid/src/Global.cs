@@ -9,10 +9,10 @@ namespace Jalvenex.LegacyUI.Droid
         public static class Tinting
         {
             /// <summary>
-            /// Out-of-range channels mark the absence of a tint; treat this as a sentinel and
+            /// Fully transparent marks the absence of a tint; treat this as a sentinel and
             /// compare against it, never apply it.
             /// </summary>
-            public static Color NoTint = Color.Rgb(-1, -1, -1);
+            public static Color NoTint = Color.Argb(0, 0, 0, 0);
         }
 
         public static class BuildVersion

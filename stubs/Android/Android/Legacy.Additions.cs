@@ -16,6 +16,8 @@ namespace Android.Graphics
 
         public static Color Rgb(int red, int green, int blue) => new(red, green, blue, 255);
 
+        public static Color Argb(int alpha, int red, int green, int blue) => new(red, green, blue, alpha);
+
         public static Color ParseColor(string colorString) => new(Android.Content.Res.Resources.ParseColor(colorString));
     }
 }

@@ -74,6 +74,7 @@ namespace Jalvenex.LegacyUI.Droid.OptionSelection
         public override void OnResume()
         {
             base.OnResume();
+            if (viewModel == null) return;
             this.TrackScreen(viewModel);
         }
 
@@ -151,7 +152,7 @@ namespace Jalvenex.LegacyUI.Droid.OptionSelection
             base.OnCreateOptionsMenu(menu, inflater);
 
             // Only multiple choice needs the confirm item.
-            if (viewModel.AllowsMultipleSelection)
+            if (viewModel != null && viewModel.AllowsMultipleSelection)
             {
                 inflater.Inflate(ActivityMenu, menu);
             }
@@ -162,7 +163,7 @@ namespace Jalvenex.LegacyUI.Droid.OptionSelection
             // Treats the home or back button as cancel, so the selection is not applied.
             if (item.ItemId == MenuHomeId)
             {
-                viewModel.Dismiss();
+                viewModel?.Dismiss();
                 return true;
             }
             else if (item.ItemId == MenuConfirmId)

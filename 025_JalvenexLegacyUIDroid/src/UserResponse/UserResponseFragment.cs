@@ -53,13 +53,16 @@ namespace Jalvenex.LegacyUI.Droid.UserResponse
 
         /// <summary>
         /// Leaves uniqueId at zero; the system uses this constructor when it recreates the
-        /// fragment, since uniqueId is not saved in the arguments.
+        /// fragment, and the id is then read back from the arguments.
         /// </summary>
         public UserResponseFragment()
         { }
         public UserResponseFragment(long uniqueId)
         {
             this.uniqueId = uniqueId;
+            var args = new Bundle();
+            args.PutLong("uniqueId", uniqueId);
+            Arguments = args;
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
@@ -76,7 +79,7 @@ namespace Jalvenex.LegacyUI.Droid.UserResponse
             HasOptionsMenu = true;
 
             var param = Dependency.Parameters
-                .Add("uniqueId", uniqueId);
+                .Add("uniqueId", Arguments?.GetLong("uniqueId", uniqueId) ?? uniqueId);
             viewModel = Dependency.Resolve<UserResponseViewModel>(param);
 
             dateTimeTextView = view.FindViewById<TextView>(Resource.Id.user_response_date_time_tv);

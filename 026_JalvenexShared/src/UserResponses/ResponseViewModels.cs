@@ -38,7 +38,7 @@ namespace Jalvenex.Shared.UserResponses
 
 		/// <summary>
 		/// Needs non-null SurveyHeader and RespondentInformation, and RecordId must have a value,
-		/// or .Value throws InvalidOperationException. GetModelByDto checks only the first two.
+		/// or .Value throws InvalidOperationException. GetModelByDto checks all three.
 		/// </summary>
 		public UserResponseHeaderViewModel(UserResponseDto dto)
 		{
@@ -77,7 +77,7 @@ namespace Jalvenex.Shared.UserResponses
             // A non-empty status that parses as a ResponseStatusEnum name is used as is. The match
             // is case-sensitive.
             if (!string.IsNullOrEmpty(item.Status) && Enum.TryParse<ResponseStatusEnum>(item.Status, out status)) return status;
-            if (!string.IsNullOrEmpty(item.Response)) return ResponseStatusEnum.NotAnswered;
+            if (string.IsNullOrEmpty(item.Response)) return ResponseStatusEnum.NotAnswered;
 
             return status;
         }
@@ -176,8 +176,8 @@ namespace Jalvenex.Shared.UserResponses
             return GetModelByDto(data);
 		}
         /// <summary>
-        /// Either part of the tuple may be null. The header is null when the survey header or
-        /// respondent info is missing. Items are null when the records or the whole dto are null.
+        /// Either part of the tuple may be null. The header is null when the survey header,
+        /// respondent info or record id is missing. Items are null when the records or the whole dto are null.
         /// An empty record list gives an empty list, not null.
         /// </summary>
         private (UserResponseHeaderViewModel, List<UserResponseItemViewModel> items) GetModelByDto(UserResponseDto dto)
@@ -187,7 +187,7 @@ namespace Jalvenex.Shared.UserResponses
             
             if (dto != null)
 			{
-				if (dto.SurveyHeader != null && dto.RespondentInformation != null)
+				if (dto.SurveyHeader != null && dto.RespondentInformation != null && dto.RespondentInformation.RecordId.HasValue)
 					header = new UserResponseHeaderViewModel(dto);
 
 				if (dto.RespondentRecords != null)

@@ -116,18 +116,19 @@ public class OptionSelectionViewModelImp<T> : OptionSelectionViewModel, ScreenTr
     }
 
     /// <summary>
-    /// Compares the given index directly with stored unfiltered indices, with no mapping for the
-    /// filtered list.
+    /// Maps the given index from the possibly filtered list and compares it with stored
+    /// unfiltered indices.
     /// </summary>
     public bool IsSelected(int index)
     {
+        var actualIndex = GetActualIndex(index);
         if(AllowsMultipleSelection)
         {
-            return selectedOptions.Contains(index);
+            return selectedOptions.Contains(actualIndex);
         }
         else
         {
-            return selectedOption == index;
+            return selectedOption == actualIndex;
         }
     }
 

@@ -107,10 +107,10 @@ namespace Feature.Cases.Assignees.ViewModels
 
         private void InitFilter()
         {
-            // Throttle drops queued searches while the user types, yet SelectMany does not cancel
-            // a fetch already running, so an older result can land after a newer one.
+            // Throttle drops queued searches while the user types, and Switch drops the result of
+            // a fetch already running once a newer search starts.
             disposable = Filter.Throttle(TimeSpan.FromSeconds(DelaySec))
-                .SelectMany(input =>
+                .Select(input =>
                 {
                     // The search text goes in the filter position and the page size is passed
                     // twice; the service sends only filter, page number and page size.
@@ -124,6 +124,7 @@ namespace Feature.Cases.Assignees.ViewModels
                         );
                     return caseAssigneesDataSource.GetCaseAssigneeViewModels(caseId, ownerId, input.Item2, pageParams);
                 })
+                .Switch()
                 .ObserveOn(Scheduler.CurrentThread)
                 .SubscribeOn(Scheduler.CurrentThread)
                 .Subscribe(

@@ -33,6 +33,11 @@ namespace Feature.Cases.Comments.ViewModels
             {
                 CommentsResponse commentsResponse = await caseCommentsService.GetCommentsAsync(caseId, pageParam.PageNumber, pageParam.PageSize);
 
+                if (commentsResponse == null)
+                {
+                    throw new InvalidOperationException("Comments could not be loaded.");
+                }
+
                 // An empty page is raised as NoDataErrorException, so callers can tell "no
                 // comments" from a failure.
                 if (commentsResponse.Comments.Length == 0)

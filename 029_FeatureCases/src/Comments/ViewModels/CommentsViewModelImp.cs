@@ -73,12 +73,13 @@ namespace Feature.Cases.Comments.ViewModels
             var observable = casePropertiesDataSource.Save(caseId, commentProperty)
                 .ToObservable()
                 .Take(1)
-                .Do(async _ => 
+                .SelectMany(async _ =>
                 {
                     Pager.Reset();
                     var commentResponse = await commentsDataSource.GetCommentsPage(PageParams.FromSize(0, 20), caseId).ToTask();
                     Pager.SetCapacity(commentResponse.TotalCount);
                     didPostCommentsObservable.OnNext(commentResponse.Comments);
+                    return Unit.Default;
                 })
                 // Remove unneeded data
                 .Select(_ => Unit.Default);

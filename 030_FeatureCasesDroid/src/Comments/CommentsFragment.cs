@@ -143,6 +143,10 @@ namespace Feature.Cases.Droid.Comments
 		public override void OnResume()
 		{
 			base.OnResume();
+			if (caseSummary == null)
+			{
+				return;
+			}
 			this.TrackScreen(viewModel);
 
 			Subscribe();
@@ -243,6 +247,10 @@ namespace Feature.Cases.Droid.Comments
 		public override void OnPause()
 		{
 			base.OnPause();
+			if (caseSummary == null)
+			{
+				return;
+			}
 
 			// Any unsent draft is thrown away when the screen pauses.
 			postCommentTextField.Text = "";
@@ -256,6 +264,11 @@ namespace Feature.Cases.Droid.Comments
 			// Disposing here also cancels a post in progress, so its completion handlers won't run
 			// after the pause.
 			disposables.Clear();
+			postCommentTextField.Enabled = true;
+			sendViewGroupManager.Show(() =>
+			{
+				SendLoadingIndicator.ShowView(false);
+			}, ContentViewGroupId);
 			messageHub.Unsubscribe(newEmailSubscription);
 		}
 

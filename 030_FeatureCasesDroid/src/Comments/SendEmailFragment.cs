@@ -83,6 +83,10 @@ namespace Feature.Cases.Droid.Comments
 		public override void OnResume()
 		{
 			base.OnResume();
+			if (caseSummary == null)
+			{
+				return;
+			}
 			this.TrackScreen(viewModel);
 
 			recipientsEditText.AfterTextChanged += OnRecipientsAfterTextChanged;
@@ -111,6 +115,10 @@ namespace Feature.Cases.Droid.Comments
 		public override void OnPause()
 		{
 			base.OnPause();
+			if (caseSummary == null)
+			{
+				return;
+			}
 
 			recipientsEditText.AfterTextChanged -= OnRecipientsAfterTextChanged;
 			disposables.Clear();

@@ -92,7 +92,7 @@ namespace Feature.Cases.Droid.Comments.ViewHolders
 		{
 			// Assumes the layout gives the initials container a GradientDrawable background; the
 			// cast throws if it has anything else.
-			var colorDrawable = (GradientDrawable)background;
+			var colorDrawable = (GradientDrawable)background.Mutate();
 			var availableColor = CasesResourcesIntegrator.Instance.GetColorResourceId(
 				unassigned: false,
 				name: displayName

@@ -15,6 +15,9 @@ namespace Android.Graphics.Drawables
 
         public virtual void SetAlpha(int alpha) => Alpha = alpha;
 
+        /// <summary>Each view loads its own drawable here, so there is no shared state to copy.</summary>
+        public virtual Drawable Mutate() => this;
+
         /// <summary>Loads a drawable resource: a &lt;shape&gt; becomes a GradientDrawable.</summary>
         internal static Drawable? FromResource(int id)
         {

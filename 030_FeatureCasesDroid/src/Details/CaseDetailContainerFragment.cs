@@ -133,14 +133,15 @@ namespace Feature.Cases.Droid.Details
         #region Tabs
         void InitializeTabs()
         {
+            tabsWithSections.Clear();
             InitializeSingleTab(ToolbarDetailsBtnId, CasesIntegrator.Instance.CaseDetails, "button_case_details_tab");
             InitializeSingleTab(ToolbarCommentsBtnId, Strings.Comments, "button_case_comments_tab");
             InitializeSingleTab(ToolbarHistoryBtnId, CasesIntegrator.Instance.CasesDetailHistory, "button_case_history_tab");
         }
 
         /// <summary>
-        /// Each call appends one entry with no fragment yet; calling InitializeTabs twice would
-        /// duplicate entries and break the position mapping.
+        /// Each call appends one entry with no fragment yet; InitializeTabs clears the list first
+        /// so a recreated view does not duplicate entries and break the position mapping.
         /// </summary>
         void InitializeSingleTab(int id, string text, string accessibilityId)
         {

@@ -77,13 +77,15 @@ namespace Feature.Cases.Droid.Details
         public override void OnResume()
         {
             base.OnResume();
+            // Without a view model nothing was set up in OnViewCreated, so there is nothing to bind.
+            if (viewModel == null)
+                return;
             this.TrackScreen(viewModel);
             // Bindings are made on resume and cleared on pause, so updates arrive only while the
             // page is resumed.
             CreateDataBindings();
 
-            // OnResume assumes OnViewCreated ran with a view model; otherwise errorViewManager is
-            // null here.
+            // A view model is present here, so OnViewCreated has set errorViewManager.
             errorViewManager.SubscribeRefresh(() =>
             {
                 viewModel.Reload();
@@ -93,6 +95,8 @@ namespace Feature.Cases.Droid.Details
         public override void OnPause()
         {
             base.OnPause();
+            if (viewModel == null)
+                return;
             RemoveDataBindings();
             errorViewManager.UnsubscribeRefresh();
         }

@@ -146,7 +146,7 @@ namespace Feature.Cases.Droid.List
             CreateDataBindings();
             // A retry from the error view reloads the data with false, while pull-to-refresh
             // passes true.
-            errorViewManager.SubscribeRefresh(() => viewModel.ReloadData(false));
+            errorViewManager.SubscribeRefresh(() => viewModel?.ReloadData(false));
         }
 
         public override void OnStop()
@@ -334,7 +334,7 @@ namespace Feature.Cases.Droid.List
         /// </summary>
         public bool CanDoRefresh()
         {
-            return viewModel.ConnectionState.Value == ConnectionState.Online;
+            return viewModel?.ConnectionState.Value == ConnectionState.Online;
         }
 
         public void RefreshContent()

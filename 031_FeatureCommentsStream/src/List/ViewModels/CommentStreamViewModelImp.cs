@@ -100,7 +100,7 @@ public class CommentStreamViewModelImp : CommentStreamViewModel
             .GetFeedbackPage(Sentiment, lastRecordId)
             .Catch<CustomerFeedbackResponseViewModel, Exception>(OnException)
             .Do(
-                feedbackResponse => lastRecordId = feedbackResponse.Feedback.LastOrDefault()?.ResponseId
+                feedbackResponse => lastRecordId = feedbackResponse.Feedback.LastOrDefault()?.ResponseId ?? lastRecordId
             );
     }
 

@@ -145,14 +145,14 @@ namespace Feature.CommentsStream.Droid.Details
 
         /// <summary>
         /// The comment text gets whatever height is left after 467dp of fixed content, in 24dp
-        /// lines. For example, a 779dp-tall view fits 13 lines. A view shorter than 467dp gives
-        /// zero or fewer lines.
+        /// lines. For example, a 779dp-tall view fits 13 lines. A view too short for a full line
+        /// still shows one line.
         /// </summary>
         private void AdjustFeedbackHeight()
         {
             var fixedHeightPx = TypedValue.ApplyDimension(ComplexUnitType.Dip, 467, Resources.DisplayMetrics);
             var lineHeightPx = TypedValue.ApplyDimension(ComplexUnitType.Dip, 24, Resources.DisplayMetrics);
-            var maxLines = (int)((View.Height - fixedHeightPx) / lineHeightPx);
+            var maxLines = Math.Max(1, (int)((View.Height - fixedHeightPx) / lineHeightPx));
             FeedbackTextView.SetMaxLines(maxLines);
         }
 

@@ -43,10 +43,12 @@ namespace Feature.CommentsStream.Droid.Filter.Projects
         private readonly Action<int> onClick;
         private long throttleOnClick;
         private ProjectViewModel project;
+        private IDisposable selectedSubscription;
+        private IDisposable selectedMeasuresCountSubscription;
 
         /// <summary>
         /// The bag is shared with the fragment, so subscriptions made in Setup are disposed when
-        /// the fragment pauses, not when this row is recycled.
+        /// the fragment pauses, and also when this row is bound again.
         /// </summary>
         public ProjectViewHolder(View itemView, CompositeDisposable disposeBag, Action<int> onClick) : base(itemView)
         {
@@ -85,9 +87,8 @@ namespace Feature.CommentsStream.Droid.Filter.Projects
         /// </summary>
         private void ThrottleOnClick(object sender, EventArgs e)
         {
-            var now = Environment.TickCount;
-            // Environment.TickCount wraps around after about 24.9 days of uptime. The subtraction
-            // still gives the elapsed time across the wrap unless the gap is very large.
+            var now = Environment.TickCount64;
+            // TickCount64 counts milliseconds since boot as a long and does not wrap.
             if (now - throttleOnClick > THROTTLE_ON_CLICK_MILLISECONDS)
             {
                 throttleOnClick = now;
@@ -109,8 +110,8 @@ namespace Feature.CommentsStream.Droid.Filter.Projects
 
         /// <summary>
         /// Binds the row to a project and can run many times on the same holder, both on recycling
-        /// and from ChangeSelection. Every call adds another chevron handler and two more
-        /// subscriptions to the shared bag.
+        /// and from ChangeSelection. Every call adds another chevron handler and replaces the row's
+        /// two subscriptions, which are also kept in the shared bag.
         /// </summary>
         internal void Setup(ProjectViewModel project)
         {
@@ -135,17 +136,19 @@ namespace Feature.CommentsStream.Droid.Filter.Projects
             switchSelected.JumpDrawablesToCurrentState();
             availableMeasuresTextView.Text = project.SelectedMeasures;
 
-            this.project.Selected
+            selectedSubscription?.Dispose();
+            selectedSubscription = this.project.Selected
                 .ObserveOn(CommentStreamIntegrator.Instance.MainScheduler)
                 .SubscribeOn(CommentStreamIntegrator.Instance.BackgroundScheduler)
-                .Subscribe(ChangeSelection)
-                .DisposedBy(disposeBag);
+                .Subscribe(ChangeSelection);
+            selectedSubscription.DisposedBy(disposeBag);
 
-            this.project.SelectedMeasuresCount
+            selectedMeasuresCountSubscription?.Dispose();
+            selectedMeasuresCountSubscription = this.project.SelectedMeasuresCount
                 .ObserveOn(CommentStreamIntegrator.Instance.MainScheduler)
                 .SubscribeOn(CommentStreamIntegrator.Instance.BackgroundScheduler)
-                .Subscribe(s => coreMeasuresCountTextView.Text = s)
-                .DisposedBy(disposeBag);
+                .Subscribe(s => coreMeasuresCountTextView.Text = s);
+            selectedMeasuresCountSubscription.DisposedBy(disposeBag);
         }
 
         private void ChangeSelection(bool selected)

@@ -194,6 +194,7 @@ namespace Feature.CommentsStream.Droid.List
         /// </summary>
         public void ReloadData()
         {
+            shortLivedDisposables.Clear();
             Load(false);
         }
 

@@ -37,9 +37,8 @@ namespace PlatformSDK.Core.Analytics
         {
             if (screensHistory.Count > 1)
             {
-                // Remove drops the first equal tuple, so a duplicate of the last screen earlier in
-                // the history is removed instead of the last entry.
-                screensHistory.Remove(screensHistory.Last());
+                // Removes the last entry by index, so earlier duplicates of it are kept.
+                screensHistory.RemoveAt(screensHistory.Count - 1);
                 var (screenClass, screenName) = screensHistory.Last();
                 TrackScreenInAnalytics(screenClass, screenName);
             }

@@ -23,6 +23,7 @@ namespace PlatformSDK.Core.DummyData
         /// </summary>
         private int numValues = 100;
         private List<string> excludedFields = new List<string> ();
+        private HashSet<Type> typesInProgress = new HashSet<Type> ();
 
         #region Number Behaviours
 
@@ -214,6 +215,7 @@ namespace PlatformSDK.Core.DummyData
 
             // GetRuntimeFields includes private and compiler-generated backing fields, so
             // auto-properties are filled too.
+            bool addedType = typesInProgress.Add (type);
             var fields = instance.GetType ().GetRuntimeFields ();
             foreach (FieldInfo field in fields)
             {
@@ -239,6 +241,10 @@ namespace PlatformSDK.Core.DummyData
                         }
                     }
                 }
+            }
+            if (addedType)
+            {
+                typesInProgress.Remove (type);
             }
             return instance;
         }
@@ -420,6 +426,10 @@ namespace PlatformSDK.Core.DummyData
                 }
                 else
                 {
+                    if (typesInProgress.Contains (listValueType))
+                    {
+                        break;
+                    }
                     object dummyValue = CreateDummyData (listType.GenericTypeArguments [0], listIndex);
                     addMethodInfo.Invoke (listInstance, new object [] { dummyValue });
                 }
@@ -505,6 +515,10 @@ namespace PlatformSDK.Core.DummyData
                 }
                 else
                 {
+                    if (typesInProgress.Contains (arrayType.GetElementType ()))
+                    {
+                        break;
+                    }
                     object value = CreateDummyData (arrayType.GetElementType (), index);
                     (instance as object [ ])[index] = value;
                 }

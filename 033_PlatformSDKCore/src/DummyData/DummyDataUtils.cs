@@ -29,8 +29,8 @@ namespace PlatformSDK.Core.DummyData
 
         public static bool GenerateBool(int seed)
         {
-            // Every int is divisible by 1, so this always returns true.
-            return seed % 1 == 0;
+            // Even seeds give true, odd seeds give false.
+            return seed % 2 == 0;
         }
 
         private static string[] stringSource = saganIpsum.Split(' ');

@@ -57,9 +57,9 @@ namespace PlatformSDK.Core.DummyData
             }
 
             // The step makes index numValues-1 land exactly on MaxValue, e.g. 0..100 over 101
-            // values gives steps of 1. With numValues 1 the division by zero gives Infinity or
-            // NaN, not an exception.
-            double increment = (MaxValue - MinValue) / (numValues - 1);
+            // values gives steps of 1. With numValues 1 the step is zero, so the single value
+            // is MinValue or MaxValue.
+            double increment = numValues == 1 ? 0 : (MaxValue - MinValue) / (numValues - 1);
 
             switch (Order)
             {

@@ -22,26 +22,33 @@ namespace PlatformSDK.Core.Network
 
         public event EventHandler<ConnectionState> ConnectionChanged
         {
-            // Every add also delivers the current state to all handlers already attached, and
-            // replaces the stored subscription token.
+            // Every add delivers the current state to the new handler; the first add subscribes
+            // to the hub.
             add
             {
+                var first = handler == null;
                 handler += value;
 
                 // Send initial state
-                handler?.Invoke(this, Connectivity.NetworkAccess.ToConnectionState());
+                value?.Invoke(this, Connectivity.NetworkAccess.ToConnectionState());
 
                 // Subscribe changes to MessageHub
-                subscription = messageHub.Subscribe<ConnectionState>(access => 
+                if (first && handler != null)
                 {
-                    handler?.Invoke(this, access);
-                });                            
+                    subscription = messageHub.Subscribe<ConnectionState>(access => 
+                    {
+                        handler?.Invoke(this, access);
+                    });
+                }
             }
-            // Unsubscribes the last token stored, even when other handlers remain.
+            // Unsubscribes from the hub once no handlers remain.
             remove
             {
                 handler -= value;
-                messageHub.Unsubscribe(subscription);
+                if (handler == null)
+                {
+                    messageHub.Unsubscribe(subscription);
+                }
             }
         }
     }

@@ -1,5 +1,6 @@
 using Android.Host;
 using Android.Widget;
+using AndroidX.RecyclerView.Widget;
 using Calrofen.UltraPullToRefresh;
 using Feature.Cases.Droid.Comments;
 using Feature.Cases.Droid.Details;
@@ -54,6 +55,28 @@ public class CaseCommentsJobTests
         // A pull on the list reloads it and closes the pull's indicator.
         Launcher.Pull(history.FindViewById(R.Id.cases_detail_history_recycler_view)!);
         WaitFor(() => Texts(history).Contains("Status changed to On Hold") && !MainThread.RunAndWait(() => history.FindViewById<PtrFrameLayout>(R.Id.history_list_ptrframelayout)!.IsRefreshing));
+        LogOut();
+    }
+
+    /// <summary>A case with exactly one page of comments (20) keeps them when scrolled to the oldest.</summary>
+    [Fact]
+    public async Task OnePageOfCommentsStaysWhenScrolledToTheOldest()
+    {
+        await using var server = await Server.StubServer.StartAsync(0);
+        var c = server.Store.Data.Cases.Single(x => x.Id == 1001);
+        for (var i = 2; i <= 20; i++) c.Events.Add(new Server.EventRec { Type = "Comment", UserId = 2, Created = c.Events[^1].Created.AddHours(1), Comment = $"Note {i}" });
+        StartShellLoggedOut();
+        LogIn(server.BaseUrl);
+        PickClient("Northwind Retail");
+        OpenCase("#1001:Damaged parcel on delivery");
+        Press(WaitShown<CaseDetailContainerFragment>().View!.FindViewById(R.Id.cases_detail_tab_comments_btn)!);
+        var comments = WaitShown<CommentsFragment>().View!;
+        WaitFor(() => Texts(comments).Contains("Note 20"));
+        MainThread.RunAndWait(() => comments.FindViewById<RecyclerView>(R.Id.case_comments_recycler_view)!.ScrollBy(0, -500));
+        Thread.Sleep(1000); // a further page, had one been asked for, has come back by now
+        MainThread.WaitIdle();
+        Assert.Contains("Called the customer, replacement on its way.", Texts(comments));
+        Assert.DoesNotContain("No comments found", Texts(comments));
         LogOut();
     }
 }

@@ -34,10 +34,10 @@ namespace PlatformSDK.Core.Paging
         public int PageSize => defaults.PageSize;
 
         /// <summary>
-        /// Gives one page more than the integer division. With Capacity 25 and PageSize 10 that is
-        /// 3 pages (0 to 2); with Capacity 20 it is still 3.
+        /// Rounds the integer division up. With Capacity 25 and PageSize 10 that is
+        /// 3 pages (0 to 2); with Capacity 20 it is 2.
         /// </summary>
-        public int PagesCount => IsEmpty ? 0 : Capacity / PageSize + 1;
+        public int PagesCount => IsEmpty ? 0 : (Capacity + PageSize - 1) / PageSize;
 
         public int LoadedItems => ItemsWithPageLoaded(CurrentPage);
 
@@ -55,15 +55,15 @@ namespace PlatformSDK.Core.Paging
             IsEmpty || IsLastPage(page) ? Capacity : (page + 1) * PageSize;
 
         /// <summary>
-        /// With an exact multiple, such as Capacity 20 and PageSize 10, the last page (2) gives 20
-        /// % 10 = 0 items.
+        /// With an exact multiple, such as Capacity 20 and PageSize 10, the last page (1) gives 20
+        /// - 10 = 10 items.
         /// </summary>
         private int ItemsInPage(int page)
         {
             if (IsEmpty)
                 return 0;
 
-            return IsLastPage(page) ? Capacity % PageSize : PageSize;
+            return IsLastPage(page) ? Capacity - page * PageSize : PageSize;
         }
 
         /// <summary>

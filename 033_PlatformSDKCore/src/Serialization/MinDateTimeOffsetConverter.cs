@@ -21,11 +21,10 @@ namespace PlatformSDK.Core.Serialization
         }
 
         /// <summary>
-        /// When the target already holds null or MinValue, MinValue is returned and the JSON token
-        /// is never parsed.
+        /// When the JSON token is null, MinValue is returned; otherwise the token is parsed.
         /// </summary>
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer) =>
-            existingValue == null || existingValue is DateTimeOffset dto && dto == DateTimeOffset.MinValue
+            reader.TokenType == JsonToken.Null
                 ? DateTimeOffset.MinValue
                 : base.ReadJson(reader, objectType, existingValue, serializer);
     }

@@ -151,7 +151,18 @@ namespace PlatformSDK.Core.Threading
             if (!isBusy && !exceptionOccured && queue.TryDequeue(out var request))
             {
                 isBusy = true;
-                activeItemDisposable = request.SubscribeOn(Scheduler.CurrentThread).ObserveOn(Scheduler.CurrentThread).Subscribe(OnSuccess, OnException);
+                var emitted = false;
+                activeItemDisposable = request.SubscribeOn(Scheduler.CurrentThread).ObserveOn(Scheduler.CurrentThread).Subscribe(
+                    r => { emitted = true; OnSuccess(r); },
+                    OnException,
+                    () =>
+                    {
+                        if (!emitted)
+                        {
+                            isBusy = false;
+                            pickNext.OnNext(Unit.Default);
+                        }
+                    });
             }
         }
 

@@ -39,13 +39,49 @@ namespace PlatformSDK.Droid.Errors
 
         private ErrorViewModel viewModel;
 
+        private const string ImageResIdKey = "error_image_res_id";
+        private const string TitleKey = "error_title";
+        private const string InfoTextKey = "error_info_text";
+        private const string ButtonTextKey = "error_button_text";
+
+        public ErrorViewFragment()
+        {
+        }
+
         /// <summary>
-        /// The model is passed only through the constructor, so a fragment recreated by the system
-        /// has no model.
+        /// The model is passed through the constructor and kept in the saved state, so a fragment
+        /// recreated by the system restores it.
         /// </summary>
         public ErrorViewFragment(ErrorViewModel errorViewModel)
         {
             viewModel = errorViewModel;
+        }
+
+        public override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            if (viewModel == null && savedInstanceState != null)
+            {
+                viewModel = new ErrorViewModel
+                {
+                    ImageResId = savedInstanceState.GetInt(ImageResIdKey),
+                    Title = savedInstanceState.GetString(TitleKey),
+                    InfoText = savedInstanceState.GetString(InfoTextKey),
+                    ButtonText = savedInstanceState.GetString(ButtonTextKey)
+                };
+            }
+        }
+
+        public override void OnSaveInstanceState(Bundle outState)
+        {
+            base.OnSaveInstanceState(outState);
+            if (viewModel != null)
+            {
+                outState.PutInt(ImageResIdKey, viewModel.ImageResId);
+                outState.PutString(TitleKey, viewModel.Title);
+                outState.PutString(InfoTextKey, viewModel.InfoText);
+                outState.PutString(ButtonTextKey, viewModel.ButtonText);
+            }
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

@@ -19,6 +19,8 @@ namespace Android.OS
 
         public void PutString(string? key, string? value) { if (key != null) values[key] = value; }
         public string? GetString(string? key) => key != null && values.TryGetValue(key, out var v) ? v as string : null;
+        public void PutInt(string? key, int value) { if (key != null) values[key] = value; }
+        public int GetInt(string? key) => key != null && values.TryGetValue(key, out var v) && v is int i ? i : 0;
         public void PutLong(string? key, long value) { if (key != null) values[key] = value; }
         public long GetLong(string? key, long defaultValue) => key != null && values.TryGetValue(key, out var v) && v is long l ? l : defaultValue;
     }

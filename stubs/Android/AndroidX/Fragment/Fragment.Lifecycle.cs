@@ -42,5 +42,7 @@ namespace AndroidX.Fragment.App
         public virtual void OnDestroyView() { }
         public virtual void OnDestroy() { }
         public virtual void OnDetach() { }
+        /// <summary>Called by Android before a fragment may be recreated; this host never recreates one.</summary>
+        public virtual void OnSaveInstanceState(Bundle outState) { }
     }
 }

@@ -34,8 +34,7 @@ namespace PlatformSDK.Droid.Extensions
         }
 
         /// <summary>
-        /// The first item gets a top edge gap. previousPosition greater than zero means the item at
-        /// position 1 gets no top offset.
+        /// The first item gets a top edge gap; any other item gets the gap to its previous neighbour.
         /// </summary>
         private void UpdateBeforeMargin(Rect outRect, int currentPosition)
         {
@@ -44,7 +43,7 @@ namespace PlatformSDK.Droid.Extensions
             {
                 outRect.Top = getPixelOffsetDelegate(NoViewIndex, currentPosition);
             }
-            else if (previousPosition > 0)
+            else if (previousPosition >= 0)
             {
                 outRect.Top = getPixelOffsetDelegate(previousPosition, currentPosition);
             }

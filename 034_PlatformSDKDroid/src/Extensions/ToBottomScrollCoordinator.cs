@@ -32,8 +32,8 @@ namespace PlatformSDK.Droid.Extensions
             if (itemCount > 0)
             {
                 var lastItemPosition = itemCount - 1;
-                // Reports the last item as inserted before scrolling so the list lays it out.
-                adapter.NotifyItemInserted(lastItemPosition);
+                // Reports the last item as changed before scrolling so the list lays it out.
+                adapter.NotifyItemChanged(lastItemPosition);
                 recyclerView.ScrollToPosition(lastItemPosition);
                 reachedBottom = true;
             }

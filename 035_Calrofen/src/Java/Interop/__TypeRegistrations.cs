@@ -37,7 +37,7 @@ namespace Java.Interop {
 				return null;
 			// Mapping values are managed type names; nested types use '/' as in
 			// PtrFrameLayout/LayoutParams, matching Java '$' inner classes.
-			return Type.GetType (managedType);
+			return Type.GetType (managedType.Replace ('/', '+'));
 		}
 
 		static Type lookup_in_dormetra_cube_views_ptr_package (string klass)

@@ -38,7 +38,7 @@ namespace Jalvenex.LegacyUI.Droid.Assignees
             emailTextView.Text = model.Email;
             checkMarkImageView.Visibility = model.IsSelected ? ViewStates.Visible : ViewStates.Invisible;
 
-            GradientDrawable avatarBackground = (GradientDrawable)avatarTextView.Background;
+            GradientDrawable avatarBackground = (GradientDrawable)avatarTextView.Background.Mutate();
             var colorId = AvatarColorUtility.GetColorId(model.Name);
             
             var color = (int)this.ItemView.Context.GetColor(colorId);

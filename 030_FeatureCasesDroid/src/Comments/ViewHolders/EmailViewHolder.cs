@@ -108,9 +108,9 @@ namespace Feature.Cases.Droid.Comments.ViewHolders
         private void SetupAvatarColor(Drawable background, string displayName)
         {
             // Assumes the initials container's background is a GradientDrawable; any other
-            // drawable type throws InvalidCastException. SetColor changes the drawable in place,
-            // so the colour applies to whatever shares that drawable.
-            var drawable = (GradientDrawable)background;
+            // drawable type throws InvalidCastException. It is mutated first, so SetColor does
+            // not reach other rows that share the drawable.
+            var drawable = (GradientDrawable)background.Mutate();
 
             // The badge colour is looked up from the author's name, so the same name always gets
             // the same colour.

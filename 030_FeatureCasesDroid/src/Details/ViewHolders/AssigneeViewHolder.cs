@@ -96,7 +96,7 @@ public class AssigneeViewHolder : RecyclerView.ViewHolder, IDetailViewHolder
 	{
 		// The container background must be a GradientDrawable or this cast throws; the colour is
 		// chosen from the display name and the unassigned flag.
-		var backgroundDrawable = (GradientDrawable)initialsContainer.Background;
+		var backgroundDrawable = (GradientDrawable)initialsContainer.Background.Mutate();
 		var colorResourceId = CasesResourcesIntegrator.Instance.GetColorResourceId(displayName, unassigned);
 		var color = ItemView.Context.GetColor(colorResourceId);
 		backgroundDrawable.SetColor(color);

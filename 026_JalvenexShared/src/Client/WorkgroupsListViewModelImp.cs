@@ -141,15 +141,16 @@ public class WorkgroupsListViewModelImp : WorkgroupsListViewModel, ScreenTrackab
 
     void InitFilter()
     {
-        // SelectMany does not cancel earlier requests, so overlapping loads may finish out of
-        // order.
+        // Switch drops the result of an earlier load once a newer one starts, so overlapping
+        // loads cannot finish out of order.
         disposable = Filter
             .Throttle(TimeSpan.FromSeconds(DelaySec))
-            .SelectMany(async input =>
+            .Select(async input =>
             {
                 var workgroups = await clientsDataSource.GetClientsAsync(input.searchCriteria, input.resetCache);
                 return (input.searchCriteria, workgroups);
             })
+            .Switch()
             .Do(_ => { }, OnError).Retry() // a failed load shows its error and the next Reload still runs
             .ObserveOn(Scheduler.CurrentThread)
             .SubscribeOn(Scheduler.CurrentThread)

@@ -8,7 +8,7 @@ using R = _Microsoft.Android.Resource.Designer.Resource;
 
 namespace Tests.Jobs;
 
-// Issue 25: what the app hands Firebase Analytics, Crashlytics and Pendo from its start through
+// What the app hands Firebase Analytics, Crashlytics and Pendo from its start through
 // login, client selection, the client list and comment stream screens and the side menu.
 [Collection(nameof(Tests.Shared.SharedContainer))]
 public class AnalyticsJobTests

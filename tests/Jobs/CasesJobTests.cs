@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests.Jobs;
 
-// Issue 16: from the start, the cases screen shows a tab per status with the server's counts, pages
+// From the start, the cases screen shows a tab per status with the server's counts, pages
 // a status's cases ten at a time, refreshes after the server's data changed, and opens a case.
 [Collection(nameof(Tests.Shared.SharedContainer))]
 public class CasesJobTests

@@ -16,7 +16,7 @@ using R = _Microsoft.Android.Resource.Designer.Resource;
 
 namespace Tests.Jobs;
 
-// Issue 15: after login, pick a client (workgroup) on the client list and switch it later.
+// After login, pick a client (workgroup) on the client list and switch it later.
 [Collection(nameof(Tests.Shared.SharedContainer))]
 public class ClientsJobTests
 {

@@ -10,7 +10,7 @@ using R = _Microsoft.Android.Resource.Designer.Resource;
 
 namespace Tests.Jobs;
 
-// Issue 21: the comment stream's filters, from its menu item, against the server.
+// The comment stream's filters, from its menu item, against the server.
 [Collection(nameof(Tests.Shared.SharedContainer))]
 public class CommentStreamFiltersJobTests
 {

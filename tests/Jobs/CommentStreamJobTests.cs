@@ -10,7 +10,7 @@ using R = _Microsoft.Android.Resource.Designer.Resource;
 
 namespace Tests.Jobs;
 
-// Issue 20: the comment stream from the legacy shell's bottom bar, against the server.
+// The comment stream from the legacy shell's bottom bar, against the server.
 [Collection(nameof(Tests.Shared.SharedContainer))]
 public class CommentStreamJobTests
 {

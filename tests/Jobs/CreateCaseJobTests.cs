@@ -14,7 +14,7 @@ using R = _Microsoft.Android.Resource.Designer.Resource;
 
 namespace Tests.Jobs;
 
-// Issue 19: from the cases screen's add button, an incomplete form is refused with the code's
+// From the cases screen's add button, an incomplete form is refused with the code's
 // message and nothing sent; a complete one is posted and shows in the list and on the server.
 [Collection(nameof(Tests.Shared.SharedContainer))]
 public class CreateCaseJobTests

@@ -14,7 +14,7 @@ using R = _Microsoft.Android.Resource.Designer.Resource;
 
 namespace Tests.Jobs;
 
-// Issue 14: log in on the legacy shell's login screen, step by step, and stay logged in.
+// Log in on the legacy shell's login screen, step by step, and stay logged in.
 [Collection(nameof(Tests.Shared.SharedContainer))]
 public class LoginJobTests
 {

@@ -12,7 +12,7 @@ using R = _Microsoft.Android.Resource.Designer.Resource;
 
 namespace Tests.Jobs;
 
-// Issue 26 (Prerelease builds only, `-c Prerelease`): the QA panel on the login screen picks an
+// Prerelease builds only (`-c Prerelease`): the QA panel on the login screen picks an
 // environment and autofill; the error preset picked from the shell toolbar's long press fails the cases screen's
 // next fetch, and clearing it brings the cases back.
 [Collection(nameof(Tests.Shared.SharedContainer))]

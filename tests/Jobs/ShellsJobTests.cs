@@ -20,7 +20,7 @@ using Strings = Jalvenex.Shared.Strings;
 
 namespace Tests.Jobs;
 
-// Issue 23 (shells, side menu, tabs, logout) and issue 11's start: both shells from the start.
+// Shells, side menu, tabs and logout: both shells from the start.
 [Collection(nameof(Tests.Shared.SharedContainer))]
 public class ShellsJobTests
 {

@@ -11,7 +11,7 @@ using R = _Microsoft.Android.Resource.Designer.Resource;
 
 namespace Tests.Jobs;
 
-// Issue 14, last part: calls take their token from the Kotlin auth proxy; an expired access token is
+// Calls take their token from the Kotlin auth proxy; an expired access token is
 // refreshed with the refresh grant (once for overlapping requests), an expired refresh token sends the
 // person back to one login.
 [Collection(nameof(Tests.Shared.SharedContainer))]

@@ -64,7 +64,7 @@ public static class ErrorFrontController
             // Reading the body happens only after the reachability checks; a null result falls
             // through to rethrowing the original.
             var response = await flurlHttpException
-                .GetResponseFromExсeption<CommonError>();
+                .GetResponseFromException<CommonError>();
 
             if (response != null)
             {

@@ -105,7 +105,7 @@ namespace Jalvenex.Shared.Extensions
             }
         }
 
-        public static async Task<T> GetResponseFromExсeption<T>(this FlurlHttpException exception)
+        public static async Task<T> GetResponseFromException<T>(this FlurlHttpException exception)
         {
             string responseString = await exception.GetResponseStringAsync();
             // A null body gives default(T); a body that is not valid JSON makes the deserializer

@@ -12,7 +12,7 @@ public static class ExceptionExtensions
 	/// <summary>
 	/// Only FlurlHttpException carries a response body; any other exception gives default(T).
 	/// </summary>
-	public static async Task<T> GetResponseFromExсeption<T>(this Exception exception)
+	public static async Task<T> GetResponseFromException<T>(this Exception exception)
 	{
 		if (exception is FlurlHttpException fe)
 		{

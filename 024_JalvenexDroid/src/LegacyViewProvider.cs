@@ -48,7 +48,7 @@ public class LegacyViewProvider : Java.Lang.Object, JalvenexAndroidBinding.ILega
     /// no callbacks.
     /// </summary>
     public FragmentManager.FragmentLifecycleCallbacks FragmentLifecycleCallbacks(Android.Content.Context context) =>
-        (context as GlobalUIHost) is GlobalUIHost host
+        context is GlobalUIHost host
         ? new ShellNavHostHandler(uiManager: host.UIManager)
         : default;
 }

@@ -69,9 +69,7 @@ namespace Jalvenex.LegacyUI.Droid.Assignees
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            var view = inflater.Inflate(Resource.Layout.assignees_list_fragment, container, false);
-
-            return view;
+            return inflater.Inflate(Resource.Layout.assignees_list_fragment, container, false);
         }
 
         public override void OnViewCreated(View view, Bundle savedInstanceState)

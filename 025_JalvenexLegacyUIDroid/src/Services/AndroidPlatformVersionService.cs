@@ -19,9 +19,7 @@ namespace Jalvenex.LegacyUI.Droid.Services
 
         public AndroidPlatformVersionService(Context context)
         {
-            // Value is read at once, while the caller still holds a strong reference to context.
-            var weakContext = WeakReferenceEx.Create<Context>(context).Value;
-            packageInfo = weakContext.PackageManager.GetPackageInfo(context.PackageName, 0);
+            packageInfo = context.PackageManager.GetPackageInfo(context.PackageName, 0);
         }
 
         public string PublicVersion => PackageInfoVersionName;

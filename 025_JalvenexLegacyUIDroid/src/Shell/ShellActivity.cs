@@ -360,8 +360,7 @@ namespace Jalvenex.LegacyUI.Droid.Shell
         }
         public View GetCaseListTitleTextView(AndroidX.AppCompat.Widget.Toolbar toolbar)
         {
-            var titleElement = ((ViewGroup)toolbar).GetChildAt(caseListTitleElementIndex);
-            return titleElement;
+            return toolbar.GetChildAt(caseListTitleElementIndex);
         }
 
 

@@ -92,8 +92,7 @@ namespace Jalvenex.LegacyUI.Droid.TestCode
             List<string> items = new List<string>();
             foreach(var actionType in Enum.GetValues(typeof(ActionType)))
             {
-                var actionTitle = GetActionName((ActionType)actionType);
-                items.Add(actionTitle);
+                items.Add(GetActionName((ActionType)actionType));
             }
             if(currentModule.Contains(DebugConfigurationAdapter.FeatureType.AutomaticReloadWhenSessionIsExpired))
             {
@@ -149,8 +148,7 @@ namespace Jalvenex.LegacyUI.Droid.TestCode
 
             alert.SetNegativeButton("CANCEL", (_, _) => { });
 
-            var dialog = alert.Create();
-            dialog.Show();
+            alert.Create().Show();
         }
 
         private void TriggerLocalCaseNotification(CaseNotificationPayload payload)

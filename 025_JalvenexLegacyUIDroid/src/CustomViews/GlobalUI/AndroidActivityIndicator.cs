@@ -56,7 +56,7 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews.GlobalUI
 
         private void Initialize()
         {
-            var view = LayoutInflater.From(Context).Inflate(Resource.Layout.view_loadingErrorIndicator, this, true);
+            LayoutInflater.From(Context).Inflate(Resource.Layout.view_loadingErrorIndicator, this, true);
 
             loadingIndicatorContainer = FindViewById<FrameLayout>(Resource.Id.frameLayout_loadingErrorIndicator_loadingIndicator);
             logo = FindViewById<ImageView>(Resource.Id.imageview_loadingErrorIndicator_logo);

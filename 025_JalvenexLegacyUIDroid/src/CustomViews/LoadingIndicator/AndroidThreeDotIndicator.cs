@@ -96,7 +96,7 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews.LoadingIndicator
             SetGravity(GravityFlags.Center); // To preven text view from displaying on left bottom corner of the screen
             SetBackgroundColor(ColorUtility.GetColorFromHex("FFFFFF").ToAndroid());
 
-            var rootView = LayoutInflater.From(Context).Inflate(Resource.Layout.view_loadingindicator, this, true);
+            LayoutInflater.From(Context).Inflate(Resource.Layout.view_loadingindicator, this, true);
 
             view1 = FindViewById(Resource.Id.view_loadingindicator1);
             view2 = FindViewById(Resource.Id.view_loadingindicator2);

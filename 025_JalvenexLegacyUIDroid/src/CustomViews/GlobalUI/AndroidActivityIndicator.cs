@@ -29,7 +29,7 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews.GlobalUI
         /// Dot size in dp; it is read only when the inner loading indicator is first created, so
         /// later changes have no effect.
         /// </summary>
-        public int SizeInDp { get; set; } = 38;
+        public int SizeInDp { get; set; } = Global.LoadingIndicator.SizeInDp;
 
         private bool currentlyLoading = false;
         private FrameLayout loadingIndicatorContainer;

@@ -69,7 +69,7 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews.LoadingIndicator
             };
         }
 
-        public void ShowView(bool loading, bool animated = true, Int32 animLength = 500)
+        public void ShowView(bool loading, bool animated = true, Int32 animLength = ANIMATION_DURATION)
         {
             // animLength is in milliseconds and replaces the duration for later runs as well.
             fadeAnimator.SetDuration(animLength);

@@ -91,7 +91,7 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews.LoadingIndicator
         void Init(int indSize)
         {
 
-            LayoutParameters = new ViewGroup.LayoutParams(-1, -1);
+            LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
             // Centres the inflated dots inside this full-size layout.
             SetGravity(GravityFlags.Center); // To preven text view from displaying on left bottom corner of the screen
             SetBackgroundColor(ColorUtility.GetColorFromHex("FFFFFF").ToAndroid());

@@ -35,20 +35,20 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews.PullToRefresh
         {
             // Times are in milliseconds. The spinner shows for at least 200 ms even if the refresh
             // ends sooner.
-            pullToRefresh.SetLoadingMinTime(200);
-            pullToRefresh.Resistance = 2;
+            pullToRefresh.SetLoadingMinTime(Global.PullToRefresh.LoadingMinTime);
+            pullToRefresh.Resistance = Global.PullToRefresh.Resistance;
             // A ratio of 1 means the refresh starts once the pull reaches the full header height.
-            pullToRefresh.SetRatioOfHeaderHeightToRefresh(1);
-            pullToRefresh.SetDurationToClose(200);
-            pullToRefresh.SetDurationToCloseHeader(1000);
+            pullToRefresh.SetRatioOfHeaderHeightToRefresh(Global.PullToRefresh.RatioOfHeaderHeightToRefresh);
+            pullToRefresh.SetDurationToClose(Global.PullToRefresh.DurationToClose);
+            pullToRefresh.SetDurationToCloseHeader(Global.PullToRefresh.DurationToCloseHeader);
             // The header stays visible while the refresh runs.
-            pullToRefresh.KeepHeaderWhenRefresh = true;
+            pullToRefresh.KeepHeaderWhenRefresh = Global.PullToRefresh.KeepHeaderWhenRefresh;
         }
 
         [ExcludeFromCodeCoverage(Justification = "Pure Design Configuration")]
         private static void InitHeaderView(PtrFrameLayout pullToRefresh, Context context)
         {
-            View header = context.CreateLoadingIndicator(50, new Android.Graphics.Color(ContextCompat.GetColor(context, Color.white)));
+            View header = context.CreateLoadingIndicator(Global.PullToRefresh.LoadingIndicatorHeight, new Android.Graphics.Color(ContextCompat.GetColor(context, Color.white)));
             pullToRefresh.HeaderView = header;
         }
     }

@@ -74,9 +74,9 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews
         /// Returns -1 for any error type that has no image, and the ErrorType setter hides the
         /// image in that case.
         /// </summary>
-        private int GetImageResourceId(ViewError.Type deckError)
+        private int GetImageResourceId(ViewError.Type type)
         {
-            return deckError switch
+            return type switch
             {
                 ViewError.Type.NoData => Drawable.ic_no_data_error,
                 ViewError.Type.NoInternet => Drawable.ic_no_internet_error,

@@ -35,11 +35,11 @@ namespace Jalvenex.LegacyUI.Droid.Services
             /// <summary>
             /// Holds the callback that receives the token, the error type and the error message.
             /// </summary>
-            private Action<string, int, string> em;
+            private Action<string, int, string> callback;
 
             public TokenCallback(Action<string, int, string> callback)
             {
-                em = callback;
+                this.callback = callback;
             }
 
             /// <summary>
@@ -49,7 +49,7 @@ namespace Jalvenex.LegacyUI.Droid.Services
             public Java.Lang.Object Invoke(Java.Lang.Object p0, Java.Lang.Object p1, Java.Lang.Object p2)
             {
                 var errorType = p1 is Java.Lang.Integer code ? code.IntValue() : (int)ExceptionType.None;
-                em(p0?.ToString(), errorType, p2?.ToString());
+                callback(p0?.ToString(), errorType, p2?.ToString());
                 return null;
             }
         }

@@ -285,8 +285,8 @@ namespace Jalvenex.LegacyUI.Droid.TestCode
             {
                 // Picking RealData turns off the localization, no-internet and mock-data debug
                 // features; other choices are not acted on here.
-                Dependency.ContainerType itemProperties = Enum.Parse<Dependency.ContainerType>(titles[args.Which]);
-                if(itemProperties == Dependency.ContainerType.RealData)
+                Dependency.ContainerType selectedContainer = Enum.Parse<Dependency.ContainerType>(titles[args.Which]);
+                if(selectedContainer == Dependency.ContainerType.RealData)
                 {
                     DebugConfigurationAdapter.TurnOffDebugFeature(DebugConfigurationAdapter.FeatureType.LocalizationDebug);
                     DebugConfigurationAdapter.TurnOffDebugFeature(DebugConfigurationAdapter.FeatureType.NoInternet);

@@ -195,7 +195,7 @@ namespace Jalvenex.LegacyUI.Droid.UserResponse
         private void CreateDataBindings()
         {
             // Null header values are dropped, so OnHeaderModelChanged never gets a null model.
-            viewModel.Header.Where(error => error != null)
+            viewModel.Header.Where(header => header != null)
                 .ObserveOn(DependencyInjector.MainScheduler)
                 .SubscribeOn(DependencyInjector.BackgroundScheduler)
                 .Subscribe(OnHeaderModelChanged)

@@ -92,8 +92,7 @@ namespace Jalvenex.LegacyUI.Droid.TestCode
             List<string> items = new List<string>();
             foreach(var actionType in Enum.GetValues(typeof(ActionType)))
             {
-                var actionTitle = GetActionName((ActionType)actionType);
-                items.Add(actionTitle);
+                items.Add(GetActionName((ActionType)actionType));
             }
             if(currentModule.Contains(DebugConfigurationAdapter.FeatureType.AutomaticReloadWhenSessionIsExpired))
             {
@@ -149,8 +148,7 @@ namespace Jalvenex.LegacyUI.Droid.TestCode
 
             alert.SetNegativeButton("CANCEL", (_, _) => { });
 
-            var dialog = alert.Create();
-            dialog.Show();
+            alert.Create().Show();
         }
 
         private void TriggerLocalCaseNotification(CaseNotificationPayload payload)
@@ -287,8 +285,8 @@ namespace Jalvenex.LegacyUI.Droid.TestCode
             {
                 // Picking RealData turns off the localization, no-internet and mock-data debug
                 // features; other choices are not acted on here.
-                Dependency.ContainerType itemProperties = Enum.Parse<Dependency.ContainerType>(titles[args.Which]);
-                if(itemProperties == Dependency.ContainerType.RealData)
+                Dependency.ContainerType selectedContainer = Enum.Parse<Dependency.ContainerType>(titles[args.Which]);
+                if(selectedContainer == Dependency.ContainerType.RealData)
                 {
                     DebugConfigurationAdapter.TurnOffDebugFeature(DebugConfigurationAdapter.FeatureType.LocalizationDebug);
                     DebugConfigurationAdapter.TurnOffDebugFeature(DebugConfigurationAdapter.FeatureType.NoInternet);

@@ -91,12 +91,12 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews.LoadingIndicator
         void Init(int indSize)
         {
 
-            LayoutParameters = new ViewGroup.LayoutParams(-1, -1);
+            LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
             // Centres the inflated dots inside this full-size layout.
             SetGravity(GravityFlags.Center); // To preven text view from displaying on left bottom corner of the screen
             SetBackgroundColor(ColorUtility.GetColorFromHex("FFFFFF").ToAndroid());
 
-            var rootView = LayoutInflater.From(Context).Inflate(Resource.Layout.view_loadingindicator, this, true);
+            LayoutInflater.From(Context).Inflate(Resource.Layout.view_loadingindicator, this, true);
 
             view1 = FindViewById(Resource.Id.view_loadingindicator1);
             view2 = FindViewById(Resource.Id.view_loadingindicator2);

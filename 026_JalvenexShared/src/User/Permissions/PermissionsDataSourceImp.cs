@@ -70,7 +70,7 @@ public class PermissionsDataSourceImp : PermissionsDataSource, CasesPermissionsP
                 {
                     // Folds each stored permission into one flag value, so duplicates have no
                     // effect.
-                    result = ((ApplicationPermission)userPermission.ApplicationPermission) | result;
+                    result = userPermission.ApplicationPermission | result;
                 }
 
                 return result;

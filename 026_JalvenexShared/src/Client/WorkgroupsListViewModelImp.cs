@@ -89,8 +89,7 @@ public class WorkgroupsListViewModelImp : WorkgroupsListViewModel, ScreenTrackab
         }
         else
         {
-            var exception = new AccessDeniedException();
-            Error.OnNext(CasesIntegrator.Instance.ToExceptionForView(exception));
+            Error.OnNext(CasesIntegrator.Instance.ToExceptionForView(new AccessDeniedException()));
         }
 
         analytics.Finish("ViewModels", "WorkgroupsListViewModel", "Reload");

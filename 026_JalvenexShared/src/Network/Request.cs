@@ -14,8 +14,7 @@ namespace Jalvenex.Shared.Network
             var relativePath = path.Replace(DebugPresetRemotes.SelectedEnvironment.ServerRoot, string.Empty);
             // AppendPathSegment adds a separating slash as needed, e.g. a root plus "a/register"
             // gives root/a/register.
-            var url = DebugPresetRemotes.SelectedEnvironment.ServerRoot.AppendPathSegment(relativePath);
-            return url;
+            return DebugPresetRemotes.SelectedEnvironment.ServerRoot.AppendPathSegment(relativePath);
         }
     }
 }

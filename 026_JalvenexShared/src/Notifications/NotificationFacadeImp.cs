@@ -98,14 +98,12 @@ namespace Jalvenex.Shared.Notifications
             [CallerMemberName] string callerMethod = ""
         )
         {
-            var requestObservable = registrationFactory
+            return registrationFactory
                 .GetRegistrationService(appInstanceService.DeviceId, appInstanceService.FBInstanceId)
                 .Select(requestDelegate)
                 .SelectMany(request => request)
                 .Select(response => OnComplete(callerMethod, userId, response))
                 .Catch<bool, Exception>(ex => OnError(callerMethod, ex));
-
-            return requestObservable;
         }
 
 

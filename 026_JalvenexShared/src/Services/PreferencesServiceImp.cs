@@ -30,8 +30,7 @@ public class PreferencesServiceImp : PreferencesService
 
         set
         {
-            var valueToSave = (int)value;
-            sharedPreferences.SetInt(SelectedModuleKey, valueToSave);
+            sharedPreferences.SetInt(SelectedModuleKey, (int)value);
         }
     }
 

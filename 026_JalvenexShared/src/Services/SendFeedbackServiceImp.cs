@@ -23,9 +23,8 @@ public class SendFeedbackServiceImp : SendFeedbackService
     /// </summary>
     public Task OpenFeedbackPageAsync()
     {
-        var url = SUBMIT_FEEDBACK_URL;
         // Category "Services", source "SideMenu", action "Submit Feedback", with no extra data.
         analytics.Start("Services", SideMenu, "Submit Feedback", null);
-        return webBrowserService.OpenAsync(url);
+        return webBrowserService.OpenAsync(SUBMIT_FEEDBACK_URL);
     }
 }

@@ -16,13 +16,12 @@ namespace Jalvenex.Shared.Models.Shared
         /// </summary>
         public static NavigationBarItem ToNavigationBarItem(this PrimaryModule screen)
         {
-            var navigationBarItem = screen switch
+            return screen switch
             {
                 PrimaryModule.Cases => NavigationBarItem.Cases,
                 PrimaryModule.CommentStream => NavigationBarItem.CommentStream,
                 _ => throw new ArgumentException($"No {typeof(NavigationBarItem)} defined for {typeof(PrimaryModule)}={screen}")
             };
-            return navigationBarItem;
         }
 
         /// <summary>
@@ -31,7 +30,7 @@ namespace Jalvenex.Shared.Models.Shared
         /// </summary>
         public static DrawerMenuItem ToDrawerMenuItem(this PrimaryModule screen)
         {
-            var drawerMenuItem = screen switch
+            return screen switch
             {
                 PrimaryModule.Logout => DrawerMenuItem.Logout,
                 PrimaryModule.Legal => DrawerMenuItem.Legal,
@@ -39,7 +38,6 @@ namespace Jalvenex.Shared.Models.Shared
                 PrimaryModule.CommentStream => DrawerMenuItem.CommentStream,
                 _ => throw new ArgumentException($"No {typeof(DrawerMenuItem)} defined for {typeof(PrimaryModule)}={screen}")
             };
-            return drawerMenuItem;
         }
 
         /// <summary>
@@ -47,7 +45,7 @@ namespace Jalvenex.Shared.Models.Shared
         /// </summary>
         public static string Title(this PrimaryModule screen)
         {
-            var title = screen switch
+            return screen switch
             {
                 PrimaryModule.Cases => Strings.CasesShort,
                 PrimaryModule.CommentStream => Strings.Comments,
@@ -55,8 +53,6 @@ namespace Jalvenex.Shared.Models.Shared
                 PrimaryModule.Logout => Strings.Logout,
                 _ => throw new ArgumentException($"{screen} is not supported")
             };
-
-            return title;
         }
 
         /// <summary>
@@ -64,15 +60,13 @@ namespace Jalvenex.Shared.Models.Shared
         /// </summary>
         public static string TabTitle(this PrimaryModule screen)
         {
-            var title = screen switch
+            return screen switch
             {
                 PrimaryModule.Cases => Strings.CasesShort,
                 PrimaryModule.CommentStream => Strings.Comments,
                 PrimaryModule.Logout => Strings.Logout,
                 _ => throw new ArgumentException($"{screen} is not supported")
             };
-
-            return title;
         }
 
         /// <summary>
@@ -81,7 +75,7 @@ namespace Jalvenex.Shared.Models.Shared
         /// </summary>
         public static string AccessibilityIdentifier(this PrimaryModule screen)
         {
-            var title = screen switch
+            return screen switch
             {
                 PrimaryModule.Cases => "menu_home",
                 PrimaryModule.CommentStream => "menu_comment_stream",
@@ -89,8 +83,6 @@ namespace Jalvenex.Shared.Models.Shared
                 PrimaryModule.Logout => "menu_logout",
                 _ => throw new ArgumentException($"{screen} is not supported")
             };
-
-            return title;
         }
         
         public static void SendMenuTapEvent(this PrimaryModule screen)
@@ -103,7 +95,7 @@ namespace Jalvenex.Shared.Models.Shared
         /// </summary>
         public static MenuSection Section(this PrimaryModule screen)
         {
-            var section = screen switch
+            return screen switch
             {
                 PrimaryModule.Cases => MenuSection.Primary,
                 PrimaryModule.CommentStream => MenuSection.Primary,
@@ -111,7 +103,6 @@ namespace Jalvenex.Shared.Models.Shared
                 PrimaryModule.Logout => MenuSection.Logout,
                 _ => throw new ArgumentException($"{screen} is not supported")
             };
-            return section;
         }
     }
 }

@@ -39,7 +39,7 @@ namespace Jalvenex.Shared.Cases
         /// Custom .NET date pattern: month/day/year with a 12-hour clock and AM/PM designator, e.g.
         /// "03/07/2024 4:05 PM".
         /// </summary>
-        public override string DateFormatShortDateAndTimeAmPm => "MM/dd/yyyy h:mm tt";
+        public override string DateFormatShortDateAndTimeAmPm => Global.DateFormatShortDateAndTimeAmPm;
 
         public override IScheduler MainScheduler => DependencyInjector.MainScheduler;
 
@@ -47,7 +47,7 @@ namespace Jalvenex.Shared.Cases
 
         public override int CasesDrawerMenuItem => 0;
 
-        public override int ViewErrorNoDataType => 2;
+        public override int ViewErrorNoDataType => (int)ViewError.Type.NoData;
 
         public override string offline_error_message => Strings.offline_error_message;
 

@@ -182,5 +182,5 @@ public static class Global
     /// <summary>
     /// Reuses the ResponseDetails back-button identifier.
     /// </summary>
-    public const string CaseDetails_BackButton = "button_back";
+    public const string CaseDetails_BackButton = AccessibilityId.ResponseDetails.button_back;
 }

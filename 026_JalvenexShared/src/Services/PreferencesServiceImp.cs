@@ -19,14 +19,14 @@ public class PreferencesServiceImp : PreferencesService
 
     public void SelectDefaultModule()
     {
-        SelectedModule = PrimaryModule.CommentStream;
+        SelectedModule = PreferencesService.DefaultModule;
     }
 
     public PrimaryModule SelectedModule
     {
         // Falls back to CommentStream when nothing has been stored yet.
         get => (PrimaryModule)sharedPreferences.GetInt(SelectedModuleKey,
-            defaultValue: (int)PrimaryModule.CommentStream);
+            defaultValue: (int)PreferencesService.DefaultModule);
 
         set
         {

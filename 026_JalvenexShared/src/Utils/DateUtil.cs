@@ -71,33 +71,33 @@ public static class DateUtil
         // Less than 2 minutes
         if (compareDate.AddMinutes(-2) < dateTime)
         {
-            return StringProvider.GetString("relative_date_minute");
+            return StringProvider.GetString(StringProvider.RelativeDateMinute);
         }
 
         // Less than 1 hour
         if (compareDate.AddHours(-1) < dateTime)
         {
             // Gives 2 to 59, e.g. 45 minutes 30 seconds ago shows 45.
-            return string.Format(StringProvider.GetString("relative_date_minutes"), diff.Minutes);
+            return string.Format(StringProvider.GetString(StringProvider.RelativeDateMinutes), diff.Minutes);
         }
 
         // Less than 2 hours
         if (compareDate.AddHours(-2) < dateTime)
         {
-            return StringProvider.GetString("relative_date_hour");
+            return StringProvider.GetString(StringProvider.RelativeDateHour);
         }
 
         // Today
         DateTime today = DateTime.Today;
         if (today < dateTime)
         {
-            return string.Format(StringProvider.GetString("relative_date_hours"), diff.Hours);
+            return string.Format(StringProvider.GetString(StringProvider.RelativeDateHours), diff.Hours);
         }
 
         // Yesterday
         if (today.AddDays(-1) < dateTime)
         {
-            return StringProvider.GetString("relative_date_yesterday");
+            return StringProvider.GetString(StringProvider.RelativeDateYesterday);
         }
 
         // Less than 7 days (a week)
@@ -106,13 +106,13 @@ public static class DateUtil
             // At least 2 so the plural text is kept, since a day ago is already shown as
             // yesterday.
             int numDays = Math.Max(diff.Days, 2);
-            return string.Format(StringProvider.GetString("relative_date_days"), numDays);
+            return string.Format(StringProvider.GetString(StringProvider.RelativeDateDays), numDays);
         }
 
         // Less than 14 days (2 weeks)
         if (compareDate.AddDays(-14) < dateTime)
         {
-            return StringProvider.GetString("relative_date_week");
+            return StringProvider.GetString(StringProvider.RelativeDateWeek);
         }
 
         // Less that 1 month
@@ -120,13 +120,13 @@ public static class DateUtil
         {
             // Weeks round down, e.g. 20 days gives 2.
             int numWeeks = (int)Math.Floor(diff.TotalDays / 7);
-            return string.Format(StringProvider.GetString("relative_date_weeks"), numWeeks);
+            return string.Format(StringProvider.GetString(StringProvider.RelativeDateWeeks), numWeeks);
         }
 
         // Less than 2 months
         if (compareDate.AddMonths(-2) < dateTime)
         {
-            return StringProvider.GetString("relative_date_month");
+            return StringProvider.GetString(StringProvider.RelativeDateMonth);
         }
 
         // Less than 1 year
@@ -134,17 +134,17 @@ public static class DateUtil
         {
             // Divides by the average month length in days, e.g. 100 days gives 3.
             int numMonths = Convert.ToInt32(Math.Floor(diff.Days / 30.436875));
-            return string.Format(StringProvider.GetString("relative_date_months"), numMonths);
+            return string.Format(StringProvider.GetString(StringProvider.RelativeDateMonths), numMonths);
         }
 
         // Less than 2 years
         if (compareDate.AddYears(-2) < dateTime)
         {
-            return StringProvider.GetString("relative_date_year");
+            return StringProvider.GetString(StringProvider.RelativeDateYear);
         }
 
         // More than 2 years ago
         int numYears = Convert.ToInt32(Math.Floor((double)diff.Days / 365));
-        return string.Format(StringProvider.GetString("relative_date_years"), numYears);
+        return string.Format(StringProvider.GetString(StringProvider.RelativeDateYears), numYears);
     }
 }

@@ -151,10 +151,10 @@ namespace Jalvenex.Shared.Analytics
                 var analyticsParams = analyticsBuilder.Error(sourceNamespace, sourceClass, sourceFunction, eventParams, exception);
                 // The result goes through Decorate here and again inside SendEvent. The second
                 // pass changes nothing because its keys are already present.
-                var params2 = Decorate(analyticsParams);
+                var decoratedParams = Decorate(analyticsParams);
                 if (SendAnalytics)
                 {
-                    SendEvent(params2[EventID], params2);
+                    SendEvent(decoratedParams[EventID], decoratedParams);
                 }
 
                 if (SendCrashlytics)
@@ -162,7 +162,7 @@ namespace Jalvenex.Shared.Analytics
                     crashlyticsService.ReportError(exception);
                 }
 
-                return params2;
+                return decoratedParams;
             }
             return eventParams;
         }

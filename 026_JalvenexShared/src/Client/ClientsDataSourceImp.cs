@@ -74,8 +74,8 @@ public class ClientsDataSourceImp : ClientsDataSource
             return null;
 
         WorkgroupRealm workgroup;
-        var selectedWorkgroup = userSession.WorkgroupId;
-        workgroup = user.Workgroups.FirstOrDefault(wg => wg.Id == selectedWorkgroup);
+        var selectedWorkgroupId = userSession.WorkgroupId;
+        workgroup = user.Workgroups.FirstOrDefault(wg => wg.Id == selectedWorkgroupId);
 
         if (workgroup == null)
             return null;

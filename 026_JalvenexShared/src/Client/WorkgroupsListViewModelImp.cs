@@ -78,11 +78,11 @@ public class WorkgroupsListViewModelImp : WorkgroupsListViewModel, ScreenTrackab
                             || c.ApplicationPermission.HasFlag(ApplicationPermission.MobileCommentStream)
                          select c;
 
-        var filterFlag = !string.IsNullOrEmpty(data.searchCriteria);
+        var hasSearchCriteria = !string.IsNullOrEmpty(data.searchCriteria);
 
         // An empty result from a search shows an empty list. With no search, it means the user has
         // no usable workgroup, so access is denied.
-        if ((workgroups.Any()) || filterFlag)
+        if ((workgroups.Any()) || hasSearchCriteria)
         {
             Clients.Value = workgroups.Select(c => (c.Name, c.Id)).ToList();
             Loading.Value = false;

@@ -25,13 +25,13 @@ public static class AppVersionUtil
         get
         {
             var runtimeConfigurator = Dependency.Resolve<RuntimeConfigurator>();
-            string currentVersionTemp = runtimeConfigurator.GetSetting(currentVersionKey);
+            string storedCurrentVersion = runtimeConfigurator.GetSetting(currentVersionKey);
             string previousVersion = runtimeConfigurator.GetSetting(previousVersionKey);
             string previousPreviousVersion = runtimeConfigurator.GetSetting(previousPreviousVersionKey);
 
             // Empty older entries are left out, e.g. "2.4.1 (312)\n↑\n2.4.0 (305)" with one prior
             // version.
-            string versionHistory = currentVersionTemp + (string.IsNullOrEmpty(previousVersion) ? "" : "\n↑\n" + previousVersion) +
+            string versionHistory = storedCurrentVersion + (string.IsNullOrEmpty(previousVersion) ? "" : "\n↑\n" + previousVersion) +
                                     (string.IsNullOrEmpty(previousPreviousVersion) ? "" : "\n↑\n" + previousPreviousVersion);
             return versionHistory;
         }
@@ -44,16 +44,16 @@ public static class AppVersionUtil
     public static void SetupVersionHistory()
     {
         var runtimeConfigurator = Dependency.Resolve<RuntimeConfigurator>();
-        string currentVersionTemp = runtimeConfigurator.GetSetting(currentVersionKey);
+        string storedCurrentVersion = runtimeConfigurator.GetSetting(currentVersionKey);
         string previousVersion = runtimeConfigurator.GetSetting(previousVersionKey);
         string currentVersion = AppVersionFormatted;
 
-        if (currentVersion != currentVersionTemp)
+        if (currentVersion != storedCurrentVersion)
         {
             // Order matters: each slot is copied down before it is overwritten, dropping the
             // oldest.
             runtimeConfigurator.SetSetting(previousPreviousVersionKey, previousVersion);
-            runtimeConfigurator.SetSetting(previousVersionKey, currentVersionTemp);
+            runtimeConfigurator.SetSetting(previousVersionKey, storedCurrentVersion);
             runtimeConfigurator.SetSetting(currentVersionKey, currentVersion);
         }
     }

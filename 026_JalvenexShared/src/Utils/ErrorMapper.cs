@@ -26,9 +26,9 @@ public class ErrorMapper
         }
     }
 
-    public static string GetErrorTitle(ViewError.Type deckErrorType)
+    public static string GetErrorTitle(ViewError.Type errorType)
     {
-        switch (deckErrorType)
+        switch (errorType)
         {
             case ViewError.Type.Network:
                 return Strings.no_data_error_title;

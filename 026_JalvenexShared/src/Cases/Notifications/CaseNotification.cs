@@ -19,12 +19,12 @@ namespace Jalvenex.Shared.Cases.Notifications
             : base(Feature.Cases.Integration.CasesIntegrator.Instance.GetCasesNotificationChannel(),
                   JsonConvert.DeserializeObject<CaseNotificationFinal>(JsonConvert.SerializeObject(extras)))
         {
-            if (extras.TryGetValue("caseId", out string value))
-                CaseId = int.Parse(value);
-            if (extras.TryGetValue("partitionId", out string value1))
-                PartitionId = value1;
-            if (extras.TryGetValue("tenantId", out string value2))
-                TenantId = int.Parse(value2);
+            if (extras.TryGetValue("caseId", out string caseIdText))
+                CaseId = int.Parse(caseIdText);
+            if (extras.TryGetValue("partitionId", out string partitionId))
+                PartitionId = partitionId;
+            if (extras.TryGetValue("tenantId", out string tenantIdText))
+                TenantId = int.Parse(tenantIdText);
         }
     }
 }

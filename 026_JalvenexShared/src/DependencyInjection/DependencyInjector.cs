@@ -246,8 +246,8 @@ namespace Jalvenex.Shared.DependencyInjection
 
         public static ContainerBuilder RegisterCommentStreamServices(this ContainerBuilder builder)
         {
-            // Registered AsSelf so that line 225 can point the interface at it; to use the static
-            // mock, change only the type resolved on line 225.
+            // Registered AsSelf so that the CustomerFeedbackService registration below can point the
+            // interface at it; to use the static mock, change only the type resolved there.
             builder.RegisterType<CustomerFeedbackServiceImp>()
                 .WithParameters(Dependency.Parameters
                     .Add("getUserWorkgroupId", (Func<long>)GetUserWorkgroupId)

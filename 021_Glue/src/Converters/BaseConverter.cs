@@ -19,9 +19,9 @@ public abstract class BaseConverter<TManaged, TNative, TObservedNative> : IConve
 
     protected abstract TNative ConvertManagedToNative(TManaged managedObject);
 
-    protected abstract TManaged? ConvertNativeToManaged(TNative managedObject);
+    protected abstract TManaged? ConvertNativeToManaged(TNative nativeObject);
 
-    protected abstract TManaged? ConvertNativeToManaged(TObservedNative managedObject);
+    protected abstract TManaged? ConvertNativeToManaged(TObservedNative nativeObject);
 }
 
 public abstract class BaseConverter<TManaged, TNative> : IConverter
@@ -32,5 +32,5 @@ public abstract class BaseConverter<TManaged, TNative> : IConverter
 
     protected abstract TNative ConvertManagedToNative(TManaged managedObject);
 
-    protected abstract TManaged? ConvertNativeToManaged(TNative managedObject);
+    protected abstract TManaged? ConvertNativeToManaged(TNative nativeObject);
 }

@@ -30,7 +30,7 @@ public class GluedManagedFunctionToNativeMethod : IDisposable
         // signature the target, the reverse of GluedNativeFunctionToManagedMethod.
         var conversionInfo = DelegationConversionHelper.GetConversionInfo(converterFactory, methodInfo, invokeMethod);
 
-        var managedMethodAsManagedFunc = DelegationConversionHelper.CreateManagedFunction(conversionInfo, managedFunctionMapper, (convertedParams) =>
+        var nativeMethodAsManagedFunc = DelegationConversionHelper.CreateManagedFunction(conversionInfo, managedFunctionMapper, (convertedParams) =>
         {
             if (!weakNativeObjectWithMethod.TryGetTarget(out var nativeObjectWithMethod))
             {
@@ -42,7 +42,7 @@ public class GluedManagedFunctionToNativeMethod : IDisposable
             return methodInfo.Invoke(nativeObjectWithMethod, convertedParams);
         });
 
-        functionProperty.SetValue(objectWithFunctionProperty, managedMethodAsManagedFunc);
+        functionProperty.SetValue(objectWithFunctionProperty, nativeMethodAsManagedFunc);
     }
 
     public void Dispose()

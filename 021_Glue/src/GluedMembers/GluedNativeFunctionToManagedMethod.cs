@@ -27,18 +27,18 @@ public class GluedNativeFunctionToManagedMethod : IDisposable
         // Invoke comes first here because the native delegate is the source signature.
         var conversionInfo = DelegationConversionHelper.GetConversionInfo(converterFactory, invokeMethod, methodInfo);
 
-        var nativeMethodAsNativeFunction = DelegationConversionHelper.CreateNativeFunction(conversionInfo, nativeFunctionMapper, (convertedParams) =>
+        var managedMethodAsNativeFunction = DelegationConversionHelper.CreateNativeFunction(conversionInfo, nativeFunctionMapper, (convertedParams) =>
         {
-            if (!weakManagedObjectWithMethod.TryGetTarget(out var nativeObjectWithMethod))
+            if (!weakManagedObjectWithMethod.TryGetTarget(out var managedObjectWithMethod))
             {
                 // A collected target makes the call a no-op returning null.
                 return null;
             }
 
-            return methodInfo.Invoke(nativeObjectWithMethod, convertedParams);
+            return methodInfo.Invoke(managedObjectWithMethod, convertedParams);
         });
 
-        functionProperty.SetValue(objectWithFunctionProperty, nativeMethodAsNativeFunction);
+        functionProperty.SetValue(objectWithFunctionProperty, managedMethodAsNativeFunction);
     }
 
     public void Dispose()

@@ -8,8 +8,5 @@ public interface IConverterFactory
 
     IConverter FromNative(Type nativeType);
 
-    /// <summary>
-    /// The parameter is named as native but receives the managed type.
-    /// </summary>
-    IConverter FromManaged(Type nativeType);
+    IConverter FromManaged(Type managedType);
 }

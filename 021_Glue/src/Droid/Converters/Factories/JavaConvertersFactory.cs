@@ -36,11 +36,11 @@ public class JavaConvertersFactory(
     {
         // Uses only the first generic argument, so the managed type must be a generic list whose
         // item type comes first.
-        var managedListType = managedType.GenericTypeArguments.First();
+        var managedItemType = managedType.GenericTypeArguments.First();
         // The item type must already be registered, because the native item type is looked up from
         // it.
-        var nativeListType = typeRegistrar.GetNativeType(managedListType);
-        var javaListType = typeof(JavaList<>).MakeGenericType(nativeListType);
+        var nativeItemType = typeRegistrar.GetNativeType(managedItemType);
+        var javaListType = typeof(JavaList<>).MakeGenericType(nativeItemType);
 
         return ListToCollectionConverterFactory.Create(typeof(ListToJavaListConverter<,>), javaListType,
             managedType);

@@ -19,19 +19,18 @@ public class PreferencesServiceImp : PreferencesService
 
     public void SelectDefaultModule()
     {
-        SelectedModule = PrimaryModule.CommentStream;
+        SelectedModule = PreferencesService.DefaultModule;
     }
 
     public PrimaryModule SelectedModule
     {
         // Falls back to CommentStream when nothing has been stored yet.
         get => (PrimaryModule)sharedPreferences.GetInt(SelectedModuleKey,
-            defaultValue: (int)PrimaryModule.CommentStream);
+            defaultValue: (int)PreferencesService.DefaultModule);
 
         set
         {
-            var valueToSave = (int)value;
-            sharedPreferences.SetInt(SelectedModuleKey, valueToSave);
+            sharedPreferences.SetInt(SelectedModuleKey, (int)value);
         }
     }
 

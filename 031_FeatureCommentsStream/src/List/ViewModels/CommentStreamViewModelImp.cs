@@ -83,7 +83,7 @@ public class CommentStreamViewModelImp : CommentStreamViewModel
 
         // Counts requested items in steps of 20: 20 after Load, then 40, 60 and so on after each
         // LoadMore.
-        RequestedItems = 20;
+        RequestedItems = CommentStreamDataSource.FeedbackPageSize;
 
         return commentStreamDataSource
             .GetFeedbackPage(Sentiment)
@@ -94,7 +94,7 @@ public class CommentStreamViewModelImp : CommentStreamViewModel
 
     public IObservable<CustomerFeedbackResponseViewModel> LoadMore()
     {
-        RequestedItems += 20;
+        RequestedItems += CommentStreamDataSource.FeedbackPageSize;
 
         return commentStreamDataSource
             .GetFeedbackPage(Sentiment, lastRecordId)

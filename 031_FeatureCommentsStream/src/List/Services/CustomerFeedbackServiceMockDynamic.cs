@@ -114,14 +114,12 @@ namespace Feature.CommentsStream.List.Services
 
             generatedCount += feedback.Count;
 
-            var response = new CustomerFeedbackResponse
+            return new CustomerFeedbackResponse
             {
                 Records = feedback,
                 NextPageRecordsCount = nextPageRecordsCount,
                 HasNext = generatedCount < TotalCount
             };
-
-            return response;
         }
     }
 }

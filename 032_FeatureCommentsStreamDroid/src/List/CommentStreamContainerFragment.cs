@@ -118,7 +118,7 @@ namespace Feature.CommentsStream.Droid.List
             var transaction = fragmentManager.BeginTransaction();
             transaction.SetCustomAnimations(Resource.Animation.abc_grow_fade_in_from_bottom, Resource.Animation.abc_fade_out);
             transaction.Replace(CommentStreamResourceIntegrator.Instance.id_common_fragment_container, new Filter.CommentStreamFilterFragment(CommentStreamIntegrator.Instance.Resolve<Feature.CommentsStream.Filter.ViewModels.CommentStreamFilterViewModel>()));
-            transaction.AddToBackStack("CommentStreamFilter");
+            transaction.AddToBackStack(Filter.CommentStreamFilterFragment.BackstackTag);
             transaction.Commit();
         }
 

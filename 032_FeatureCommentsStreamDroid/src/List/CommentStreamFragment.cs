@@ -185,7 +185,7 @@ namespace Feature.CommentsStream.Droid.List
             var transaction = fragmentManager.BeginTransaction();
             transaction.SetCustomAnimations(Resource.Animation.abc_grow_fade_in_from_bottom, Resource.Animation.abc_fade_out);
             transaction.Replace(CommentStreamResourceIntegrator.Instance.id_common_fragment_container, new CustomerFeedbackDetailFragment(customerFeedbackViewModel));
-            transaction.AddToBackStack("CustomerFeedback");
+            transaction.AddToBackStack(CustomerFeedbackDetailFragment.BackstackTag);
             transaction.Commit();
         }
 

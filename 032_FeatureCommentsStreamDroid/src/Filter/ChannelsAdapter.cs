@@ -88,8 +88,8 @@ namespace Feature.CommentsStream.Droid.Filter
 
         private void SetState(bool selected)
         {
-            var checkbox = selected ? Resource.Drawable.checkmark_selected : Resource.Drawable.checkmark_unselected;
-            checkBox.SetImageDrawable(ContextCompat.GetDrawable(checkBox.Context, checkbox));
+            var drawableId = selected ? Resource.Drawable.checkmark_selected : Resource.Drawable.checkmark_unselected;
+            checkBox.SetImageDrawable(ContextCompat.GetDrawable(checkBox.Context, drawableId));
         }
     }
 }

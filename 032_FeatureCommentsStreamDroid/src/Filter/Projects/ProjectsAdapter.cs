@@ -48,12 +48,12 @@ namespace Feature.CommentsStream.Droid.Filter.Projects
         {
             // 10dp converted to pixels for the current screen density, e.g. 20px on a 2.0 density
             // screen.
-            int displayMetrics = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 10f, parent.Context.Resources.DisplayMetrics);
+            int spacingPx = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 10f, parent.Context.Resources.DisplayMetrics);
 
             // Right and bottom gaps only, so chips are spaced without an outer margin on the top
             // or left.
-            outRect.Right = displayMetrics;
-            outRect.Bottom = displayMetrics;
+            outRect.Right = spacingPx;
+            outRect.Bottom = spacingPx;
         }
     }
 

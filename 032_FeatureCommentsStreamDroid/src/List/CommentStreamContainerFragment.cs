@@ -54,8 +54,7 @@ namespace Feature.CommentsStream.Droid.List
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            var view = inflater.Inflate(Resource.Layout.comment_stream_container_fragment, container, false);
-            return view;
+            return inflater.Inflate(Resource.Layout.comment_stream_container_fragment, container, false);
         }
 
         private readonly CompositeDisposable disposables = new CompositeDisposable();

@@ -82,8 +82,7 @@ namespace Feature.CommentsStream.Droid.List
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            var view = inflater.Inflate(Resource.Layout.comment_stream_fragment, container, false);
-            return view;
+            return inflater.Inflate(Resource.Layout.comment_stream_fragment, container, false);
         }
 
         public override void OnViewCreated(View view, Bundle savedInstanceState)

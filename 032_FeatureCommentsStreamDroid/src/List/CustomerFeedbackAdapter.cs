@@ -55,8 +55,7 @@ namespace Feature.CommentsStream.Droid.List
             var current = Feedback.ElementAtOrDefault(position);
             if (current != null)
             {
-                var customerFeedbackHolder = holder as CustomerFeedbackViewHolder;
-                customerFeedbackHolder?.Setup(current);
+                (holder as CustomerFeedbackViewHolder)?.Setup(current);
             }
         }
 

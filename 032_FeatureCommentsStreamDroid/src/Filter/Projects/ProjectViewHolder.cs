@@ -126,8 +126,7 @@ namespace Feature.CommentsStream.Droid.Filter.Projects
             // The chevron points up when the row is expanded and down when it is collapsed.
             chevron.Rotation = project.Expanded ? -90 : 90;
 
-            var measures = project.Measures;
-            recyclerView.SetAdapter(new CoreMeasuresAdapter(measures, OnMeasureClicked));
+            recyclerView.SetAdapter(new CoreMeasuresAdapter(project.Measures, OnMeasureClicked));
 
             lblTitle.Text = project.Name;
             // The switch is set from the current value before subscribing.

@@ -97,17 +97,15 @@ namespace PlatformSDK.Core.Threading
                 // Some requests can be delivered from different threads but we want to pass
                 // them into the queue sequentially, so we observe new requests on a
                 // dedicated scheduler before enqueuing them.
-                const string observeRequestsSchedulerKey = "ObserveRequestsSchedulerKey";
-                var observeRequestsScheduler = shim.GetSchedulerByKey(observeRequestsSchedulerKey) ?? Scheduler.Default;
+                var observeRequestsScheduler = shim.GetSchedulerByKey(SingleThreadQueueUnitTestingConstants.ObserveRequestsSchedulerKey) ?? Scheduler.Default;
                 requestsDisposable.Add(Requests.SubscribeOn(Scheduler.CurrentThread).ObserveOn(observeRequestsScheduler).Subscribe(OnNewRequest));
 
                 // We will process requests with only one thread at a time and we need
                 // to have this thread separated from the main thread - used for outside
                 // services and observers subscriptions.
-                const string processQueueSchedulerKey = "ProcessQueueSchedulerKey";
                 // The event loop is created only when no scheduler is registered under the key, so
                 // Dispose releases only a scheduler this queue owns.
-                var processQueueScheduler = shim.GetSchedulerByKey(processQueueSchedulerKey) ?? (defaultProcessorScheduler = new EventLoopScheduler());
+                var processQueueScheduler = shim.GetSchedulerByKey(SingleThreadQueueUnitTestingConstants.ProcessQueueSchedulerKey) ?? (defaultProcessorScheduler = new EventLoopScheduler());
                 requestsDisposable.Add(pickNext.SubscribeOn(Scheduler.CurrentThread).ObserveOn(processQueueScheduler).Subscribe(OnPickNext));
             }
         }

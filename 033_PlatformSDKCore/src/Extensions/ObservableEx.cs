@@ -14,6 +14,6 @@ public static class ObservableEx
 		// Take(1) keeps one result per source item; tasks from separate items may finish out of
 		// order.
 		return source.SelectMany(
-			time => taskFunc(time).ToObservable().Take(1).Select(resultFunc));
+			item => taskFunc(item).ToObservable().Take(1).Select(resultFunc));
 	}
 }

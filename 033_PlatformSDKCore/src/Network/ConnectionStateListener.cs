@@ -35,9 +35,9 @@ namespace PlatformSDK.Core.Network
                 // Subscribe changes to MessageHub
                 if (first && handler != null)
                 {
-                    subscription = messageHub.Subscribe<ConnectionState>(access => 
+                    subscription = messageHub.Subscribe<ConnectionState>(state => 
                     {
-                        handler?.Invoke(this, access);
+                        handler?.Invoke(this, state);
                     });
                 }
             }

@@ -209,8 +209,7 @@ namespace PlatformSDK.Core.DummyData
             // matches by name only.
             if (type.Name.Equals ("List`1"))
             {
-                instance = CreateList (type);
-                return instance;
+                return CreateList (type);
             }
 
             // GetRuntimeFields includes private and compiler-generated backing fields, so

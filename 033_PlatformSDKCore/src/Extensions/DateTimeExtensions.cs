@@ -15,8 +15,7 @@ public static class DateTimeExtensions
 		// A null string yields today's date; an unparsable string throws FormatException from
 		// Parse.
 		var shortDate = date != null ? DateTime.Parse(date) : DateTime.Now;
-		var format = "d";
-		return shortDate.ToString(format, CultureInfo.CurrentCulture);
+		return shortDate.ToString("d", CultureInfo.CurrentCulture);
 	}
 
 	public static string ToCurrentCultureFormat(this DateTime dateTime)

@@ -25,8 +25,7 @@ namespace PlatformSDK.Core.Persistence
         /// </summary>
         public T GetSingleInstance<T>() where T : RealmObject
         {
-            var realm = GetRealm();
-            return realm.Find<T>(singletonId);
+            return GetRealm().Find<T>(singletonId);
         }
 
         /// <summary>

@@ -98,10 +98,10 @@ namespace PlatformSDK.Core.DummyData
             switch (type)
             {
                 case Type.PhoneNumber:
-                    name = $"{DummyDataUtils.GeneratePhoneNumber(subscript)}";
+                    name = DummyDataUtils.GeneratePhoneNumber(subscript);
                     break;
 				case Type.Initials:
-                    name = $"{DummyDataUtils.GenerateInitials(subscript, defaultNumInitials)}";
+                    name = DummyDataUtils.GenerateInitials(subscript, defaultNumInitials);
                     break;
                 case Type.Constant:
                     name = constantString;
@@ -113,13 +113,13 @@ namespace PlatformSDK.Core.DummyData
                     name = fieldName + ": " + subscript;
                     break;
                 case Type.Short:
-                    return DummyDataUtils.GenerateStringOfStrings(subscript, 1).ToString();
+                    return DummyDataUtils.GenerateStringOfStrings(subscript, 1);
                 case Type.Long:
-                    return DummyDataUtils.GenerateStringOfStrings(subscript, 10).ToString();
+                    return DummyDataUtils.GenerateStringOfStrings(subscript, 10);
                 case Type.VeryLong:
                     // Needs at least 201 words in the source text, otherwise
                     // GenerateStringOfStrings has a zero or negative modulus.
-                    return DummyDataUtils.GenerateStringOfStrings(subscript, 200).ToString();
+                    return DummyDataUtils.GenerateStringOfStrings(subscript, 200);
                 default:
                     throw new NotImplementedException("You forgot to implement " + type);
             }

@@ -74,11 +74,6 @@ namespace PlatformSDK.Core.Network
             }
             catch (Exception ex)
             {
-                StringBuilder stringBuilder = new StringBuilder();
-                stringBuilder.Append($"Exception from executing: {request?.Url}.\n");
-                stringBuilder.Append($"Error from request: {ex?.Message}\n");
-                stringBuilder.ToString();
-
                 // Rethrowing keeps the original stack trace for callers once the error has been
                 // reported.
                 this.SendError(request, method, data, isAuthorized, ex);

@@ -103,7 +103,7 @@ namespace PlatformSDK.Droid.Base
 
 		protected void EnableTransitions(int rootLayoutId)
 		{
-			if ((int)Build.VERSION.SdkInt >= 16)
+			if (Build.VERSION.SdkInt >= BuildVersionCodes.JellyBean)
 			{
 				var layout = FindViewById<ViewGroup>(rootLayoutId);
 				layout.LayoutTransition.EnableTransitionType(LayoutTransitionType.Changing);

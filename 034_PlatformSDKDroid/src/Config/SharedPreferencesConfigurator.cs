@@ -44,7 +44,7 @@ namespace PlatformSDK.Droid.Config
 
 				// A missing "version" key means defaults were never written, so they are copied in
 				// without deleting anything.
-				var version = preferences.GetInt("version", UndefinedVersion);
+				var version = preferences.GetInt(ConfigMetadata.VersionKey, UndefinedVersion);
 				if (version == UndefinedVersion)
 				{
 					var props = defaultConfigReader.GetProperties();
@@ -127,9 +127,9 @@ namespace PlatformSDK.Droid.Config
 			using var editor = preferences.Edit();
 			// Metadata keys share the file with settings, so a property named "version", "id" or
 			// "reset" would overwrite them.
-			editor.PutInt("version", meta.Version);
-			editor.PutString("id", meta.ConfigId);
-			editor.PutBoolean("reset", meta.Reset);
+			editor.PutInt(ConfigMetadata.VersionKey, meta.Version);
+			editor.PutString(ConfigMetadata.ConfigIdKey, meta.ConfigId);
+			editor.PutBoolean(ConfigMetadata.ResetKey, meta.Reset);
 
 			// props can be null as well, we might use this function just to update metadata
 			if (props != null)

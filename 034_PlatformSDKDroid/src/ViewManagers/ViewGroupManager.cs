@@ -52,7 +52,7 @@ namespace PlatformSDK.Droid.ViewManagers
             foreach(var item in viewGroups)
             {
                 var view = item.Value;
-                var show = groupId == item.Key || viewGroups.Any(item => item.Key == groupId && item.Value == view);
+                var show = groupId == item.Key || viewGroups.Any(other => other.Key == groupId && other.Value == view);
 
                 view.Visibility = show ? ViewStates.Visible : ViewStates.Gone;
             }

@@ -62,8 +62,8 @@ namespace PlatformSDK.Droid.Views.TabBar
         /// </summary>
         private void Init(Context context)
         {
-            var inflator = Inflate(context, Resource.Layout.tab_bar, this);
-            recyclerView = inflator.FindViewById<RecyclerView>(Resource.Id.tab_bar_recyclerview);
+            var root = Inflate(context, Resource.Layout.tab_bar, this);
+            recyclerView = root.FindViewById<RecyclerView>(Resource.Id.tab_bar_recyclerview);
             var layoutManager = new LinearLayoutManager(context, LinearLayoutManager.Horizontal, false);
             recyclerView.SetLayoutManager(layoutManager);
             adapter = new TabBarAdapter();

@@ -83,8 +83,7 @@ namespace PlatformSDK.Droid.Base
 			firstChild.GetWindowVisibleDisplayFrame(r);  
 			// From Lollipop on the frame bottom alone is used, so the status bar area is counted
 			// in the height.
-			var height = Build.VERSION.SdkInt < BuildVersionCodes.Lollipop  ? (r.Bottom - r.Top) : r.Bottom;
-			return height;
+			return Build.VERSION.SdkInt < BuildVersionCodes.Lollipop  ? (r.Bottom - r.Top) : r.Bottom;
 		}
 
 		protected void ScrollUpToKeepViewVisibleWhenSoftKeyboardAppears(View viewToKeepVisible)
@@ -139,8 +138,7 @@ namespace PlatformSDK.Droid.Base
 			var distanceFromViewBottomToRootBottom = (float)viewHeightWithoutKeyboard - viewBottomRelativeToRoot;
 			var distanceToKeepBetweenViewAndKeyboard =
 				keyboardHeight - distanceFromViewBottomToRootBottom;
-			var yTranslation = -distanceToKeepBetweenViewAndKeyboard;
-			return yTranslation;
+			return -distanceToKeepBetweenViewAndKeyboard;
 		}
 
 		public interface ActivityChild

@@ -12,10 +12,8 @@ namespace PlatformSDK.Droid.Services
             // Reads the application configuration, not an activity's, so it reflects the app-wide
             // night mode.
             var uiMode = Application.Context.Resources.Configuration.UiMode;
-            var darkModeObj = uiMode & UiMode.NightMask;
-            var isEnabled = darkModeObj == UiMode.NightYes;
-
-            return isEnabled;
+            var nightMode = uiMode & UiMode.NightMask;
+            return nightMode == UiMode.NightYes;
 #pragma warning restore GUAD16
         }
     }

@@ -39,8 +39,7 @@ namespace PlatformSDK.Droid.Views.TabBar
         {
             if (holder is TabItemViewHolder item)
             {
-                var content = Items[position];
-                item.TextView.Text = content;
+                item.TextView.Text = Items[position];
                 item.SetSelected(position == SelectedPosition);
             }
         }

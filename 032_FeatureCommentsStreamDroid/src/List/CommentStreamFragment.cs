@@ -82,8 +82,7 @@ namespace Feature.CommentsStream.Droid.List
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            var view = inflater.Inflate(Resource.Layout.comment_stream_fragment, container, false);
-            return view;
+            return inflater.Inflate(Resource.Layout.comment_stream_fragment, container, false);
         }
 
         public override void OnViewCreated(View view, Bundle savedInstanceState)
@@ -185,7 +184,7 @@ namespace Feature.CommentsStream.Droid.List
             var transaction = fragmentManager.BeginTransaction();
             transaction.SetCustomAnimations(Resource.Animation.abc_grow_fade_in_from_bottom, Resource.Animation.abc_fade_out);
             transaction.Replace(CommentStreamResourceIntegrator.Instance.id_common_fragment_container, new CustomerFeedbackDetailFragment(customerFeedbackViewModel));
-            transaction.AddToBackStack("CustomerFeedback");
+            transaction.AddToBackStack(CustomerFeedbackDetailFragment.BackstackTag);
             transaction.Commit();
         }
 

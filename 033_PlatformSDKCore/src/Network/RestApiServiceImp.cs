@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using Flurl.Http;
 using System.Net.Http;
 using System.Threading.Tasks;

@@ -55,14 +55,12 @@ namespace Feature.Cases.Assignees.Services
         private IFlurlRequest CreateRequest(long groupId, long caseId, PageParams pageParams)
         {
             // A caseId of zero or below selects the group-wide URL, used before a case exists.
-            var request = new FlurlRequest(caseId > 0 ?
+            return new FlurlRequest(caseId > 0 ?
                     string.Format(getCaseAssigneesUrl, configurator.GetSetting(ConfigKeys.BaseUrlKey), groupId, caseId) :
                     string.Format(getNewCaseAssigneesUrl, configurator.GetSetting(ConfigKeys.BaseUrlKey), groupId))
                 .SetQueryParam(filterKey, pageParams.Filter)
                 .SetQueryParam(pageNumberKey, pageParams.PageNumber, NullValueHandling.Remove)
                 .SetQueryParam(pageSizeKey, pageParams.PageSize, NullValueHandling.Remove);
-
-            return request;
         }
     }
 }

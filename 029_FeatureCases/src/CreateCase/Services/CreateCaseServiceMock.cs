@@ -22,7 +22,7 @@ namespace Feature.Cases.CreateCase.Services
 
             // Default 0 matches the value of the "Low" entry, so the preselected option exists in
             // the list.
-            var caseOptions = new CaseOptionsDto()
+            return new CaseOptionsDto()
             {
                 Default = 0,
                 Values = new List<CaseOptionValueDto>()
@@ -45,8 +45,6 @@ namespace Feature.Cases.CreateCase.Services
                     }
                 }
             };
-
-            return caseOptions;
         }
 
         public async Task<CaseDetailsDto> CreateCaseAsync(NewCaseDto newCase)

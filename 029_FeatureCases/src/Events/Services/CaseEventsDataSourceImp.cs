@@ -35,12 +35,8 @@ namespace Feature.Cases.Events.Services
             // A null response, null data or zero items all end in the no-data exception below.
             if (orderList != null && orderList.Data != null && orderList.Data.Count > 0)
             {
-                var elements = orderList.Data.Select(t =>
-                {
-                    // One malformed event throws InvalidCastException and fails the whole page.
-                    var viewModel = new EventViewModel(t);
-                    return viewModel;
-                });
+                // One malformed event throws InvalidCastException and fails the whole page.
+                var elements = orderList.Data.Select(t => new EventViewModel(t));
 
                 result = new List<EventViewModel>(elements);
             }

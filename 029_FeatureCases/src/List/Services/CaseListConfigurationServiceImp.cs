@@ -52,8 +52,7 @@ namespace Feature.Cases.List.Services
         IFlurlRequest CreateRequest(long groupId)
         {
             string url = String.Format(CaseConfigUrl, configurator.GetSetting(ConfigKeys.BaseUrlKey), groupId);
-            IFlurlRequest request = new FlurlRequest(url);
-            return request;
+            return new FlurlRequest(url);
         }
     }
 }

@@ -187,10 +187,9 @@ namespace Feature.Cases.List.ViewModels
 
         private IObservable<List<CaseSummaryViewModel>> GetFetchPageObservable(PageParams pageParams, bool silently, bool overrideData)
         {
-            var stream = casesDataSource
+            return casesDataSource
                 .GetCasesPage(pageParams, Status.ServerValue)
                 .Do(cases => SetCases(cases, silently, overrideData));
-            return stream;
         }
 #endregion data fetch
         /// <summary>

@@ -68,8 +68,7 @@ namespace Feature.Cases.Droid.Comments
 
 		public static CommentsFragment NewInstance(CaseSummaryViewModel caseSummary)
 		{
-			var fragment = new CommentsFragment(caseSummary);
-			return fragment;
+			return new CommentsFragment(caseSummary);
 		}
 		
 		/// <summary>
@@ -82,9 +81,7 @@ namespace Feature.Cases.Droid.Comments
 
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
-			View view = inflater.Inflate(Resource.Layout.case_comments_fragment, container, false);
-
-			return view;
+			return inflater.Inflate(Resource.Layout.case_comments_fragment, container, false);
 		}
 
 		public override void OnViewCreated(View view, Bundle savedInstanceState)

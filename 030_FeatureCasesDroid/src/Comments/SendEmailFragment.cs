@@ -49,9 +49,7 @@ namespace Feature.Cases.Droid.Comments
 
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
-			View view = inflater.Inflate(Resource.Layout.send_email_fragment, container, false);
-
-			return view;
+			return inflater.Inflate(Resource.Layout.send_email_fragment, container, false);
 		}
 
 		public override void OnViewCreated(View view, Bundle savedInstanceState)

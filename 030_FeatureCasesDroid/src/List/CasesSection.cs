@@ -86,8 +86,7 @@ namespace Feature.Cases.Droid.List
         /// </summary>
         public static CasesSection NewInstance(CaseListViewModel viewModel, CaseStatusViewModel statusViewModel)
         {
-            CasesSection newFragment = new CasesSection(viewModel, statusViewModel);
-            return newFragment;
+            return new CasesSection(viewModel, statusViewModel);
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

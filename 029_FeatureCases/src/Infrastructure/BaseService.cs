@@ -32,8 +32,7 @@ namespace Feature.Cases.Infrastructure {
             IFlurlRequest request = new FlurlRequest((Url)url);
 
             if(parameters is not null && parameters.Any()) {
-                // The cast assumes SetQueryParams returns the same concrete FlurlRequest.
-                request = (FlurlRequest)request.SetQueryParams(parameters);
+                request = request.SetQueryParams(parameters);
             }
 
             return request;

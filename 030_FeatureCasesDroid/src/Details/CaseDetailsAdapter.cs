@@ -48,7 +48,7 @@ namespace Feature.Cases.Droid.Details
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             //section
-            if (viewType == (int)sectionHeaderViewType)
+            if (viewType == sectionHeaderViewType)
             {
                 var section = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.case_details_section_view, parent, false);
                 return new SectionViewHolder(section);

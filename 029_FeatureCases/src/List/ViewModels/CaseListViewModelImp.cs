@@ -87,7 +87,7 @@ namespace Feature.Cases.List.ViewModels
 
             return new SingleThreadPager<CaseSummaryViewModel>(
                 new PageParams(
-                    pageNumber: 0,
+                    pageNumber: CaseSummaryPage.Defaults.PageNumber,
                     pageSize: CaseSummaryPage.Defaults.PageSize,
                     paginationType: CaseSummaryPage.Defaults.PaginationType,
                     orderBy: CaseSummaryPage.Defaults.OrderBy,

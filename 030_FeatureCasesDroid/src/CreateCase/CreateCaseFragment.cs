@@ -111,7 +111,7 @@ namespace Feature.Cases.Droid.CreateCase
                     .SubscribeOn(CasesIntegrator.Instance.BackgroundScheduler)
                     .Subscribe(_ =>
                     {
-                        Activity.SupportFragmentManager.PopBackStack("CreateCaseFragment", AndroidX.Fragment.App.FragmentManager.PopBackStackInclusive);
+                        Activity.SupportFragmentManager.PopBackStack(TAG, AndroidX.Fragment.App.FragmentManager.PopBackStackInclusive);
                     }, _ => { })
                     .IntegratorDisposedBy(disposables);
             }

@@ -175,7 +175,7 @@ namespace Feature.Cases.Droid.Details
 						// stack entry, which also removes this confirmation page.
 						var confirmationFragment = new ConfirmationFragment(() =>
 						{
-							Activity.SupportFragmentManager.PopBackStack("CaseDetails", (int)PopBackStackFlags.Inclusive);
+							Activity.SupportFragmentManager.PopBackStack(CaseDetailContainerFragment.BackstackTag, (int)PopBackStackFlags.Inclusive);
 						});
 						confirmationFragment.SetTitle(String.Format(Strings.CaseClosedTitle, caseSummary.CaseId));
 						confirmationFragment.SetSubtitle(caseSummary.Title);

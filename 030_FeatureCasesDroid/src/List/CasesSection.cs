@@ -219,7 +219,7 @@ namespace Feature.Cases.Droid.List
             Activity.SupportFragmentManager.BeginTransaction()
                 .SetCustomAnimations(Resource.Animation.abc_grow_fade_in_from_bottom, Resource.Animation.abc_fade_out)
                 .Replace(Integration.CasesResourcesIntegrator.Instance.id_common_fragment_container, new CaseDetailContainerFragment(item))
-                .AddToBackStack("CaseDetails")
+                .AddToBackStack(CaseDetailContainerFragment.BackstackTag)
                 .Commit();
         }
 

@@ -397,8 +397,8 @@ namespace Feature.Cases.Details.ViewModels
             switch (property.Info.UpdateAspect)
             {
                 case CaseUpdateType.SetCaseDescription:
-                    var (_, text1, _) = (Tuple<string, string, bool>)property.Data;
-                    await caseDetailsService.UpdateCaseDetailsAsync(caseId, CaseOperationListDto.SetDescription(text1));
+                    var (_, description, _) = (Tuple<string, string, bool>)property.Data;
+                    await caseDetailsService.UpdateCaseDetailsAsync(caseId, CaseOperationListDto.SetDescription(description));
                     break;
 
                 case CaseUpdateType.SetCaseStatus:

@@ -30,13 +30,13 @@ namespace Feature.Cases.Events.Services
 
             List<EventViewModel> result = new List<EventViewModel>();
 
-            var orderList = await this.service.GetCaseEventsAsync(caseId, pageParams);
+            var eventsPage = await this.service.GetCaseEventsAsync(caseId, pageParams);
 
             // A null response, null data or zero items all end in the no-data exception below.
-            if (orderList != null && orderList.Data != null && orderList.Data.Count > 0)
+            if (eventsPage != null && eventsPage.Data != null && eventsPage.Data.Count > 0)
             {
                 // One malformed event throws InvalidCastException and fails the whole page.
-                var elements = orderList.Data.Select(t => new EventViewModel(t));
+                var elements = eventsPage.Data.Select(t => new EventViewModel(t));
 
                 result = new List<EventViewModel>(elements);
             }

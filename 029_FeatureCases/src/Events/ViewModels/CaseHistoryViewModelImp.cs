@@ -70,9 +70,9 @@ namespace Feature.Cases.Events.ViewModels
                 Loading.OnNext(true);
                 // Continues off the captured context, so the variables are updated from a
                 // background thread.
-                var resultConfig = await dataSource.GetCaseEventsAsync(caseId, pageParams).ConfigureAwait(continueOnCapturedContext: false);
+                var events = await dataSource.GetCaseEventsAsync(caseId, pageParams).ConfigureAwait(continueOnCapturedContext: false);
                 Loading.OnNext(false);
-                Data.OnNext(resultConfig);
+                Data.OnNext(events);
 
                 analytics.Finish("ViewModels", "CaseHistoryViewModel", "Reload", new Dictionary<string, string> { { "caseId", $"{caseId}" } });
             }

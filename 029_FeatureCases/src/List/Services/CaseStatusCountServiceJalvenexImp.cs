@@ -31,7 +31,7 @@ namespace Feature.Cases.List.Services
 
         public async Task<CaseStatusCounts> FetchCaseStatusCountsAsync()
         {
-            CaseStatusCounts сaseStatusCounts = null;
+            CaseStatusCounts caseStatusCounts = null;
             CaseStatusCountsDto response = null;
             string url = string.Format(CaseStatusCountPath, configurator.GetSetting(ConfigKeys.BaseUrlKey), getUserWorkgroupId());
             // The POST has no body, but the JSON content header is still set on the request.
@@ -50,10 +50,10 @@ namespace Feature.Cases.List.Services
             if (response?.Count != null)
             {
                 // The dictionary from the response is used directly, not copied.
-                сaseStatusCounts = new CaseStatusCounts(response.Count.CurrentStatus);
+                caseStatusCounts = new CaseStatusCounts(response.Count.CurrentStatus);
             }
 
-            return сaseStatusCounts;
+            return caseStatusCounts;
         }
     }
 }

@@ -138,9 +138,9 @@ namespace Feature.Cases.List.ViewModels
         /// </summary>
         public void ReloadData(bool silently)
         {
-            if (casesLoader.TryGetTarget(out var weakRef))
+            if (casesLoader.TryGetTarget(out var loader))
             {
-                weakRef.LoadCasesData(silently);
+                loader.LoadCasesData(silently);
             }
         }
 

@@ -205,8 +205,8 @@ namespace Feature.Cases.Droid.Details
 			var info = property.Info;
 
 			// Text editors stay editable even when the property is otherwise view-only.
-			var isCommentEditor = info.CommandAspect == CommandAspect.TextEdit;
-			var canEdit = !info.UpdateAspect.IsViewOnly() || isCommentEditor;
+			var isTextEditor = info.CommandAspect == CommandAspect.TextEdit;
+			var canEdit = !info.UpdateAspect.IsViewOnly() || isTextEditor;
 			if (canEdit)
 			{
 				SetCtxNotificationVisible(false);

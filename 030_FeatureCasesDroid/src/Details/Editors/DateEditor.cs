@@ -45,9 +45,9 @@ namespace Feature.Cases.Droid.Details.Editors
             this.property = property;
             this.onSuccess = onSuccess;
 
-            var (_, unixTime) = (Tuple<string, long?>) property.Data; // (Name, Nullable<Data>)
+            var (_, dateBinary) = (Tuple<string, long?>) property.Data; // (Name, Nullable<Data>)
             // With no value the picker starts on today.
-            var stored = unixTime == null ? DateTime.Today : DateTime.FromBinary(unixTime.Value);
+            var stored = dateBinary == null ? DateTime.Today : DateTime.FromBinary(dateBinary.Value);
             var current = stored.Kind == DateTimeKind.Unspecified ? stored : stored.ToLocalTime();
             // The Android picker takes a zero-based month, so March (3) is passed as 2.
             var picker = new DatePickerDialog(context, OnDateSelected, current.Year, current.Month - 1, current.Day);

@@ -17,7 +17,7 @@ namespace Feature.Cases.Droid.Details.Editors
     {
         #region Derivatives
 
-        readonly Fragment context;
+        readonly Fragment hostFragment;
 
         /// <summary>
         /// SetOptions must run before BeginEdit, or options is null and BeginEdit throws.
@@ -32,7 +32,7 @@ namespace Feature.Cases.Droid.Details.Editors
 
         public SingleSelectEditor(Fragment context)
         {
-            this.context = context;
+            this.hostFragment = context;
         }
 
         public void SetOptions(List<ValueTuple<long, string>> options)
@@ -54,7 +54,7 @@ namespace Feature.Cases.Droid.Details.Editors
             // passed as the selection.
             var selected = options.IndexOf((currentId, currentText));
 
-            context.Activity.SupportFragmentManager
+            hostFragment.Activity.SupportFragmentManager
                 .BeginTransaction()
                 .SetCustomAnimations(Resource.Animation.abc_grow_fade_in_from_bottom, Resource.Animation.abc_fade_out)
                 .Add(
@@ -68,7 +68,7 @@ namespace Feature.Cases.Droid.Details.Editors
 
         public void OptionSelected(int index, CaseUpdateType key)
         {
-            ((Android.App.Activity) context.Activity).OnBackPressed();
+            ((Android.App.Activity) hostFragment.Activity).OnBackPressed();
 
             // index must be within options. An out-of-range index throws.
             var (id, text) = options[index];

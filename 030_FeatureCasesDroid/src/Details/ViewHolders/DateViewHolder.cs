@@ -59,9 +59,9 @@ namespace Feature.Cases.Droid.Details.ViewHolders
 
             // Data must be a Tuple<string, long?> or the cast throws. A null second item means no
             // date has been set.
-            var (name, unixTime) = (Tuple<string, long?>) detail.Property.Data; // (Name, Nullable<Data>)
+            var (name, dateBinary) = (Tuple<string, long?>) detail.Property.Data; // (Name, Nullable<Data>)
             string label;
-            if (unixTime == null)
+            if (dateBinary == null)
             {
                 label = Strings.EmptyDateLabel;
                 // Both branches set the colour because recycled holders keep the colour from their
@@ -70,9 +70,9 @@ namespace Feature.Cases.Droid.Details.ViewHolders
             }
             else
             {
-                // The long holds DateTime.ToBinary output, which DateEditor writes. It is not Unix
-                // seconds despite the name, so FromBinary is the right decode.
-                label = DateTime.FromBinary(unixTime.Value).ToCurrentCultureFormat();
+                // The long holds DateTime.ToBinary output, which DateEditor writes, so FromBinary
+                // is the right decode.
+                label = DateTime.FromBinary(dateBinary.Value).ToCurrentCultureFormat();
                 dateValueTextView.SetTextColor(new Color(ContextCompat.GetColor(ItemView.Context, Resource.Color.black_lighter)));
             }
 

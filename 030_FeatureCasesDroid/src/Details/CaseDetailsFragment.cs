@@ -175,7 +175,7 @@ namespace Feature.Cases.Droid.Details
 						// stack entry, which also removes this confirmation page.
 						var confirmationFragment = new ConfirmationFragment(() =>
 						{
-							Activity.SupportFragmentManager.PopBackStack("CaseDetails", (int)PopBackStackFlags.Inclusive);
+							Activity.SupportFragmentManager.PopBackStack(CaseDetailContainerFragment.BackstackTag, (int)PopBackStackFlags.Inclusive);
 						});
 						confirmationFragment.SetTitle(String.Format(Strings.CaseClosedTitle, caseSummary.CaseId));
 						confirmationFragment.SetSubtitle(caseSummary.Title);
@@ -205,8 +205,8 @@ namespace Feature.Cases.Droid.Details
 			var info = property.Info;
 
 			// Text editors stay editable even when the property is otherwise view-only.
-			var isCommentEditor = info.CommandAspect == CommandAspect.TextEdit;
-			var canEdit = !info.UpdateAspect.IsViewOnly() || isCommentEditor;
+			var isTextEditor = info.CommandAspect == CommandAspect.TextEdit;
+			var canEdit = !info.UpdateAspect.IsViewOnly() || isTextEditor;
 			if (canEdit)
 			{
 				SetCtxNotificationVisible(false);

@@ -86,8 +86,7 @@ namespace Feature.Cases.Droid.List
         /// </summary>
         public static CasesSection NewInstance(CaseListViewModel viewModel, CaseStatusViewModel statusViewModel)
         {
-            CasesSection newFragment = new CasesSection(viewModel, statusViewModel);
-            return newFragment;
+            return new CasesSection(viewModel, statusViewModel);
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
@@ -220,7 +219,7 @@ namespace Feature.Cases.Droid.List
             Activity.SupportFragmentManager.BeginTransaction()
                 .SetCustomAnimations(Resource.Animation.abc_grow_fade_in_from_bottom, Resource.Animation.abc_fade_out)
                 .Replace(Integration.CasesResourcesIntegrator.Instance.id_common_fragment_container, new CaseDetailContainerFragment(item))
-                .AddToBackStack("CaseDetails")
+                .AddToBackStack(CaseDetailContainerFragment.BackstackTag)
                 .Commit();
         }
 

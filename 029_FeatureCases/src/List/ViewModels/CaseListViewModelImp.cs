@@ -87,7 +87,7 @@ namespace Feature.Cases.List.ViewModels
 
             return new SingleThreadPager<CaseSummaryViewModel>(
                 new PageParams(
-                    pageNumber: 0,
+                    pageNumber: CaseSummaryPage.Defaults.PageNumber,
                     pageSize: CaseSummaryPage.Defaults.PageSize,
                     paginationType: CaseSummaryPage.Defaults.PaginationType,
                     orderBy: CaseSummaryPage.Defaults.OrderBy,
@@ -138,9 +138,9 @@ namespace Feature.Cases.List.ViewModels
         /// </summary>
         public void ReloadData(bool silently)
         {
-            if (casesLoader.TryGetTarget(out var weakRef))
+            if (casesLoader.TryGetTarget(out var loader))
             {
-                weakRef.LoadCasesData(silently);
+                loader.LoadCasesData(silently);
             }
         }
 
@@ -187,10 +187,9 @@ namespace Feature.Cases.List.ViewModels
 
         private IObservable<List<CaseSummaryViewModel>> GetFetchPageObservable(PageParams pageParams, bool silently, bool overrideData)
         {
-            var stream = casesDataSource
+            return casesDataSource
                 .GetCasesPage(pageParams, Status.ServerValue)
                 .Do(cases => SetCases(cases, silently, overrideData));
-            return stream;
         }
 #endregion data fetch
         /// <summary>

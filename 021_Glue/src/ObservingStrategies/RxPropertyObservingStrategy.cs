@@ -48,15 +48,15 @@ public class RxPropertyObservingStrategy : IObservingStrategy
         if (!IsUpdateable)
             return;
         
-        // The flag suppresses the echo that the property's observable emits for this write.
-        // Without it, the value would flow back to the other side and loop.
         var genericType = typeof(IObserver<>).MakeGenericType(property.PropertyType.GenericTypeArguments);
         var onNextMethod = genericType.GetMethod("OnNext")!;
         var propertyValue = property.GetValue(ViewModel)!;
-        // OnNext is invoked through reflection because T is only known at runtime.
+        // The flag suppresses the echo that the property's observable emits for this write.
+        // Without it, the value would flow back to the other side and loop.
         manuallyUpdated = true;
         try
         {
+            // OnNext is invoked through reflection because T is only known at runtime.
             onNextMethod.Invoke(propertyValue, new[] { newValue });
         }
         finally

@@ -3,7 +3,6 @@ using Android.Content.PM;
 using Android.OS;
 using AndroidX.Core.Content.PM;
 using Jalvenex.Shared.Services;
-using PlatformSDK.Core.Extensions;
 using PlatformSDK.Droid.Extensions;
 using PlatformSDK.Droid.Services;
 

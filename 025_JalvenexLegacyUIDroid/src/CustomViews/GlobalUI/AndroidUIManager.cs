@@ -20,12 +20,6 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews.GlobalUI
             set => _currentActivity = value;
         }
 
-        /// <summary>
-        /// Null when there is no current activity, which is the case between OnPause and the next
-        /// OnResume.
-        /// </summary>
-        private Android.Views.ViewGroup _rootView => CurrentActivity?.Window.DecorView.RootView as Android.Views.ViewGroup;
-
         private Dictionary<Android.App.Activity, AndroidActivityIndicator> blockingLoadingIndicators = new Dictionary<Android.App.Activity, AndroidActivityIndicator>();
 
         /// <summary>

@@ -1,6 +1,9 @@
+using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using Jalvenex.LegacyUI.Droid.Client;
+using Jalvenex.LegacyUI.Droid.CustomViews.NotificationView;
+using PlatformSDK.Droid.CustomViews.NotificationView;
 using Tests.Jobs;
 using Xunit;
 using R = _Microsoft.Android.Resource.Designer.Resource;
@@ -30,5 +33,28 @@ public class LegacyScreensTests
         AppDriver.WaitFor(() => list.ChildCount > 0);
         Assert.NotNull(list.GetChildAt(0)!.FindViewById<TextView>(R.Id.common_item_text_view));
         AppDriver.LeaveLoggedOut();
+    }
+
+    [Fact]
+    public void Banner_hidden_after_a_show_asked_during_layout_stays_hidden()
+    {
+        var list = new RecyclerView(global::Android.App.Application.Context);
+        var banner = new ViewGroupNotificationConnector(list, 0, new ViewGroup.LayoutParams(-1, -2));
+        banner.Setup(new ConnectorArgs("No connection", null));
+        list.SetAdapter(new ShowBannerWhileBound(banner));
+
+        banner.SetVisible(false, false);
+        list.Layout(0, 0, 100, 100);
+
+        Assert.Equal(1, list.ChildCount);
+    }
+
+    // One row whose binding (part of the list's layout pass) asks for the banner.
+    private sealed class ShowBannerWhileBound(ViewGroupNotificationConnector banner) : RecyclerView.Adapter
+    {
+        public override int ItemCount => 1;
+        public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType) => new Row(new View(parent.Context));
+        public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position) => banner.SetVisible(true, false);
+        private sealed class Row(View view) : RecyclerView.ViewHolder(view);
     }
 }

@@ -70,15 +70,14 @@ namespace Jalvenex.LegacyUI.Droid.CustomViews.NotificationView
 
         public void SetVisible(bool visible, bool animated)
         {
-            // The last requested state wins. A retry that is still pending for the opposite state
-            // is kept only if this call returns early here.
+            // The last requested state wins: a newer request replaces any pending retry, also when
+            // it asks for the state the banner already has.
+            retryAction = null;
+
             if (this.visible == visible)
             {
                 return;
             }
-
-            // A newer request replaces any pending retry.
-            retryAction = null;
 
             // Attempt to update the banner during a layout calculation gives an exception with 
             // AddView(), so retry until its available.

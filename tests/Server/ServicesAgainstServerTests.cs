@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Net.Http;
 using Autofac;
 using Feature.Cases.Details.Serializable;
@@ -113,6 +114,20 @@ public class ServicesAgainstServerTests : IAsyncLifetime
         var next = await feedback.GetCustomerFeedbackAsync(SentimentTab.Negative, null, 3, (long)first.LastRecord);
         Assert.Equal(new long[] { 90001 }, next.Records.Select(r => r.RecordId));
         Assert.False(next.HasNext);
+
+        // A culture with its own casing rules still sends a sentiment the backend knows.
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("tr-TR");
+        try
+        {
+            var positive = await feedback.GetCustomerFeedbackAsync(SentimentTab.Positive, null, 3);
+            Assert.NotEmpty(positive.Records);
+            Assert.All(positive.Records, r => Assert.Equal("positive", r.Measure.Range));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     private async Task SignInToWorkgroup10()

@@ -17,7 +17,7 @@ namespace Feature.CommentsStream.List.Serializable
         public static Sentiment From(string value)
         {
             // Null input throws here, since ToLower is called on it.
-            switch (value.ToLower())
+            switch (value.ToLowerInvariant())
             {
                 case Negative: return Sentiment.Negative;
                 case Neutral: return Sentiment.Neutral;

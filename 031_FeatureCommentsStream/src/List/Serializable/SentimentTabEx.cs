@@ -6,8 +6,7 @@ namespace Feature.CommentsStream.List.Serializable
     public static class SentimentTabEx
     {
         /// <summary>
-        /// Returns the localized title, which the live service also upper-cases and sends as the
-        /// sentiment filter.
+        /// Returns the localized title shown on the tab.
         /// </summary>
         public static string GetTitle(this SentimentTab sentiment)
         {

@@ -46,7 +46,7 @@ namespace Feature.CommentsStream.List.Services
             {
                 pageSize = pageSize,
                 lastRecordId = lastRecordId,
-                sentiment = sentiment.GetTitle().ToUpper(),
+                sentiment = sentiment.ToString().ToUpperInvariant(),
                 projects = configuration?.Projects.Where(p => p.Selected).Select(p =>
                     new
                     {

@@ -15,7 +15,7 @@ namespace Tests.Glue
 {
     namespace Native
     {
-        /// <summary>Binding of a Kotlin `class NoteViewModel : GlueViewModel() { val text = MutableLiveData(""); var save: (() -> Unit)? }`.</summary>
+        /// <summary>Binding of a Kotlin `class NoteViewModel : GlueViewModel() { val text = MutableLiveData(""); val title = MutableLiveData<String>(); var save: (() -> Unit)? }`.</summary>
         [Register("com/gluetools/test/NoteViewModel", DoNotGenerateAcw = true)]
         public class NoteViewModel : GlueToolsBinding.GlueViewModel
         {
@@ -31,6 +31,9 @@ namespace Tests.Glue
 
             public unsafe MutableLiveData Text => Java.Lang.Object.GetObject<MutableLiveData>(
                 _members.InstanceMethods.InvokeNonvirtualObjectMethod("getText.()Landroidx/lifecycle/MutableLiveData;", this, null).Handle, JniHandleOwnership.TransferLocalRef)!;
+
+            public unsafe MutableLiveData Title => Java.Lang.Object.GetObject<MutableLiveData>(
+                _members.InstanceMethods.InvokeNonvirtualObjectMethod("getTitle.()Landroidx/lifecycle/MutableLiveData;", this, null).Handle, JniHandleOwnership.TransferLocalRef)!;
 
             public unsafe IFunction0? Save
             {
@@ -49,6 +52,7 @@ namespace Tests.Glue
         public sealed class NoteViewModelKt
         {
             public MutableLiveData Text { get; } = new(new Java.Lang.String(""));
+            public MutableLiveData Title { get; } = new();
             public IFunction0? Save { get; set; }
 
             static readonly ConditionalWeakTable<object, NoteViewModelKt> instances = new();
@@ -61,6 +65,7 @@ namespace Tests.Glue
                 switch (call.Id)
                 {
                     case "getText.()Landroidx/lifecycle/MutableLiveData;": return self.Text;
+                    case "getTitle.()Landroidx/lifecycle/MutableLiveData;": return self.Title;
                     case "getSave.()Lkotlin/jvm/functions/Function0;": return self.Save;
                     case "setSave.(Lkotlin/jvm/functions/Function0;)V": self.Save = (IFunction0?)call.Arguments[0]; return null;
                 }
@@ -74,6 +79,7 @@ namespace Tests.Glue
         public class NoteViewModel
         {
             public BehaviorSubject<string> Text { get; } = new("");
+            public BehaviorSubject<string> Title { get; } = new("");
             public string? Saved { get; private set; }
             public void Save() => Saved = Text.Value;
         }
@@ -101,6 +107,9 @@ namespace Tests.Glue
 
             kotlin.Text.Value = new Java.Lang.String("from Kotlin");
             Assert.Equal("from Kotlin", managed.Text.Value);
+            // A live data that held no value when glued passes on its first change too.
+            kotlin.Title.Value = new Java.Lang.String("a title");
+            Assert.Equal("a title", managed.Title.Value);
 
             managed.Text.OnNext("from managed");
             RunMainLooper();

@@ -13,7 +13,10 @@ public class JavaObserver : Object, IObserver
 	private readonly Action<object> action;
 	public bool UpdatedManually { get; set; }
 
-	private bool initialUpdate = true;
+	/// <summary>
+	/// Cleared once the observer is registered: a LiveData that holds no value delivers nothing then.
+	/// </summary>
+	public bool InitialUpdate { get; set; } = true;
 
 	public JavaObserver(Action<object> action)
 	{
@@ -21,14 +24,14 @@ public class JavaObserver : Object, IObserver
 	}
 
 	/// <summary>
-	/// LiveData delivers the current value right away when an observer is added, so the first call
-	/// is skipped as a non-change.
+	/// LiveData delivers the current value right away when an observer is added, if it holds one,
+	/// so that call is skipped as a non-change.
 	/// </summary>
 	public void OnChanged(Object? value)
 	{
-		if (initialUpdate)
+		if (InitialUpdate)
 		{
-			initialUpdate = false;
+			InitialUpdate = false;
 			return;
 		}
 

@@ -73,6 +73,7 @@ public class LiveDataObservingStrategy : INativeObservingStrategy
 			UpdatedManually = initiallyUpdated
 		};
 		LiveDataValue!.ObserveForever(javaObserver);
+		javaObserver.InitialUpdate = false;
 	}
 
 	/// <summary>

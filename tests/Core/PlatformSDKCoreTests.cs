@@ -1,6 +1,7 @@
 using System.Reactive.Linq;
 using System.Reactive.Threading.Tasks;
 using PlatformSDK.Core;
+using PlatformSDK.Core.DummyData;
 using PlatformSDK.Core.Extensions;
 using PlatformSDK.Core.Paging;
 using PlatformSDK.Core.Persistence;
@@ -47,6 +48,14 @@ public class PlatformSDKCoreTests
     {
         Assert.Equal("example.com", "someone@example.com".GetEmailDomain());
         Assert.Equal(string.Empty, "someone at example".GetEmailDomain());
+    }
+
+    [Fact]
+    public void Dummy_email_has_no_spaces_and_a_suffix_of_its_own()
+    {
+        var parts = DummyDataUtils.GenerateEmail(4, 2).Split('@', '.');
+        Assert.DoesNotContain(parts, p => p.Length == 0 || p.Contains(' '));
+        Assert.NotEqual(parts[1], parts[^1]);
     }
 
     [Fact]

@@ -73,7 +73,7 @@ namespace PlatformSDK.Core.DummyData
         }
 
         public static string GenerateEmail(int seed, int numStrings){
-            return $"{GenerateStringOfStrings(seed, numStrings)}@{GenerateStringOfStrings(seed, 3)}.{GenerateStringOfStrings(seed, 3)}";
+            return $"{GenerateStringOfStrings(seed, numStrings)}@{GenerateStringOfStrings(seed, 3)}.{GenerateStringOfStrings(seed + 1, 1)}".Replace(" ", "");
         }
 
         public static string GeneratePhoneNumber(int seed){
